@@ -1,0 +1,19 @@
+using QLTN.Application.Dtos.CDE;
+using QLTN.Application.Models;
+using QLTN.Domain.Enums.SYVILIOEnum;
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using System.Threading.Tasks;
+using WF_SQLite.IRepositories;
+
+namespace WF_SQLite.Interfaces.CDE
+{
+    /// <summary>
+    /// Permissions granted to roles on a folder.
+    /// </summary>
+    public interface ICDERoleInFolderPermissionService : IRepositoryBase<CDERoleInFolderPermissionDto>
+    {
+        Task<ResultMessage<List<CDERoleInFolderPermissionDto>>> GetByFolderId(Guid FolderId, CancellationToken cancellationToken);
+    }
+}

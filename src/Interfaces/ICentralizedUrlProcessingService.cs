@@ -1,0 +1,15 @@
+using QLTN.Application.Models;
+using System.Threading;
+using System.Threading.Tasks;
+using TBT.Application.Dtos;
+
+namespace WF_SQLite.Interfaces
+{
+    /// <summary>
+    /// Builds secret links from a request and returns the resulting URL text.
+    /// </summary>
+    public interface ICentralizedUrlProcessingService
+    {
+        Task<ResultMessage<string>> GenerateSecretUrl(SecretUrlRequest secretUrlRequest, CancellationToken cancellationToken);
+    }
+}

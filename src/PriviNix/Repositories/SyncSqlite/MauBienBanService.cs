@@ -1,0 +1,14 @@
+using Microsoft.AspNetCore.SignalR.Client;
+using QLTN.Application.Models;
+using PriviNix.IRepositories.SyncSqlite;
+using PriviNix.ViewModels.SyncSqlite;
+
+namespace PriviNix.Repositories.SyncSqlite
+{
+    /// <summary>
+    /// Has no members of its own; everything comes from RepositoryBase.
+    /// </summary>
+    public class MauBienBanService : WF_SQLite.Repositories.RepositoryBase<MauBienBanDto>, IMauBienBanService
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using QLTN.Application.Models;
+using QLTN.Domain.Entities.Jobs;
+using QLTN.Domain.Entities.Pudgets;
+using WF_SQLite.API.Helpers;
+using WF_SQLite.Repositories;
+using WF_SQLite.Interfaces.Budgets;
+
+namespace WF_SQLite.Services.Budgets
+{
+    /// <summary>
+    /// Adjustments use only the generic repository calls.
+    /// </summary>
+    public class BudgetAdjusmentService : RepositoryBase<BudgetAdjustmentDto>, IBudgetAdjustmentService
+    { }
+}

@@ -10,12 +10,11 @@ tests=tests/WF_SQLite.Tests/bin/Debug/net48/WF_SQLite.Tests.dll
 log=$(mktemp)
 MONO_IOMAP=all xvfb-run -a mono "$runner" "$tests" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
-summary=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$log" | tail -1)
+summary=$(grep -E 'Total: [0-9]+' "$log" | tail -1)
 rm -f "$log"
 if [ -z "$summary" ]; then echo "0 passed, 1 failed"; exit 1; fi
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$summary")
-errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$summary")
-failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$summary")
-skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$summary")
+count() { grep -oE "$1: [0-9]+" <<<"$summary" | grep -oE '[0-9]+' || echo 0; }
+errors=$(count Errors); failed=$(count Failed); skipped=$(count Skipped)
 echo "$((total - failed - skipped)) passed, $((failed + errors)) failed"
 [ "$rc" -eq 0 ] && [ "$failed" -eq 0 ] && [ "$errors" -eq 0 ]

@@ -1,0 +1,481 @@
+// Stands in for the program's remote API server: projects, processes, minutes (biên bản), costs, budgets, contractors.
+using System.Text.Json.Nodes;
+
+namespace ApiServer;
+
+public static partial class Handlers
+{
+    static readonly HashSet<string> NotCopied = new(StringComparer.OrdinalIgnoreCase) { "Users", "Credentials", "Url", "Notification", "ChatMessage", "Project", "ProjectManagementProcess" };
+
+    /// <summary>Records of every store whose field (e.g. ProjectId) is id, plus records hanging from those (by any *Id field), two levels down.</summary>
+    static List<(string Ctrl, IEnumerable<JsonObject> Rows)> Dependents(Ctx c, string field, string id)
+    {
+        var found = new Dictionary<string, List<JsonObject>>(StringComparer.OrdinalIgnoreCase);
+        var ids = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        foreach (var ctrl in c.Db.Controllers.Where(x => !NotCopied.Contains(x)))
+        {
+            var rows = c.Rows(ctrl).Where(r => { var k = J.FieldKey(r, field); return k != null && k != "Id" && J.Same(r[k], id); }).ToList();
+            if (rows.Count == 0) continue;
+            found[ctrl] = rows;
+            foreach (var r in rows) ids.Add(J.Str(r, "Id") ?? "");
+        }
+        for (int level = 0; level < 2; level++)
+        {
+            var more = new List<(string, JsonObject)>();
+            foreach (var ctrl in c.Db.Controllers.Where(x => !NotCopied.Contains(x)))
+                foreach (var r in c.Rows(ctrl))
+                {
+                    if (found.TryGetValue(ctrl, out var l) && l.Contains(r)) continue;
+                    if (r.Any(p => p.Key != "Id" && p.Key.EndsWith("Id") && p.Value is JsonValue && ids.Contains(J.S(p.Value) ?? "")))
+                        more.Add((ctrl, r));
+                }
+            foreach (var (ctrl, r) in more)
+            {
+                if (!found.TryGetValue(ctrl, out var l)) found[ctrl] = l = new List<JsonObject>();
+                l.Add(r);
+                ids.Add(J.Str(r, "Id") ?? "");
+            }
+        }
+        return found.Select(kv => (kv.Key, (IEnumerable<JsonObject>)kv.Value)).ToList();
+    }
+
+    /// <summary>Copies a record and everything that hangs from it; answers the copy.</summary>
+    static JsonObject Duplicate(Ctx c, string ctrl, string field, string id)
+    {
+        var src = c.Db.Find(ctrl, id);
+        if (src == null) return null;
+        var sets = new List<(string, IEnumerable<JsonObject>)> { (ctrl, new[] { src }) };
+        sets.AddRange(Dependents(c, field, id));
+        var map = CloneSet(c, sets, (k, copy) =>
+        {
+            if (!string.Equals(k, ctrl, StringComparison.OrdinalIgnoreCase)) return;
+            var nk = J.Key(copy, "Name");
+            if (nk != null) copy[nk] = J.S(copy[nk]) + " - Copy";
+            foreach (var ck in new[] { "CreatedOn", "CreatedDate" }) if (J.Key(copy, ck) != null) J.Set(copy, ck, Now());
+        });
+        return c.Db.Find(ctrl, map[id]);
+    }
+
+    static JsonObject Project(Ctx c, string id) => c.Db.Find("Project", id);
+    static string ProcessOf(JsonObject project) { var k = project == null ? null : J.FieldKey(project, "ProcessId"); return k == null ? null : J.S(project[k]); }
+
+    /// <summary>Records matching every plain field the request sets (that the records have).</summary>
+    static IEnumerable<JsonObject> ByRequest(Ctx c, string ctrl)
+    {
+        var rq = Obj(c);
+        var conds = rq.Where(p => p.Value is JsonValue v && !string.IsNullOrEmpty(J.S(v)) && J.S(v) != Guid.Empty.ToString()).ToList();
+        return c.Rows(ctrl).Where(r => conds.All(p => { var k = J.Key(r, p.Key); return k == null || J.Same(r[k], J.S(p.Value)); }));
+    }
+
+    /// <summary>Process defaults into the project: copies of the process's records (ProjectId unset) with ProjectId set.</summary>
+    static bool DefaultsFromProcess(Ctx c, IEnumerable<string> ctrls, JsonObject project)
+    {
+        var proc = ProcessOf(project);
+        if (proc == null) return false;
+        var pid = J.Str(project, "Id");
+        var sets = ctrls.Select(k => (k, c.Rows(k).Where(r => J.Matches(r, "ProcessId", proc) && J.IsEmptyId(J.F(r, "ProjectId"))))).ToList();
+        CloneSet(c, sets.Select(s => (s.k, (IEnumerable<JsonObject>)s.Item2.ToList())), (k, copy) => J.Set(copy, "ProjectId", pid));
+        return true;
+    }
+
+    /// <summary>The project's records become its process's defaults (the old defaults are replaced).</summary>
+    static bool DefaultsToProcess(Ctx c, IEnumerable<string> ctrls, JsonObject project)
+    {
+        var proc = ProcessOf(project);
+        if (proc == null) return false;
+        var pid = J.Str(project, "Id");
+        foreach (var k in ctrls) { c.Rows(k).RemoveAll(r => J.Matches(r, "ProcessId", proc) && J.IsEmptyId(J.F(r, "ProjectId"))); }
+        var sets = ctrls.Select(k => (k, (IEnumerable<JsonObject>)c.Rows(k).Where(r => J.Matches(r, "ProjectId", pid)).ToList())).ToList();
+        CloneSet(c, sets, (k, copy) => { J.Set(copy, "ProjectId", null); var pk = J.FieldKey(copy, "ProcessId"); J.Set(copy, pk ?? "ProcessId", proc); });
+        return true;
+    }
+
+    static readonly string[] JobCtrls = { "JobCategory", "JobSubCategory", "BienBan" };
+    static readonly string[] CostCtrls = { "Cost", "SubCost" };
+
+    static IEnumerable<JsonObject> OfProject(Ctx c, string ctrl, string pid) =>
+        c.Rows(ctrl).Where(r => J.Matches(r, "ProjectId", pid) || (J.F(r, "ProjectIds") as JsonArray)?.Any(x => J.Same(x, pid)) == true);
+
+    static void ProjectRoutes()
+    {
+        On("Project/duplicate", c => Guid.TryParse(c.Arg(0), out _) ? R.One(Duplicate(c, "Project", "ProjectId", c.Arg(0)), "dự án") : R.Fail("Mã dự án không hợp lệ"));
+        On("ProjectManagementProcess/duplicate", c => R.One(Duplicate(c, "ProjectManagementProcess", "ProcessId", c.Arg(0)), "quy trình"));
+        On("ProjectManagementProcess/duplicateMulti", c => BodyIds(c).All(id => Duplicate(c, "ProjectManagementProcess", "ProcessId", id) != null) ? R.Ok(true) : R.Fail("Không tìm thấy quy trình"));
+        On("ProjectManagementProcess/CloneProcess", c => Duplicate(c, "ProjectManagementProcess", "ProcessId", c.Arg(0)) != null ? R.Ok(true) : R.Fail("Không tìm thấy quy trình", 404));
+        On("Project/GetAllBrief", c => R.List(c.Rows("Project")));
+        On("Project/GetAllBriefWithTaskCount", c => R.List(c.Rows("Project").Select(p =>
+        {
+            var copy = J.Clone(p);
+            var n = c.Rows("BienBan").Count(b => J.Matches(b, "ProjectId", J.Str(p, "Id")) && !J.Bool(b, "IsDone"));
+            J.Set(copy, "TaskCount", n);
+            J.Set(copy, "NameWithTaskCount", $"{J.Str(p, "Name")} ({n})");
+            return copy;
+        })));
+        On("Project/GetTemplateByProjectId", c =>
+        {
+            var rq = Obj(c);
+            var pid = J.Str(rq, "ProjectId");
+            var values = c.Rows("FTemplateValue").Where(r => pid == null || J.Matches(r, "ProjectId", pid));
+            var res = J.Clone(rq);
+            J.Set(res, "Values", Arr(values));
+            J.Set(res, "Project", Project(c, pid)?.DeepClone());
+            return R.Ok(res);
+        });
+        On("Project/IsProjectAdmin", c =>
+        {
+            if (c.User == null) return NeedUser(c);
+            var p = Project(c, c.Arg(0));
+            if (p == null) return R.Fail("Không tìm thấy dự án", 404);
+            bool admin = J.Bool(c.User, "IsAdmin") || J.Same(J.F(c.User, "OwnerId"), c.UserId)
+                || J.Same(J.F(p, "CreatedBy"), c.UserId)
+                || c.Rows("UserInProject").Any(r => J.Matches(r, "ProjectId", c.Arg(0)) && J.Matches(r, "UserId", c.UserId) && J.Bool(r, "IsAdmin"));
+            return R.Ok(admin);
+        });
+
+        On("Contractor/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "Contractor", c.Arg(0))));
+        On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0))));
+        On("Contractor/GetInvesterByProjectId", c =>
+        {
+            var types = c.Rows("ContractorType").Where(t => (J.Str(t, "Name") ?? "").Contains("đầu tư", StringComparison.OrdinalIgnoreCase)).Select(t => J.Str(t, "Id")).ToList();
+            var inv = OfProject(c, "Contractor", c.Arg(0)).FirstOrDefault(r => J.Bool(r, "IsInvester") || J.Bool(r, "IsInvestor") || types.Any(t => J.Matches(r, "ContractorTypeId", t)));
+            return R.One(inv, "chủ đầu tư");
+        });
+        On("Contractor/GetAllByCurrentUser", c =>
+        {
+            if (c.User == null) return NeedUser(c);
+            return R.List(c.Rows("Contractor").Where(r => { var k = J.Key(r, "CreatedBy") ?? J.Key(r, "UserId"); return k == null || J.IsEmptyId(r[k]) || J.Same(r[k], c.UserId); }));
+        });
+        On("Contractor/getByTypeInProjectId", c =>
+        {
+            var rq = Obj(c);
+            var type = J.Str(rq, "ContractorTypeId") ?? J.Str(rq, "Type");
+            return R.List(OfProject(c, "Contractor", J.Str(rq, "ProjectId")).Where(r => type == null || J.Matches(r, "ContractorTypeId", type) || J.Same(J.F(r, "Type"), type)));
+        });
+
+        On("UserInProcess/getUserIdsInProcess", c => R.List(c.Rows("Users").Where(u => c.Rows("UserInProcess").Any(r => J.Matches(r, "ProcessId", c.Arg(0)) && J.Matches(r, "UserId", J.Str(u, "Id"))))));
+        On("UserInProject/getUserIdsInProject", c => R.List(c.Rows("Users").Where(u => c.Rows("UserInProject").Any(r => J.Matches(r, "ProjectId", c.Arg(0)) && J.Matches(r, "UserId", J.Str(u, "Id"))))));
+
+        On("SurveyAssignment/getbyindex", c => R.One(c.Rows("SurveyAssignment").FirstOrDefault(r => J.Matches(r, "ProjectId", c.Arg(0))
+            && J.Matches(r, "SurveyClassification", c.Arg(1)) && J.Matches(r, "ImplementationPhase", c.Arg(2))), "phân công khảo sát"));
+
+        Func<string, string, Func<Ctx, IResult>> addIfNotExist = (ctrl, scope) => c =>
+        {
+            foreach (var o in (c.BodyArr ?? new JsonArray()).OfType<JsonObject>())
+            {
+                var exists = c.Rows(ctrl).Any(r => J.Same(J.F(r, "Name"), J.Str(o, "Name")) && (J.F(o, scope) == null || J.Same(J.F(r, scope), J.Str(o, scope))));
+                if (!exists) Generic.Upsert(c, ctrl, o);
+            }
+            return R.Ok(true);
+        };
+        On("JobCategory/AddIfNotExistByName", addIfNotExist("JobCategory", "ProjectId"));
+        On("JobSubCategory/AddIfNotExistByName", addIfNotExist("JobSubCategory", "CategoryId"));
+
+        On("Bookmark/GetAllCustom", c => R.List(c.Rows("Bookmark").Where(r => !J.Bool(r, "IsSystem"))));
+        On("Bookmark/CloneAllSystem", c =>
+        {
+            var sys = c.Rows("Bookmark").Where(r => J.Bool(r, "IsSystem")).ToList();
+            var missing = sys.Where(s => !c.Rows("Bookmark").Any(r => !J.Bool(r, "IsSystem") && J.Same(J.F(r, "TenBookmark"), J.Str(s, "TenBookmark")))).ToList();
+            CloneSet(c, new[] { ("Bookmark", (IEnumerable<JsonObject>)missing) }, (k, copy) => J.Set(copy, "IsSystem", false));
+            return R.Ok(true);
+        });
+    }
+
+    // ---------- minutes (BienBan), jobs, tasks ----------
+    static void MinuteRoutes()
+    {
+        foreach (var ctrl in new[] { "BienBan", "ConstructionTask", "JobDivisionOfRoute", "Job" })
+        {
+            var k = ctrl;
+            On($"{k}/GetBySubCategoryId", c => R.List(c.Rows(k).Where(r => c.Body == null || J.S(c.Body) == null ? J.IsEmptyId(J.F(r, "SubCategoryId")) : J.Matches(r, "SubCategoryId", J.S(c.Body)))));
+            On($"{k}/GetByRequest", c => R.List(ByRequest(c, k)));
+            On($"{k}/GetFileById", c =>
+            {
+                var r = c.Db.Find(k, c.Arg(0));
+                if (r == null) return R.Fail("Không tìm thấy bản ghi", 404);
+                return R.Ok(new JsonObject { ["Id"] = J.Str(r, "Id"), ["FileName"] = J.Str(r, "FileName") ?? J.Str(r, "Name"), ["FilePath"] = J.Str(r, "FilePath"), ["FileSize"] = J.F(r, "FileSize")?.DeepClone() });
+            });
+            if (k != "BienBan")
+            {
+                On($"{k}/UpdateFile", c =>
+                {
+                    var r = c.Db.Find(k, J.Str(Obj(c), "Id"));
+                    if (r == null) return R.Fail("Không tìm thấy bản ghi", 404);
+                    foreach (var f in new[] { "FilePath", "FileName", "FileSize" }) if (J.F(Obj(c), f) != null) J.Set(r, f, J.F(Obj(c), f).DeepClone());
+                    c.Save(k);
+                    return R.Ok(true);
+                });
+                On($"{k}/GetDefaultByProcess", c => DefaultsFromProcess(c, new[] { k }, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+                On($"{k}/SetDefaultToProcess", c => DefaultsToProcess(c, new[] { k }, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+            }
+        }
+
+        On("BienBan/GetExtensionBySubCategoryId", c => R.List(By(c, "BienBan", "SubCategoryId", c.Arg(0))));
+        On("BienBan/GetExtensionById", c =>
+        {
+            var bb = c.Db.Find("BienBan", c.Arg(0));
+            if (bb == null) return R.Fail("Không tìm thấy biên bản", 404);
+            var pid = J.Str(bb, "ProjectId");
+            var ext = J.Clone(bb);
+            ext["Project"] = Project(c, pid)?.DeepClone();
+            ext["BidPackages"] = Arr(OfProject(c, "BidPackage", pid).Select(b => { var x = J.Clone(b); if (J.F(x, "ContractorIds") is not JsonArray) J.Set(x, "ContractorIds", new JsonArray()); return x; }));
+            ext["Contractors"] = Arr(OfProject(c, "Contractor", pid));
+            return R.Ok(ext);
+        });
+        Func<Ctx, JsonObject, string> storeMinuteFile = (c, rec) =>
+        {
+            var sent = c.Form?.Files.FirstOrDefault()?.FileName;
+            var ext = Ext(J.Str(Obj(c), "FileName")) is { Length: > 0 } e ? e : (Ext(J.Str(rec, "FilePath")) is { Length: > 0 } e2 ? e2 : ".docx");
+            var rel = SaveUpload(c, "BienBan", J.Str(rec, "Id") + ext);
+            J.Set(rec, "FilePath", rel);
+            J.Set(rec, "FileSize", UploadLength(c));
+            return rel;
+        };
+        On("BienBan/UpdateFile", c =>
+        {
+            var rec = c.Db.Find("BienBan", J.Str(Obj(c), "Id"));
+            if (rec == null) return R.Fail("Không tìm thấy biên bản", 404);
+            var rel = storeMinuteFile(c, rec);
+            c.Save("BienBan");
+            return R.Ok(rel);
+        });
+        On("BienBan/AddFile", c =>
+        {
+            if (c.Db.Find("BienBan", J.Str(Obj(c), "Id")) != null) return R.Fail("Biên bản đã tồn tại", 1001);
+            var rec = Generic.Upsert(c, "BienBan", Obj(c));
+            var rel = storeMinuteFile(c, rec);
+            c.Save("BienBan");
+            return R.Ok(rel);
+        });
+        On("BienBan/AddOrUpdateFile", c =>
+        {
+            var b = Obj(c);
+            var existing = c.Db.Find("BienBan", J.Str(b, "Id"))
+                ?? c.Rows("BienBan").FirstOrDefault(r => J.Same(J.F(r, "Name"), J.Str(b, "Name")) && J.Same(J.F(r, "SubCategoryId"), J.Str(b, "SubCategoryId")) && J.Same(J.F(r, "ProjectId"), J.Str(b, "ProjectId")));
+            if (existing != null && !J.Bool(b, "ForceReplace")) return R.Fail("Biên bản đã tồn tại, không ghi đè", 1001);
+            JsonObject rec;
+            if (existing != null)
+            {
+                var copy = J.Clone(b);
+                J.Set(copy, "Id", J.Str(existing, "Id"));
+                rec = Generic.Upsert(c, "BienBan", copy);
+            }
+            else rec = Generic.Upsert(c, "BienBan", b);
+            var rel = storeMinuteFile(c, rec);
+            c.Save("BienBan");
+            return R.Ok(rel);
+        });
+        On("BienBan/CreateAllJobWithCate", c =>
+        {
+            // JobAllDto: lists of categories, subcategories and records, each stored in its own store.
+            foreach (var p in Obj(c))
+            {
+                if (p.Value is not JsonArray a) continue;
+                var n = p.Key.ToLowerInvariant();
+                var ctrl = n.Contains("subcate") ? "JobSubCategory" : n.Contains("cate") ? "JobCategory" : "BienBan";
+                foreach (var o in a.OfType<JsonObject>()) Generic.Upsert(c, ctrl, o);
+            }
+            return R.Ok(true);
+        });
+        On("BienBan/GetDefaultByProcess", c =>
+        {
+            var prj = Project(c, J.Str(Obj(c), "Id")) ?? Obj(c);
+            return DefaultsFromProcess(c, JobCtrls, prj) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình");
+        });
+        On("BienBan/SetDefaultToProcess", c => DefaultsToProcess(c, JobCtrls, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("Job/GetDefaultByProject", c => DefaultsFromProcess(c, new[] { "Job" }, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("BienBan/DuplicateMulti", c => BodyIds(c).All(id => Duplicate(c, "BienBan", "BienBanId", id) != null) ? R.Ok(true) : R.Fail("Không tìm thấy biên bản"));
+        On("BienBan/CloneBienBanSystem", c =>
+        {
+            // Copies the process-default records (no ProjectId) of the given processes into the signed-in user's data as new defaults.
+            var ids = BodyIds(c);
+            var sets = JobCtrls.Select(k => (k, (IEnumerable<JsonObject>)c.Rows(k).Where(r => ids.Any(id => J.Matches(r, "ProcessId", id)) && J.IsEmptyId(J.F(r, "ProjectId"))).ToList()));
+            CloneSet(c, sets);
+            return R.Ok(true);
+        });
+        On("BienBan/CloneBienBanSameProject", c =>
+        {
+            var b = Obj(c);
+            var dest = J.Str(b, "SubCategoryDestinationId");
+            var src = ((J.F(b, "BienBanSourceIds") as JsonArray) ?? new JsonArray()).Select(J.S).ToList();
+            var rows = c.Rows("BienBan").Where(r => src.Contains(J.Str(r, "Id"), StringComparer.OrdinalIgnoreCase)).ToList();
+            CloneSet(c, new[] { ("BienBan", (IEnumerable<JsonObject>)rows) }, (k, copy) => { J.Set(copy, "SubCategoryId", dest); J.Set(copy, "IsDone", false); });
+            return R.Ok(true);
+        });
+        Action<JsonObject> done = r => { J.Set(r, "IsDone", true); if (J.Key(r, "FinishDate") != null && J.IsEmptyDate(J.F(r, "FinishDate"))) J.Set(r, "FinishDate", Now()); };
+        On("BienBan/SetDone", c =>
+        {
+            var r = c.Db.Find("BienBan", c.Arg(0));
+            if (r == null) return R.Fail("Không tìm thấy biên bản", 404);
+            done(r);
+            c.Save("BienBan");
+            return R.Ok(true);
+        });
+        On("BienBan/SetDoneWithAllPrevious", c =>
+        {
+            var r = c.Db.Find("BienBan", c.Arg(0));
+            if (r == null) return R.Fail("Không tìm thấy biên bản", 404);
+            var sort = J.Num(r, "SortId");
+            foreach (var x in c.Rows("BienBan").Where(x => J.Same(J.F(x, "ProjectId"), J.Str(r, "ProjectId")) && J.Same(J.F(x, "SubCategoryId"), J.Str(r, "SubCategoryId")) && J.Num(x, "SortId") <= sort)) done(x);
+            done(r);
+            c.Save("BienBan");
+            return R.Ok(true);
+        });
+        Func<Ctx, string, IResult> syncSize = (c, field) =>
+        {
+            foreach (var r in By(c, "BienBan", field, c.Arg(0)))
+            {
+                var p = J.Str(r, "FilePath");
+                long size = 0;
+                try { var f = FullPath(c.Db, p); if (p != null && File.Exists(f)) size = new FileInfo(f).Length; } catch { }
+                J.Set(r, "FileSize", size);
+            }
+            c.Save("BienBan");
+            return R.Ok(true);
+        };
+        On("BienBan/ForceSyncFileSizeByProjectId", c => syncSize(c, "ProjectId"));
+        On("BienBan/ForceSyncFileSizeByProcessId", c => syncSize(c, "ProcessId"));
+        On("BienBan/UpdateRatioByDate", c =>
+        {
+            // Each record's Ratio: the share of its planned span (StartDate..FinishDate) already past; done records 100.
+            foreach (var r in By(c, "BienBan", "ProjectId", c.Arg(0)))
+            {
+                decimal ratio = 0;
+                if (J.Bool(r, "IsDone")) ratio = 100;
+                else if (DateTime.TryParse(J.Str(r, "StartDate"), out var s) && DateTime.TryParse(J.Str(r, "FinishDate"), out var f) && f > s)
+                    ratio = Math.Clamp((decimal)((DateTime.Now - s).TotalDays / (f - s).TotalDays) * 100, 0, 100);
+                J.Set(r, "Ratio", Math.Round(ratio, 2));
+            }
+            c.Save("BienBan");
+            return R.Ok(true);
+        });
+
+        // Jobs: AllJobsWithParent {ConstructionTasks, jobDivisionOfRouteDtos, Jobs}.
+        Func<Ctx, string, string, IResult> allJobs = (c, field, id) =>
+        {
+            var jobs = By(c, "Job", field, id).ToList();
+            var taskIds = jobs.Select(j => J.Str(j, "ConstructionTaskId")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            var tasks = c.Rows("ConstructionTask").Where(t => J.Matches(t, field, id) || taskIds.Contains(J.Str(t, "Id") ?? "")).ToList();
+            var routeIds = jobs.Select(j => J.Str(j, "JobDivisionOfRouteId")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            var routes = c.Rows("JobDivisionOfRoute").Where(t => J.Matches(t, field, id) || routeIds.Contains(J.Str(t, "Id") ?? "")).ToList();
+            return R.Ok(new JsonObject { ["ConstructionTasks"] = Arr(tasks), ["jobDivisionOfRouteDtos"] = Arr(routes), ["Jobs"] = Arr(jobs) });
+        };
+        On("Job/GetByProjectId", c => allJobs(c, "ProjectId", c.Arg(0)));
+        On("Job/GetByContractId", c => allJobs(c, "ContractId", c.Arg(0)));
+        On("Job/ImportWithParent", c =>
+        {
+            var b = Obj(c);
+            foreach (var (key, ctrl) in new[] { ("ConstructionTasks", "ConstructionTask"), ("jobDivisionOfRouteDtos", "JobDivisionOfRoute"), ("Jobs", "Job") })
+                foreach (var o in (J.F(b, key) as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()) Generic.Upsert(c, ctrl, o);
+            return R.Ok(true);
+        });
+        On("Job/UpdateStateByVolumn", c =>
+        {
+            // A job is done when its built volume reaches its contract volume.
+            foreach (var j in By(c, "Job", "ProjectId", c.Arg(0)))
+            {
+                var built = J.Num(j, "ConstructionVolume");
+                var planned = J.Num(j, "ContractVolume");
+                J.Set(j, "IsDone", planned > 0 && built >= planned);
+            }
+            c.Save("Job");
+            return R.Ok(true);
+        });
+    }
+
+    // ---------- costs and budgets ----------
+    static JsonObject CostsWithParent(Ctx c, IEnumerable<JsonObject> costs)
+    {
+        var cl = costs.Select(J.Clone).ToList();
+        var ids = cl.Select(x => J.Str(x, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        var subs = c.Rows("SubCost").Where(s => ids.Contains(J.Str(s, "CostId") ?? "")).Select(J.Clone).ToList();
+        return new JsonObject { ["Costs"] = new JsonArray(cl.ToArray()), ["SubCosts"] = new JsonArray(subs.ToArray()) };
+    }
+
+    /// <summary>The project's cost tree with the amounts of one budget/disbursement (its details) put on each cost and sub-cost.</summary>
+    static JsonObject CostsWithDetails(Ctx c, string parentCtrl, string parentId, string prjId)
+    {
+        var all = CostsWithParent(c, By(c, "Cost", "ProjectId", prjId));
+        var detailCtrl = parentCtrl + "Detail";
+        var details = c.Rows(detailCtrl).Where(d => J.Matches(d, parentCtrl + "Id", parentId)).ToList();
+        var linkKey = parentCtrl + "DetailId";
+        foreach (var (key, field) in new[] { ("Costs", "CostId"), ("SubCosts", "SubCostId") })
+            foreach (var x in ((JsonArray)all[key]).OfType<JsonObject>())
+            {
+                var d = details.FirstOrDefault(d => J.Same(J.F(d, field), J.Str(x, "Id")));
+                J.Set(x, "TotalInvestmentCost", d == null ? (key == "Costs" ? J.F(x, "TotalInvestmentCost")?.DeepClone() : null) : J.F(d, "Value")?.DeepClone());
+                J.Set(x, "BudgetDetailId", d == null ? null : J.Str(d, "Id"));
+                if (linkKey != "BudgetDetailId") J.Set(x, linkKey, d == null ? null : J.Str(d, "Id"));
+            }
+        return all;
+    }
+
+    static void CostRoutes()
+    {
+        On("Cost/GetAllWithChildrenByProjectId", c => R.Ok(CostsWithParent(c, By(c, "Cost", "ProjectId", c.Arg(0)))));
+        On("Cost/GetAllWithChildrenByProcessId", c => R.Ok(CostsWithParent(c, c.Rows("Cost").Where(r => J.Matches(r, "ProcessId", c.Arg(0)) && J.IsEmptyId(J.F(r, "ProjectId"))))));
+        On("Cost/GetDefaultByProcess", c => DefaultsFromProcess(c, CostCtrls, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("Cost/SetDefaultToProcess", c => DefaultsToProcess(c, CostCtrls, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("SubCost/ImportWithParent", c =>
+        {
+            foreach (var (key, ctrl) in new[] { ("Costs", "Cost"), ("SubCosts", "SubCost") })
+                foreach (var o in (J.F(Obj(c), key) as JsonArray)?.OfType<JsonObject>() ?? Enumerable.Empty<JsonObject>()) Generic.Upsert(c, ctrl, o);
+            return R.Ok(true);
+        });
+
+        foreach (var parent in new[] { "Budget", "Disbursement" })
+        {
+            var p = parent;
+            var d = p + "Detail";
+            On($"{d}/GetByBudgetId", c =>
+            {
+                var prj = J.Str(c.Db.Find(p, c.Arg(0)), "ProjectId");
+                return R.Ok(CostsWithDetails(c, p, c.Arg(0), prj));
+            });
+            On($"{d}/getby{p}andproject", c => R.Ok(CostsWithDetails(c, p, c.Arg(0), c.Arg(1))));
+            Func<Ctx, string, (string, string)> split = (c, s) => s.Length == 73 ? (s.Substring(0, 36), s.Substring(37)) : (s, null);
+            On($"{d}/deletebycostIdandbudgetid", c => { var (a, b) = split(c, c.Arg(0)); c.Rows(d).RemoveAll(x => J.Matches(x, "CostId", a) && J.Matches(x, p + "Id", b)); c.Save(d); return R.Ok(true); });
+            On($"{d}/deletebysubcostidandbudgetid", c => { var (a, b) = split(c, c.Arg(0)); c.Rows(d).RemoveAll(x => J.Matches(x, "SubCostId", a) && J.Matches(x, p + "Id", b)); c.Save(d); return R.Ok(true); });
+            On($"{d}/getbycostIdandbudgetid", c =>
+            {
+                // The body is the value tuple (CostId, BudgetId): {"Item1": ..., "Item2": ...}.
+                var b = Obj(c);
+                var cost = J.Str(b, "Item1") ?? J.Str(b, "CostId");
+                var par = J.Str(b, "Item2") ?? J.Str(b, "BudgetId");
+                return R.One(c.Rows(d).FirstOrDefault(x => (J.Matches(x, "CostId", cost) || J.Matches(x, "SubCostId", cost)) && J.Matches(x, p + "Id", par)), "chi tiết");
+            });
+            On($"{d}/CreateOrUpdateOrDeleteBy{p}Id", c =>
+            {
+                // The list is the whole detail set of its parent(s): others of those parents are removed.
+                var list = (c.BodyArr ?? new JsonArray()).OfType<JsonObject>().ToList();
+                var parents = list.Select(x => J.Str(x, p + "Id")).Where(x => x != null).ToHashSet(StringComparer.OrdinalIgnoreCase);
+                var keep = list.Select(x => J.Str(x, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+                c.Rows(d).RemoveAll(x => parents.Contains(J.Str(x, p + "Id") ?? "") && !keep.Contains(J.Str(x, "Id") ?? ""));
+                foreach (var o in list) Generic.Upsert(c, d, o);
+                c.Save(d);
+                return R.Ok(true);
+            });
+        }
+        On("Budget/GetByProjectId", c => R.List(By(c, "Budget", "ProjectId", c.Arg(0))));
+        On("Budget/GetAllByNotHopDongId", c =>
+        {
+            // Budgets not yet tied to another contract (FHopDong budgets), plus those of this contract.
+            var hd = c.Arg(0);
+            var taken = c.Rows("FHopDongBudget").Where(x => !J.Matches(x, "HopDongId", hd)).Select(x => J.Str(x, "BudgetId")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            return R.List(c.Rows("Budget").Where(b => !taken.Contains(J.Str(b, "Id") ?? "")));
+        });
+        On("Budget/GetAllExport1A", c => R.List(c.Rows("Budget").Select(b =>
+        {
+            // One row per budget with its allotted and disbursed totals.
+            var id = J.Str(b, "Id");
+            var allotted = c.Rows("BudgetDetail").Where(d => J.Matches(d, "BudgetId", id)).Sum(d => J.Num(d, "Value"));
+            var disb = c.Rows("Disbursement").Where(x => J.Matches(x, "BudgetId", id)).Select(x => J.Str(x, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            var paid = c.Rows("DisbursementDetail").Where(d => disb.Contains(J.Str(d, "DisbursementId") ?? "")).Sum(d => J.Num(d, "Value"));
+            var row = J.Clone(b);
+            J.Set(row, "BudgetId", id);
+            J.Set(row, "Project", Project(c, J.Str(b, "ProjectId"))?.DeepClone());
+            J.Set(row, "TotalBudget", allotted);
+            J.Set(row, "TotalDisbursement", paid);
+            return row;
+        })));
+    }
+}

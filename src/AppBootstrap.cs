@@ -62,7 +62,7 @@ namespace WF_SQLite
             BaseFrom.m_templatePath = Path.Combine(qldaRoot, "Template");
             BaseFrom.systemTempPath = Path.Combine(Path.GetTempPath(), "QLDA360");
 
-            WF_SQLite.API.Helpers.CusHttpClient.InstanceBase.BaseAddress = "https://api-server.example/api/";
+            WF_SQLite.API.Helpers.CusHttpClient.InstanceBase.BaseAddress = WF_SQLite.Properties.Settings.Default.PluginApiBaseUrl;
 
             // TempFile is emptied on every start: anything left in it from an earlier run is
             // deleted recursively. A locked file here makes Delete throw and aborts Init after

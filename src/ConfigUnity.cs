@@ -78,6 +78,8 @@ namespace WF_SQLite
             Container.RegisterType<IBienBan_KyHieuService, BienBan_KyHieuService>();
             Container.RegisterType<IBienBan_NhomMauService, BienBan_NhomMauService>();
             Container.RegisterType<ILoaiBienBanService, LoaiBienBanService>();
+            Container.RegisterType<IMauBienBanService, MauBienBanService>();
+            Container.RegisterType<INhomLoaiBienBanService, NhomLoaiBienBanService>();
             // Fully qualified because the contract interface and service are not covered by the
             // using directives above.
             Container.RegisterType<WF_SQLite.Interfaces.Contracts.IContractService, WF_SQLite.Services.Contracts.ContractService>();
@@ -90,12 +92,14 @@ namespace WF_SQLite
             Container.RegisterType<IBcfProcessService, BcfProcessService>();
             Container.RegisterType<IIfcProcessService, IfcProcessService>();
             Container.RegisterType<ITopicService, TopicService>();
+            Container.RegisterType<IBcfProcessXMLService, BcfProcessXMLService>();
 
             Container.RegisterType<IIfcService, IfcService>();
             Container.RegisterType<IBudgetService, BudgetService>();
             Container.RegisterType<IDisbursementService, DisbursementService>();
             Container.RegisterType<IBudgetPeriodService, BudgetPeriodService>();
             Container.RegisterType<IBudgetSourceService, BudgetSourceService>();
+            Container.RegisterType<IBudgetAdjustmentService, BudgetAdjusmentService>();
             Container.RegisterType<IBudgetDetailService, BudgetDetailService>();
 
             // IDisbursementService is registered again with the same implementation; the later

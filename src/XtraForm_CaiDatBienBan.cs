@@ -20,7 +20,6 @@ using QLTN.Infrastructure.Repositories;
 using Unity;
 using PriviNix.IRepositories.SyncSqlite;
 using PriviNix.ViewModels.SyncSqlite;
-using WatchDog;
 using WF_SQLite.App.MAppContext;
 using WF_SQLite.App.UcHelper;
 

@@ -15,7 +15,7 @@ using QLTN.Application.Dtos.User;
 using QLTN.Application.Models;
 using QLTN.Domain.Enums;
 using QLTN.Domain.Enums.Notifications;
-using QLTN.Domain.Enums.SYVILIOEnum;
+using static QLTN.Domain.Enums.SYVILIOEnum;
 using QLTN.Infrastructure.Helpers;
 using System;
 using System.Collections.Generic;
@@ -217,7 +217,7 @@ namespace WF_SQLite.App
             }
             BaseFrom.dicFcnCode = dicFcnCode; // Hiện tại truy cập phân quyền dùng mã này
 
-            var user = await AuthHelper.ValidateToken(isReLogin: false, isReCheckSubs: false);
+            var user = await AuthHelper.ValidateToken(ShowMessageBox: false, PushUser: false);
             uc_BriefInfo1_UserChanged(); // Check subs in here
         }
 
@@ -643,7 +643,7 @@ namespace WF_SQLite.App
             }
             else if (seleEle == ace_CDEAll)
             {
-                var uc = new uc_CDE(showGeneral: false, showProject: false, null)
+                var uc = new uc_CDE(ForSeletedFolder: false, ForSelectedFile: false, null)
                 {
                     Dock = System.Windows.Forms.DockStyle.Fill,
                     Parent = pn_Content
@@ -739,7 +739,7 @@ namespace WF_SQLite.App
 
         private async void simpleButton1_Click(object sender, EventArgs e)
         {
-            string urlChecker = "http://staticfiles.example/";
+            string urlChecker = Settings.Default.ServerInfoUrl;
             using (WebClient webClient = new WebClient())
             {
                 try
@@ -839,7 +839,7 @@ namespace WF_SQLite.App
         private void UpdateChecker(bool showinfo = false)
         {
             // Đường link đến thư mục chứa file cập nhật và file Update.xml
-            string updateBaseUrl = "https://updates.example/staticfiles/QLDA";
+            string updateBaseUrl = Settings.Default.UpdateBaseUrl;
             using (WebClient webClient = new WebClient())
             {
                 try

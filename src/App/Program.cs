@@ -33,7 +33,7 @@ namespace WF_SQLite.App
             ConfigUnity.Register();
             BaseFrom.m_resourceChatPath = AppDomain.CurrentDomain.BaseDirectory + "\\Resource\\";
 
-            CusHttpClient.InstanceBase.BaseAddress = "https://api-base.example/api/";
+            CusHttpClient.InstanceBase.BaseAddress = WF_SQLite.Properties.Settings.Default.ApiBaseUrl;
             // Set giá trị mặc định
             BaseFrom.m_path = AppDomain.CurrentDomain.BaseDirectory??"";
 

@@ -20,7 +20,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraSpreadsheet;
 using WF_SQLite.App.Common;
-using SYVILIO.Application.Utils;
 using SYVILIO.Application.Dtos;
 using DevExpress.Spreadsheet.Validation;
 using QLTN.Domain.Entities;

@@ -7,7 +7,7 @@ using System;
 using System.Diagnostics;
 using System.Threading.Tasks;
 using WF_SQLite.API.Helpers;
-using WF_SQLite.App.Common.SharedControls;
+using static WF_SQLite.App.Common.SharedControls;
 using WF_SQLite.App.UcHelper;
 using WF_SQLite.Properties;
 

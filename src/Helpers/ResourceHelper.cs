@@ -1,5 +1,4 @@
 using DevExpress.Utils.Svg;
-using QLTN.Application.Dtos.Commons;
 using QLTN.Infrastructure.Helpers;
 using System.Linq;
 using WF_SQLite.Properties;

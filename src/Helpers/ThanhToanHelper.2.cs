@@ -9,7 +9,7 @@ using SYVILIO.Application.Dtos.ThanhToan;
 
 namespace WF_SQLite.Helpers
 {
-    public static class ThanhToanHelper
+    public static partial class ThanhToanHelper
     {
         private static void HighlightStyleRow(SpreadsheetControl sc, Worksheet ws, Dictionary<string, int> dictKeys, int lastCol, HashSet<string> idsHM, HashSet<string> idsNhom, HashSet<string> idsMoTa)
         {

@@ -334,7 +334,7 @@ namespace WF_SQLite.Helpers
                         // Source cells whose trimmed text matches a category, group or description
                         // name become style rows. ToDictionary keys on the untrimmed text, so two
                         // cells with the same text throw and cancel the build.
-                        var hashSetRows = rangeBodySoure.Where(x => x.Value.StringValue != null && (hashSetHMs.Contains(x.Value.StringValue.Trim()) || hashSetNhoms.Contains(x.Value.StringValue.Trim()) || hashSetMoTas.Contains(x.Value.StringValue.Trim()))).ToDictionary(cell => cell.Value.StringValue, cell => cell.RowIndex);
+                        var hashSetRows = rangeBodySoure.Where(x => x.Value.TextValue != null && (hashSetHMs.Contains(x.Value.TextValue.Trim()) || hashSetNhoms.Contains(x.Value.TextValue.Trim()) || hashSetMoTas.Contains(x.Value.TextValue.Trim()))).ToDictionary(cell => cell.Value.TextValue, cell => cell.RowIndex);
 
                         HighlightStyleRow(spreadsheet, sheetIndex, hashSetRows, dicTitles["LuyKeKLConLaiChuaTT"], hashSetHMs, hashSetNhoms, hashSetMoTas);
 
@@ -342,7 +342,7 @@ namespace WF_SQLite.Helpers
                         // Rows for stage items with Id <= 0 are found by matching Code in the
                         // source body. The row index from the source is used directly on this
                         // sheet.
-                        var indexs = rangeBodySoure.Where(x => nonIdList.Any(y => y.Code == x.Value.StringValue)).Select(x => x.RowIndex);
+                        var indexs = rangeBodySoure.Where(x => nonIdList.Any(y => y.Code == x.Value.TextValue)).Select(x => x.RowIndex);
                         // For those rows, values are cleared from HestingTT through four columns
                         // past LuyKeKLConLaiChuaTT. This removes the links and imported figures
                         // written above.

@@ -79,7 +79,7 @@ namespace WF_SQLite.Helpers
                         for (int i = 0; i <= allRows.Max(m => m.RowIndex); i++)
                         {
                             var rowIndex = allRows.Find(f => f.RowIndex == i);
-                            var cellDatas = allCellDatas.FindAll(f => f.RowIndex == rowIndex.IndexRow);
+                            var cellDatas = allCellDatas.FindAll(f => f.RowIndex == rowIndex.RowIndex);
                             foreach (var cellData in cellDatas)
                             {
                                 var cell = sheetIndex.Cells[cellData.RowIndex, cellData.ColumnIndex];

@@ -7,10 +7,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SYVILIO.Application.Dtos.Category.FileMauSo;
-using SYVILIO.Application.Dtos.JobProject;
 using SYVILIO.Application.Dtos.ThanhToan;
-using SYVILIO.Application.Dtos.VanBan;
 using SYVILIO.Application.Extensions;
 using SYVILIO.Domain.Entities.ThanhToan;
 

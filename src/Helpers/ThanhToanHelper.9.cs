@@ -4,11 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using WF_SQLite.TemplateProject;
-using WF_SQLite.TemplateProject.Views;
-using WF_SQLite.TemplateProject.XuLyDuAn;
-using WF_SQLite.Views;
-using WF_SQLite.Views.Factory;
 
 namespace WF_SQLite.Helpers
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
-using DevExpress.XtraRichEdit.Utils;
 using DevExpress.XtraSpreadsheet;
 using Newtonsoft.Json;
 using SYVILIO.Application.Dtos.ThanhToan;
@@ -401,7 +400,7 @@ namespace WF_SQLite.Helpers
                 {
                     // The work items are imported at the form's active row. rowMax is then reset
                     // to that row, because every later range is measured from it.
-                    var doc = dataRows.ToList().To2DArrayByFColumn(allColumns, false);
+                    var doc = To2DArrayByFColumn(dataRows.ToList(), allColumns, false);
                     sheetIndex.Import(doc, startRow, 0);
                     rowMax = startRow;
 

@@ -3,8 +3,8 @@ using QLTN.Application.Models;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using TBT.Application.Dtos.BfcModels;
-using TBT.Application.Dtos.Shared;
+using SYVILIO.Application.Dtos.BfcModels;
+using SYVILIO.Application.Dtos.Shared;
 
 namespace WF_SQLite.Interfaces
 {

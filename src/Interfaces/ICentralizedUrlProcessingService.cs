@@ -1,7 +1,7 @@
 using QLTN.Application.Models;
 using System.Threading;
 using System.Threading.Tasks;
-using TBT.Application.Dtos;
+using SYVILIO.Application.Dtos;
 
 namespace WF_SQLite.Interfaces
 {

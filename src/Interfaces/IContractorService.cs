@@ -4,7 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using TBT.Application.Dtos.ContractorAndBidding;
+using SYVILIO.Application.Dtos.ContractorAndBidding;
 using WF_SQLite.App.Models;
 using WF_SQLite.IRepositories;
 

@@ -8,7 +8,7 @@ using WF_SQLite.IRepositories;
 using WF_SQLite.App.Models;
 using System.Net.Http.Formatting;
 using QLTN.Domain.Entities;
-using WF_SQLite.Globals;
+using QLTN.Application.Dtos.User;
 
 namespace WF_SQLite.Repositories
 {

@@ -1,4 +1,3 @@
-using QLTN.Application.Dtos.BIM;
 using QLTN.Application.Dtos.CDE;
 using QLTN.Application.Models;
 using System;

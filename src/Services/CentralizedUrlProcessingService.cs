@@ -5,7 +5,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using SYVILIO.Application.Dtos;
 using WF_SQLite.API.Helpers;
-using WF_SQLite.DatabaseContext.Entities.Progress;
 using WF_SQLite.Interfaces;
 
 namespace WF_SQLite.Services

@@ -1,5 +1,4 @@
 using QLTN.Application.Models;
-using QLTN.Application.Services;
 using QLTN.Domain.Entities;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using QLTN.Application.Dtos.Shared;
 using QLTN.Application.Models;
-using QLTN.Application.Services;
 using QLTN.Domain.Entities;
-using QLTN.Domain.Entities.Shared;
 using System;
 using System.Collections.Generic;
 using System.Threading;

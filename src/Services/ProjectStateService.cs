@@ -1,4 +1,3 @@
-using QLTN.Application.Interfaces;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities.Projects;
 using System;
@@ -6,7 +5,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using WF_SQLite.API.Helpers;
-using WF_SQLite.DatabaseContext.Entities.Progress;
 using WF_SQLite.Interfaces;
 using WF_SQLite.IRepositories;
 using WF_SQLite.Repositories;

@@ -7,23 +7,20 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using WF_QLDA;
 using WF_SQLite.App;
 using WF_SQLite.App.UcHelper;
 using QLTN.Domain.Enums;
 using QLTN.Domain.Entities;
-using PhanMemQuanLyThoatNuoc.Controls.SYVILIO;
+using PhanMemQuanLyThoatNuoc.Controls.TBT;
 using QLTN.Infrastructure;
 using QLTN.Application.UseCases.Queries.Projects;
 using MoreLinq;
 using PhanMemQuanLyThoatNuoc.Common;
-using QLTN_DVTN.Business;
 using PhanMemQuanLyThoatNuoc.Controls.Project;
 using PhanMemQuanLyThoatNuoc.Controls.Project.Edit;
 using WF_SQLite.Controls.Edit;
 using WF_SQLite.App.InfrastructurRepository.IRepository;
 using WF_SQLite.App.Controls.Edit;
-using DevExpress.XtraRichEdit.Layout;
 using QLTN.Domain.Entities.Projects;
 
 namespace WF_SQLite.App.Controls
@@ -31,8 +28,6 @@ namespace WF_SQLite.App.Controls
     public partial class ucEdit_Project : DevExpress.XtraEditors.XtraUserControl
     {
         #region Event
-        private static readonly object EventReloadParent = new object();
-
         private void RaiseReloadParent()
         {
             // Subscribers are kept in the shared Events list under this key; the saved ProjectDto

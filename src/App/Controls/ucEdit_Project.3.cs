@@ -1,3 +1,5 @@
+// An older version of this screen (these usings and the members above InitializeComponent) written against APIs that exist nowhere; kept out of the build.
+#if OLD_VERSION
 using DevExpress.XtraEditors;
 using QLTN.Application.Dtos;
 using QLTN.Application.Services;
@@ -20,11 +22,13 @@ using static QLTN.Domain.Enums.DonViEnum;
 using QLTN.Domain.Enums.Projects;
 using DevExpress.XtraCharts.Native;
 using FluentValidation.Results;
+#endif
 
 namespace WF_SQLite.App.Controls
 {
     public partial class ucEdit_Project : DevExpress.XtraEditors.XtraUserControl
     {
+#if OLD_VERSION
         private ProjectDto getData;
 
         public EventHandler OnUpdateHandle;
@@ -363,6 +367,7 @@ namespace WF_SQLite.App.Controls
                 InitEHs();
             };
         }
+#endif
 
         #region Component Designer generated code
 

@@ -1,4 +1,4 @@
-using QLTN.Application.Common.BaseFrom;
+using static QLTN.Application.Common.BaseFrom;
 using QLTN.Application.Models;
 using QLTN.Infrastructure.CustomHandler;
 using QLTN.Infrastructure.Helpers;
@@ -32,7 +32,6 @@ using WF_SQLite.Interfaces.TuKhoa;
 using WF_SQLite.ModelViews.UcHepler;
 using WF_SQLite.Models;
 using WF_SQLite.Models.CTST;
-using Application = DevExpress.DevAV.Win.Application;
 
 namespace WF_SQLite.App.Controls
 {

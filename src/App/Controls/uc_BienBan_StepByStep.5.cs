@@ -8,9 +8,8 @@ namespace WF_SQLite.App.Controls
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
     using PhanMemQuanLyThoatNuoc.App.DAL;
-    using PhanMemQuanLyThoatNuoc.App.DAL.PhanMemQuanLyThoatNuoc.App.DAL;
-    using PhanMemQuanLyThoatNuoc.Controls.SYVILIO;
-    using QLTN.Application.Common.BaseFrom;
+    using PhanMemQuanLyThoatNuoc.Controls.TBT;
+    using static QLTN.Application.Common.BaseFrom;
     using QLTN.Application.Dtos.ChatHubs;
     using QLTN.Domain.Entities;
     using QLTN.Domain.Enums;

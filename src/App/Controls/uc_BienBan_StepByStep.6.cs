@@ -12,6 +12,7 @@ using DevExpress.XtraExport.Helpers;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Nodes;
 using QLTN.Application.Dtos;
+using QLTN.Application.Dtos.Job;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities;
 using QLTN.Domain.Enums;

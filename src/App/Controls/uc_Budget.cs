@@ -1,12 +1,12 @@
 using QLTN.Domain.Entities.Budgets;
-using QLTN.Domain.Enums.TBTEnum;
+using static QLTN.Domain.Enums.SYVILIOEnum;
 using QLTN.Infrastructure.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using TBT.Application.Dtos.ThanhToan;
+using SYVILIO.Application.Dtos.ThanhToan;
 using Unity;
 using WF_SQLite.App.Common;
 using WF_SQLite.App.UcHelper;

@@ -2,7 +2,7 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using PhanMemQuanLyThoatNuoc.Controls.SYVILIO;
+using PhanMemQuanLyThoatNuoc.Controls.TBT;
 using QLTN.Domain.Entities;
 using QLTN.Domain.Enums;
 using QLTN.Domain.Enums.ChatHub;

@@ -9,7 +9,6 @@ using QLTN.Application.Dtos.Cost;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities;
 using QLTN.Domain.Entities.Budgets;
-using QLTN.Domain.Entities.Menus;
 using QLTN.Infrastructure.Helpers;
 using System;
 using System.Collections.Generic;

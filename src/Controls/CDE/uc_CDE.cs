@@ -247,7 +247,7 @@ namespace WF_SQLite.Controls.CDE
 
                 // Falls back to an empty string when the picker has no project DTO. The built-in
                 // project-code attribute then shows empty.
-                string crPrj = ((ProjectDto)uc_Parent1.ParentDto)?.Code ?? "";
+                string crPrj = uc_Parent1.ParentDto?.Code ?? "";
 
 
                 WaitFormHelper.ShowWaitForm("Đang tải thư mục CDE dự án");
@@ -654,7 +654,7 @@ namespace WF_SQLite.Controls.CDE
                             if (newFile.FolderId == Guid.Empty) newFile.FolderId = null;
 
 
-                            var retUpload = await _cdeFileService.CreateWithFile(newFile, file, newFile.Name, token: _cts.Token);
+                            var retUpload = await _cdeFileService.CreateWithFile(newFile, file, newFile.Name, cancellationToken: _cts.Token);
                             _cts.Token.ThrowIfCancellationRequested();
                             if (!retUpload.MESSAGE_TYPECODE)
                             {
@@ -810,7 +810,7 @@ namespace WF_SQLite.Controls.CDE
                 };
                 // As with files, a folder created under the root row is stored with no parent.
                 if (folder.ParentId == Guid.Empty) folder.ParentId = null;
-                var retCreateDefault = await _cdeFolderService.Create(folder, token: _cts.Token);
+                var retCreateDefault = await _cdeFolderService.Create(folder, cancellationToken: _cts.Token);
                 _cts.Token.ThrowIfCancellationRequested();
 
                 if (!retCreateDefault.MESSAGE_TYPECODE)
@@ -870,12 +870,12 @@ namespace WF_SQLite.Controls.CDE
                     }
                     if ((bool)fd["IsFolder"])
                     {
-                        resDel = await _cdeFolderService.Delete((Guid)fd["Id"], token: _cts.Token);
+                        resDel = await _cdeFolderService.Delete((Guid)fd["Id"], cancellationToken: _cts.Token);
                         _cts.Token.ThrowIfCancellationRequested();
                     }
                     else
                     {
-                        resDel = await _cdeFileService.Delete((Guid)fd["Id"], token: _cts.Token);
+                        resDel = await _cdeFileService.Delete((Guid)fd["Id"], cancellationToken: _cts.Token);
                         _cts.Token.ThrowIfCancellationRequested();
 
                         // The children of a file node are its older same-name copies. They are
@@ -1372,7 +1372,7 @@ namespace WF_SQLite.Controls.CDE
                 }
                 var mts = ret.Dto;
                 //Cập nhật mã dự án
-                string crDA = ((ProjectDto)uc_Parent1.ParentDto)?.Code ?? "";
+                string crDA = uc_Parent1.ParentDto?.Code ?? "";
                 foreach (var node in nodeFiles)
                 {
                     Guid id = (Guid)node.GetValue("Id");

@@ -1,7 +1,6 @@
 using QLTN.Application.Dtos.Jobs;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities.Budgets;
-using QLTN.Domain.Entities.Budgets.Detail;
 using System;
 using System.Collections.Generic;
 using System.Threading;

@@ -1,6 +1,6 @@
 using QLTN.Application.Dtos.CDE;
 using QLTN.Application.Models;
-using QLTN.Domain.Enums.SYVILIOEnum;
+using static QLTN.Domain.Enums.SYVILIOEnum;
 
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,5 @@
 using QLTN.Application.Models;
-using QLTN.Domain.Entities.Jobs;
-using QLTN.Domain.Entities.Pudgets;
+using QLTN.Domain.Entities.Budgets;
 using WF_SQLite.API.Helpers;
 using WF_SQLite.Repositories;
 using WF_SQLite.Interfaces.Budgets;

@@ -1,10 +1,7 @@
 using QLTN.Application.Dtos.Jobs;
-using QLTN.Application.Dtos.Urations;
 using QLTN.Application.Models;
-using QLTN.Application.Models.Urations;
 using QLTN.Domain.Entities;
 using QLTN.Domain.Entities.Budgets;
-using QLTN.Domain.Entities.Jobs;
 using WF_SQLite.API.Helpers;
 using WF_SQLite.Repositories;
 using System;

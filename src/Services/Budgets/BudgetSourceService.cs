@@ -1,8 +1,6 @@
 using QLTN.Application.Models;
 using QLTN.Domain.Entities;
 using QLTN.Domain.Entities.Budgets;
-using QLTN.Domain.Entities.Jobs;
-using QLTN.Domain.Entities.Pudgets;
 using WF_SQLite.API.Helpers;
 using WF_SQLite.Repositories;
 using WF_SQLite.Interfaces.Budgets;

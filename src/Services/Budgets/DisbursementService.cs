@@ -1,4 +1,3 @@
-using QLTN.Application.Dtos.Educations;
 using QLTN.Application.Dtos.Jobs;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using QLTN.Application.Dtos.CDE;
-using QLTN.Application.Dtos.CDE.Auditings;
 using QLTN.Application.Models;
 using WF_SQLite.API.Helpers;
 using WF_SQLite.IRepositories;

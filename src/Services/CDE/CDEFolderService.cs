@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using WF_SQLite.API.Helpers;
 using WF_SQLite.Interfaces.CDE;
 using WF_SQLite.Repositories;
-using QLTN.Domain.Enums.SYVILIOEnum;
+using static QLTN.Domain.Enums.SYVILIOEnum;
 
 
 namespace WF_SQLite.Services.CDE

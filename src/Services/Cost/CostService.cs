@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
-using SYVILIO.Application.Services.SignalR;
 using WF_SQLite.API.Helpers;
 using WF_SQLite.Helpers;
 using WF_SQLite.Interfaces.Cost;

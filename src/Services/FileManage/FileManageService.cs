@@ -1,5 +1,4 @@
 using QLTN.Application.Models;
-using QLTN.Domain.Entities.Progress;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -1,4 +1,3 @@
-using QLTN.Application.Dtos.Permission;
 using QLTN.Application.Dtos.User;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities.PermissionManagement;
@@ -7,7 +6,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using WF_SQLite.API.Helpers;
-using WF_SQLite.DatabaseContext.Entities;
 using WF_SQLite.Interfaces.PermissionManagement;
 using WF_SQLite.IRepositories;
 using WF_SQLite.Repositories;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using WF_SQLite.API.Helpers;
-using WF_SQLite.DatabaseContext.Entities;
 using WF_SQLite.Interfaces.PermissionManagement;
 using WF_SQLite.IRepositories;
 using WF_SQLite.Repositories;

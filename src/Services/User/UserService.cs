@@ -8,7 +8,6 @@ using WF_SQLite.Helpers;
 using WF_SQLite.Interfaces.User;
 using WF_SQLite.IRepositories;
 using WF_SQLite.Repositories;
-using WF_SQLite.Services.Common;
 
 namespace WF_SQLite.Services.User
 {

@@ -1,10 +1,10 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
-using PhanMemQuanLyThoatNuoc.Controls.SYVILIO;
+using PhanMemQuanLyThoatNuoc.Controls.TBT;
 using QLTN.Application.Dtos.ContractorAndBidding;
 using QLTN.Domain.Entities;
-using QLTN.Domain.Enums.SYVILIOEnum;
+using static QLTN.Domain.Enums.SYVILIOEnum;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -653,7 +653,7 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
     /// </summary>
     private void hpl_Attachment_Click(object sender, EventArgs e)
     {
-        PhanMemQuanLyThoatNuoc.Controls.SYVILIO.uc_Attachment uc = new PhanMemQuanLyThoatNuoc.Controls.SYVILIO.uc_Attachment(FileManageTypeEnum.Contractor, this._Contractor.Id, null);
+        PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment uc = new PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment(FileManageTypeEnum.Contractor, this._Contractor.Id, null);
         var form = CustomControlHelper.CreateFormToShowControl(uc, $"File đính kèm_" + _Contractor?.Name, true,
             FormStartPosition.CenterParent, FormWindowState.Maximized, true, false, true);
 

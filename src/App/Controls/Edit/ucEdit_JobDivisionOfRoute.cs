@@ -2,7 +2,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using QLTN.Application.Dtos.Job;
 using QLTN.Application.Models;
-using QLTN.Application.Dtos.Categorys;
 using QLTN.Application.Dtos.Projects;
 using QLTN.Domain.Enums;
 using System;

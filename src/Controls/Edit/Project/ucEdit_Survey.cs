@@ -5,7 +5,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList.Nodes;
 using SYVILIO.Domain.Enums.Projects;
-using QLTN.Domain.Models.Projects;
 using QLTN.Infrastructure.Helpers;
 using System;
 using System.Collections.Generic;

@@ -16,7 +16,6 @@ using PriviNix.ViewModels.SyncSqlite;
 using System.Net.Http;
 using WF_SQLite.API.Helpers;
 using QLTN.Application.Dtos.Jobs;
-using SYVILIO.Domain.Entities.BienBan;
 using SYVILIO.Application.Dtos;
 using System.Net.Http.Formatting;
 namespace PriviNix.Repositories.SyncSqlite

@@ -1,4 +1,3 @@
-using QLTN.Application.Dtos.AssemlyWorkingVolume;
 using QLTN.Application.Dtos.Job;
 using QLTN.Application.Models;
 using System;

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using MoreLinq;
-using PhanMemQuanLyThoatNuoc.Controls.SYVILIO;
+using PhanMemQuanLyThoatNuoc.Controls.TBT;
 using QLTN.Application.Dtos;
 using QLTN.Application.Dtos.Job;
 using QLTN.Domain.Entities;

@@ -1,0 +1,9 @@
+using System;
+
+namespace PriviNix.ViewModels.SyncSqlite
+{
+    public class BienBan_KyHieuDto
+    {
+        public Guid Id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace PriviNix.ViewModels.SyncSqlite
+{
+    public class MauBienBanDto
+    {
+        public Guid Id { get; set; }
+    }
+}

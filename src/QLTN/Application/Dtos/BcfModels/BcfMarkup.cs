@@ -1,0 +1,7 @@
+namespace QLTN.Application.Dtos.BcfModels
+{
+    public class BcfMarkup
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace QLTN.Application.Dtos.BienBan
+{
+    public class JobAllDto
+    {
+
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace QLTN.Application.Dtos.CDE
+{
+    public class CDEAttributeValueDto
+    {
+        public Guid Id { get; set; }
+        public Guid AttributeId { get; set; }
+        public string DisplayName { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace QLTN.Application.Dtos.CDE
+{
+    public class UserAndRoleDto
+    {
+    }
+}

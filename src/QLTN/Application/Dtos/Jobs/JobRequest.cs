@@ -1,0 +1,7 @@
+namespace QLTN.Application.Dtos.Jobs
+{
+    public class JobRequest
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace QLTN.Application.Dtos.Shared
+{
+    public class KLHNBriefViewModel
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace QLTN.Application.Models
+{
+    public class TabViewModel
+    {
+
+    }
+}

@@ -1,0 +1,8 @@
+namespace QLTN.Application.Models
+{
+    public class VersionViewModel
+    {
+        public string version { get; set; }
+        public string url { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace QLTN.Domain.Entities.Budgets
+{
+    public class BudgetDetailDto
+    {
+        public Guid Id { get; set; }
+        public Guid BudgetId { get; set; }
+        public Guid? CostId { get; set; }
+        public Guid? SubCostId { get; set; }
+        public decimal? Value { get; set; }
+    }
+}

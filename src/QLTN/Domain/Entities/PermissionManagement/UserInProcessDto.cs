@@ -1,0 +1,7 @@
+namespace QLTN.Domain.Entities.PermissionManagement
+{
+    public class UserInProcessDto
+    {
+
+    }
+}

@@ -1,0 +1,9 @@
+using System.ComponentModel;
+
+namespace QLTN.Domain.Enums
+{
+    public enum BienBanStateEnum
+    {
+        [Description("Khởi tạo")] NewIntialize = 0,
+    }
+}

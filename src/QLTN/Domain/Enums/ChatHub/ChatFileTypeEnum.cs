@@ -1,0 +1,8 @@
+namespace QLTN.Domain.Enums.ChatHub
+{
+    public enum ChatFileTypeEnum
+    {
+        file = 0,
+        image = 1,
+    }
+}

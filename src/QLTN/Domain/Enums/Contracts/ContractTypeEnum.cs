@@ -1,0 +1,7 @@
+namespace QLTN.Domain.Enums.Contracts
+{
+    public enum ContractTypeEnum
+    {
+        HopDongDotThanhToan = 0,
+    }
+}

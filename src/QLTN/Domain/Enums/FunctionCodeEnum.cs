@@ -1,0 +1,6 @@
+namespace QLTN.Domain.Enums
+{
+    public enum FunctionCodeEnum
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace QLTN.Domain.Enums.Notifications
+{
+    public enum NotificationTypeEnum
+    {
+    }
+}

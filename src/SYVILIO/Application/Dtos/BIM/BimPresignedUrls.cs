@@ -1,0 +1,7 @@
+namespace SYVILIO.Application.Dtos.BIM
+{
+    public class BimPresignedUrls
+    {
+
+    }
+}

@@ -1,0 +1,7 @@
+namespace SYVILIO.Application.Dtos.Budgets
+{
+    public class BudgetExportDto
+    {
+
+    }
+}

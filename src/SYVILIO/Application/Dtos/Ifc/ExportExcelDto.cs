@@ -1,0 +1,7 @@
+namespace SYVILIO.Application.Dtos.Ifc
+{
+    public class ExportExcelDto
+    {
+
+    }
+}

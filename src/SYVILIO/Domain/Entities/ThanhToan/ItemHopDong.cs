@@ -1,0 +1,14 @@
+using System;
+
+namespace SYVILIO.Domain.Entities.ThanhToan
+{
+    public class ItemHopDong
+    {
+        public Guid Id { get; set; }
+        public string TenCongTac { get; set; }
+        public double? KhoiLuongHD { get; set; }
+        public double? KhoiLuongPS { get; set; }
+        public decimal? DonGia { get; set; }
+        public decimal? ThanhTienHD { get; set; }
+    }
+}

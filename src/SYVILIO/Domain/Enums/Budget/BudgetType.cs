@@ -1,0 +1,6 @@
+namespace SYVILIO.Domain.Enums.Budget
+{
+    public enum BudgetType
+    {
+    }
+}

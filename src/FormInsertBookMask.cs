@@ -26,7 +26,6 @@ using QLTN.Application.Dtos.Cost;
 using WF_SQLite.Properties;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Nodes.Operations;
-using WF_SQLite.Presentation.UC.ContractorAndBidding;
 
 namespace WF_SQLite
 {

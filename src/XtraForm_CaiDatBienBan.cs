@@ -16,11 +16,9 @@ using QLTN.Application.Dtos;
 using QLTN.Application.Models;
 using QLTN.Domain.Enums;
 using QLTN.Infrastructure.Helpers;
-using QLTN.Infrastructure.Repositories;
 using Unity;
 using PriviNix.IRepositories.SyncSqlite;
 using PriviNix.ViewModels.SyncSqlite;
-using WF_SQLite.App.MAppContext;
 using WF_SQLite.App.UcHelper;
 
 namespace WF_SQLite

@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using WF_SQLite.App.UcHelper;
-using WF_SQLite.Controller;
 using WF_SQLite.Interfaces;
 using WF_SQLite.Properties;
 using Unity;

@@ -17,8 +17,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Unity;
 using PriviNix.IRepositories.SyncSqlite;
-using WF_SQLite.App.HttpContent;
-using WF_SQLite.App.HttpContent.SyncSqlite;
 using WF_SQLite.App.UcHelper;
 using WF_SQLite.Helpers.CustomValidationRule;
 using WF_SQLite.Properties;

@@ -32,7 +32,6 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using SYVILIO.Application.Dtos;
-using SYVILIO.Application.Models;
 using Unity;
 using WF_SQLite.API.Helpers;
 using WF_SQLite.App;
@@ -483,7 +482,7 @@ namespace WF_SQLite.App
                 accordionControlSeparator1.Visible = accordionControlSeparator2.Visible = true; // Ngăn cách giữa mệnh đề trên và dưới
 
                 var selectedVisible = accordionControl1.SelectedElement?.Visible ?? false;
-                if (selectedVisible)
+                if (selectedVisible || accordionControl1.SelectedElement == null)
                 {
                     if (accordionControl1.SelectedElement == null)
                     {

@@ -77,7 +77,7 @@ namespace WF_SQLite.Helpers
         /// <summary>
         /// The heading cell of the financial group (key 311) of the source form.
         /// </summary>
-        public static bool IsCellFormula(Cell cell, Guid formSoureId, Dictionary<string, int> dicTitleSoures)
+        public static bool IsCellFormula(Cell cell, long formSoureId, Dictionary<string, int> dicTitleSoures)
         {
             return cell.Tag is InfoKey key && key.KeyId == 311 && (key.FormSoureId == formSoureId || key.FormId == formSoureId);
         }
@@ -111,7 +111,7 @@ namespace WF_SQLite.Helpers
             try
             {
                 if (budgetDtos.Count - 7 > 0)
-                    sheet.Rows.Insert(styleStart + 1, budgetDtos.Count - 7, RowFormatMode.None);
+                    sheet.Rows.Insert(styleStart + 1, budgetDtos.Count - 7, RowFormatMode.FormatAsPrevious);
                 sheet.Import(To2DArrayByFColumn(budgetDtos, allColumns), styleStart, 0);
             }
             finally

@@ -265,8 +265,8 @@ namespace WF_SQLite.Helpers
 
                         int maxCol = allColumns.Max(x => x.ColumnIndex);
 
-                        var idList = gdIndex.FIRows.FindAll(x => x.Id > 0);
-                        var nonIdList = gdIndex.FIRows.FindAll(x => x.Id <= 0);
+                        var idList = gdIndex.FIRows.FindAll(x => x.Id != Guid.Empty);
+                        var nonIdList = gdIndex.FIRows.FindAll(x => x.Id == Guid.Empty);
 
                         // The bordered block is RowCount - 1 rows high. With maxRow 8 and a 5-row
                         // rangeBody, it covers rows 8 to 11, from column 0 to LuyKeKLConLaiChuaTT.

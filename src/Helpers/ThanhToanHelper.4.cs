@@ -8,7 +8,6 @@ using SYVILIO.Application.Dtos.Budgets;
 using SYVILIO.Application.Dtos.ThanhToan;
 using SYVILIO.Domain.Enums.ThanhToan;
 using WF_SQLite.App.Common;
-using WF_SQLite.App.Document_Form;
 
 namespace WF_SQLite.Helpers
 {

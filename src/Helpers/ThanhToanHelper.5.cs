@@ -9,7 +9,6 @@ using System.IO;
 using System.Linq;
 using SYVILIO.Application.Dtos.ThanhToan;
 using SYVILIO.Domain.Enum;
-using WF_SQLite.Base;
 using WF_SQLite.Properties;
 using static WF_SQLite.XtraForm_PhuLucHopDong;
 
@@ -293,7 +292,7 @@ namespace WF_SQLite.Helpers
                             if (cel1 != null && anchorPlHD != null)
                             {
                                 colStart = cel1.LeftColumnIndex;
-                                var rowHD = gdIndex.FIRows.FindAll(c => c.Type == ProjectCostItemTypeEnum.HD);
+                                var rowHD = gdIndex.FIRows.FindAll(c => c.IsHopDong);
                                 if (rowHD.Count > 0)
                                 {
                                     // The template already provides two rows under the A header,
@@ -378,7 +377,7 @@ namespace WF_SQLite.Helpers
                                 // once the A and HD anchors are found; otherwise it throws.
                                 endInsert = anchorPlHD.RowIndex;
                                 var rowStart = -1;
-                                var lstObject1 = gdIndex.FIRows.FindAll(c => c.Type == ProjectCostItemTypeEnum.PLHD);
+                                var lstObject1 = gdIndex.FIRows.FindAll(c => !c.IsHopDong);
                                 if (lstObject1.Count > 0)
                                 {
                                     var lstObject11 = lstObject1.FindAll(c => c.PSHDType == ProjectSubItemTypeEnum.InContract);

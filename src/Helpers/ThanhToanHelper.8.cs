@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SYVILIO.Application.Dtos.ThanhToan;
-using SYVILIO.Application.Extensions;
 using SYVILIO.Domain.Entities.ThanhToan;
 
 namespace WF_SQLite.Helpers

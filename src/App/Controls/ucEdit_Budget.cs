@@ -21,7 +21,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Unity;
 using WF_SQLite.App.UcHelper;
-using WF_SQLite.Controls.M_PMS;
 using WF_SQLite.Controls.M_SYVILIO;
 using QLTN.Application.Dtos.Jobs;
 using WF_SQLite.Interfaces;

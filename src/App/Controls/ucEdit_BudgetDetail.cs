@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
-using QLTN.Application.AppModels;
 using QLTN.Application.Dtos.Budgets;
 using QLTN.Application.Dtos.Cost;
-using QLTN.Application.Interfaces.Messages;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities.Budgets;
 using QLTN.Domain.Entities.Projects;

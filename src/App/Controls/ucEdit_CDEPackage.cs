@@ -9,7 +9,6 @@ using DevExpress.XtraTreeList.Nodes;
 using QLTN.Application.Dtos.CDE;
 using QLTN.Domain.Enums;
 using QLTN.Infrastructure.CustomHandler;
-using QLTN.Infrastructure.Helper;
 using SYVILIO.Application.Dtos.CDE;
 using Unity;
 using WF_SQLite.App.UcHelper;

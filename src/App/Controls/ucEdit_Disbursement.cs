@@ -563,7 +563,7 @@ namespace WF_SQLite.App.Controls
             {
                 uc_BudgetPeriod uc = new uc_BudgetPeriod();
 
-                var form = CustomControlHelper.CreateFormToShowControl(uc, "Thêm kì hạn", true, FormStartPosition.CenterParent, FormWindowState.Normal, true, false, true);
+                var form = UcHelper.CustomControlHelper.CreateFormToShowControl(uc, "Thêm kì hạn", true, FormStartPosition.CenterParent, FormWindowState.Normal, true, false, true);
 
                 form.ShowDialog();
 
@@ -581,7 +581,7 @@ namespace WF_SQLite.App.Controls
             {
                 uc_BudgetSource uc = new uc_BudgetSource();
 
-                var form = CustomControlHelper.CreateFormToShowControl(uc, "Thêm nguồn vốn", true, FormStartPosition.CenterParent, FormWindowState.Normal, true, false, true);
+                var form = UcHelper.CustomControlHelper.CreateFormToShowControl(uc, "Thêm nguồn vốn", true, FormStartPosition.CenterParent, FormWindowState.Normal, true, false, true);
 
                 form.ShowDialog();
 

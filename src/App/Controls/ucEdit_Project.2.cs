@@ -13,13 +13,10 @@ using QLTN.Domain.Enums;
 using QLTN.Domain.Entities;
 using PhanMemQuanLyThoatNuoc.Controls.TBT;
 using QLTN.Infrastructure;
-using QLTN.Application.UseCases.Queries.Projects;
 using MoreLinq;
-using PhanMemQuanLyThoatNuoc.Common;
 using PhanMemQuanLyThoatNuoc.Controls.Project;
 using PhanMemQuanLyThoatNuoc.Controls.Project.Edit;
 using WF_SQLite.Controls.Edit;
-using WF_SQLite.App.InfrastructurRepository.IRepository;
 using WF_SQLite.App.Controls.Edit;
 using QLTN.Domain.Entities.Projects;
 

@@ -10,7 +10,6 @@ using QLTN.Domain.Entities;
 using QLTN.Domain.Enums;
 using QLTN.Infrastructure.CustomHandler;
 using QLTN.Infrastructure.Helpers;
-using QLTN.Infrastructure.Repositories;
 using PriviNix.IRepositories.SyncSqlite;
 using PriviNix.ViewModels.SyncSqlite;
 using WF_SQLite.App.Controls.Edit;
@@ -318,7 +317,7 @@ namespace WF_SQLite.App.Controls
                 bool isProcess = _type == JobTypeEnum.Process;
                 switch (e)
                 {
-                    case ButtonActionTypeEnum.Import:
+                    case ButtonActionTypeEnum.Add:
                         var dr1 = MessageShower.ShowYesNoCancelQuestionWithCustomText("CHỌN PHƯƠNG THỨC NHẬP LIỆU", "Lựa chọn", "ĐỌC THƯ MỤC", "NHẬP THỦ CÔNG", false);
                         if (dr1 == DialogResult.Yes)
                         {
@@ -362,7 +361,7 @@ namespace WF_SQLite.App.Controls
                         {
                             var ucCate = new ucEdit_JobSubCategory(Job.CategoryId, Job.Id) { Mode = ActionTypeEnum.Modify };
                             ucCate.ActionSucceed += Handler_ComponentChanged;
-                            var form = CustomControlHelper.CreateFormToShowControl(ucCate, "Chỉnh sửa phân loại",childForm:true);
+                            var form = CustomControlHelper.CreateFormToShowControl(ucCate, "Chỉnh sửa phân loại");
                             form.ShowDialog();
                         }
                         break;

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using QLTN.Application;
-using QLTN.Application.Helpers;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities;
 using QLTN.Domain.Enums;
@@ -19,7 +18,6 @@ using WF_SQLite.App.Controls.Edit;
 using WF_SQLite.App.UcHelper;
 using WF_SQLite.Controls.M_SYVILIO;
 using WF_SQLite.Controls.Shared;
-using WF_SQLite.Dimensional;
 using WF_SQLite.Interfaces;
 using static QLTN.Domain.Enums.SYVILIOEnum;
 
@@ -247,7 +245,7 @@ namespace WF_SQLite.App.Controls
             // exactly "Default". Any other name selects the alternate layout.
             var isDefaultItem = IsNTL == "Default" ? true : false;
 
-            Export(isPreview: true, isDefaultItem);
+            Export(replaceBookmark: true, isDefaultItem);
         }
     }
 }

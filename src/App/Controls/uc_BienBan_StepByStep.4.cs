@@ -2,7 +2,6 @@ using static QLTN.Application.Common.BaseFrom;
 using QLTN.Application.Models;
 using QLTN.Infrastructure.CustomHandler;
 using QLTN.Infrastructure.Helpers;
-using PriviNix.IRepositories.GetList;
 using PriviNix.IRepositories.SyncSqlite;
 using PriviNix.ViewModels.SyncSqlite;
 using CredentialManagement;
@@ -27,14 +26,10 @@ using WF_SQLite.App.UcHelper;
 using WF_SQLite.Common.Helpers;
 using WF_SQLite.Controls.Shared;
 using WF_SQLite.Interfaces.FileManage;
-using WF_SQLite.Interfaces.NoiDung;
-using WF_SQLite.Interfaces.TuKhoa;
-using WF_SQLite.ModelViews.UcHepler;
-using WF_SQLite.Models;
-using WF_SQLite.Models.CTST;
 
 namespace WF_SQLite.App.Controls
 {
+    using DocumentFormat = DevExpress.XtraRichEdit.DocumentFormat;
     public partial class uc_BienBan_StepByStep : DevExpress.XtraEditors.XtraUserControl
     {
         private void Export(bool replaceBookmark = true, bool useDefaultFormat = false)

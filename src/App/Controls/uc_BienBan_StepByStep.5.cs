@@ -7,13 +7,11 @@ namespace WF_SQLite.App.Controls
     using DevExpress.XtraTreeList;
     using DevExpress.XtraTreeList.Columns;
     using DevExpress.XtraTreeList.Nodes;
-    using PhanMemQuanLyThoatNuoc.App.DAL;
     using PhanMemQuanLyThoatNuoc.Controls.TBT;
     using static QLTN.Application.Common.BaseFrom;
     using QLTN.Application.Dtos.ChatHubs;
     using QLTN.Domain.Entities;
     using QLTN.Domain.Enums;
-    using QLTN.Infrastructure.Constants;
     using QLTN.Infrastructure.CustomHandler;
     using QLTN.Infrastructure.Helpers;
     using System;

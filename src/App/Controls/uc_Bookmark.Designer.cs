@@ -6,7 +6,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using Newtonsoft.Json;
 using QLTN.Application.Common;
-using QLTN.Application.Dto.Requests;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities;
 using QLTN.Domain.Enums;
@@ -20,14 +19,12 @@ using System.ComponentModel;
 using System.Threading;
 using System.Windows.Forms;
 using WF_SQLite.App.Common;
-using WF_SQLite.App.Controls.ExportTemplate;
 using WF_SQLite.App.UcHelper;
 using WF_SQLite.Controls.Bookmarks;
 using WF_SQLite.Controls.CustomButton;
 using WF_SQLite.Controls.M_SYVILIO;
 using WF_SQLite.Properties;
 using Unity;
-using WF_SQLite.App.UcHelper.u_Attachment;
 using static QLTN.Domain.Enums.SYVILIOEnum;
 
 namespace WF_SQLite.App.Controls

@@ -25,7 +25,6 @@ using WF_SQLite.IRepositories;
 using PriviNix.IRepositories.SyncSqlite;
 using QLTN.Application.Common;
 using QLTN.Application.Dtos;
-using QLTN.Application.Helpers;
 using QLTN.Application.Models;
 using QLTN.Application.Dtos.Cost;
 using QLTN.Application.Dtos.Jobs;
@@ -289,7 +288,7 @@ namespace WF_SQLite.App.Controls
                 switch (e)
                 {
                     case ButtonActionTypeEnum.Add:
-                        var uc = new Edit.ucEdit_BienBan(Job.Id, null, slke_parent.Text, null);
+                        var uc = new Edit.ucEdit_BienBan(Job.Id.Value, null, slke_parent.Text, null);
                         uc.ActionSucceed += Handler_ComponentChanged;
                         uc.Mode = ActionTypeEnum.Add;
 

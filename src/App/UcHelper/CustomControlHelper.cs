@@ -48,7 +48,7 @@ namespace WF_SQLite.App.UcHelper
         }
 
         /// <summary>AccessibleName của mục đang chọn trong RadioGroup (null nếu chưa chọn).</summary>
-        public static string GetAccessibleName(RadioGroup radioGroup)
+        public static string GetAccessibleName(this RadioGroup radioGroup)
         {
             int i = radioGroup.SelectedIndex;
             return i >= 0 && i < radioGroup.Properties.Items.Count ? radioGroup.Properties.Items[i].AccessibleName : null;

@@ -18,7 +18,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using WF_SQLite.App.UcHelper;
-using WF_SQLite.Common.Helper.SeverHelper;
 using WF_SQLite.Interfaces;
 using WF_SQLite.Interfaces.Budgets;
 using WF_SQLite.Interfaces.Cost;

@@ -5,7 +5,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraScheduler.Native;
 using DevExpress.XtraTreeList.Columns;
-using QLTN.Infrastructure.CustomControl;
 using QLTN.Infrastructure.CustomHandler;
 using System.Windows.Forms;
 using WF_SQLite.Controls.M_SYVILIO;

@@ -1,13 +1,12 @@
 using DevExpress.Mvvm.POCO;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
 using Microsoft.AspNetCore.SignalR.Client;
 using Newtonsoft.Json;
 using QLTN.Application.Dtos;
 using QLTN.Application.Models;
 using QLTN.Domain.Enums;
 using static QLTN.Domain.Enums.SYVILIOEnum;
-using QLTN.Infrastructure.CustomControl;
-using QLTN.Infrastructure.CustomEditor;
 using QLTN.Infrastructure.CustomHandler;
 using QLTN.Infrastructure.Helpers;
 using System;
@@ -19,7 +18,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using SYVILIO.Application.Dtos.ThanhToan;
 using Unity;
-using WF_SQLite.Controls.Management;
 using WF_SQLite.Controls.M_SYVILIO;
 using WF_SQLite.Controls.Shared;
 using WF_SQLite.Interfaces;
@@ -366,12 +364,12 @@ namespace WF_SQLite.Controls.ThanhToan
                     DevExpress.XtraEditors.XtraForm form = CustomControlHelper.CreateFormToShowControl(
                         control: uc,
                         title: "Xem/Chỉnh sửa thông tin",
-                        showPin: true,
-                        startPosition: FormStartPosition.CenterParent,
-                        windowState: FormWindowState.Maximized,
-                        showMaximizeButton: true,
-                        showMinimizeButton: false,
-                        showCloseButton: true);
+                        isSizeable: true,
+                        formStartPosition: FormStartPosition.CenterParent,
+                        formWindowStateDefault: FormWindowState.Maximized,
+                        isFormMaximizeBox: true,
+                        isFormMinimizeBox: false,
+                        isFormBorderStyleShow: true);
                     form.ShowDialog();
                     return;
                 }
@@ -600,12 +598,12 @@ namespace WF_SQLite.Controls.ThanhToan
             DevExpress.XtraEditors.XtraForm form = CustomControlHelper.CreateFormToShowControl(
                 control: f,
                 title: "Tạo mới hợp đồng",
-                showPin: true,
-                startPosition: FormStartPosition.CenterParent,
-                windowState: FormWindowState.Maximized,
-                showMaximizeButton: true,
-                showMinimizeButton: false,
-                showCloseButton: true);
+                isSizeable: true,
+                formStartPosition: FormStartPosition.CenterParent,
+                formWindowStateDefault: FormWindowState.Maximized,
+                isFormMaximizeBox: true,
+                isFormMinimizeBox: false,
+                isFormBorderStyleShow: true);
 
             form.ShowDialog();
         }

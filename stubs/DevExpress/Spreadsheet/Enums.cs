@@ -18,7 +18,7 @@ namespace DevExpress.Spreadsheet
         MediumDashed = 8, DashDot = 9, MediumDashDot = 10, DashDotDot = 11, MediumDashDotDot = 12, SlantDashDot = 13
     }
 
-    public enum RowFormatMode { FormatAsPrevious, FormatAsNext, FormatClear }
+    public enum RowFormatMode { FormatAsPrevious, FormatAsNext, FormatClear, None }
 
     public enum ColumnFormatMode { FormatAsPrevious, FormatAsNext, FormatClear }
 

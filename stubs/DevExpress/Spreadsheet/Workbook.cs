@@ -121,6 +121,8 @@ namespace DevExpress.Spreadsheet
         {
             // ClosedXML needs a seekable stream; a copy keeps the caller's stream untouched.
             var ms = new MemoryStream();
+            // A stream just written (left at its end) is read from its start.
+            if (stream.CanSeek && stream.Position >= stream.Length) stream.Position = 0;
             stream.CopyTo(ms);
             ms.Position = 0;
             Replace(new XLWorkbook(ms));

@@ -438,16 +438,16 @@ namespace DevExpress.Spreadsheet
         public string Text => XC.Text;
 
         /// <summary>Box width in points.</summary>
-        public int Width
+        public float Width
         {
-            get => (int)Math.Round(XC.Style.Size.Width * 7 * 0.75);
+            get => (float)(XC.Style.Size.Width * 7 * 0.75);
             set => XC.Style.Size.SetWidth(Math.Max(1, value / 0.75 / 7));
         }
 
         /// <summary>Box height in points.</summary>
-        public int Height
+        public float Height
         {
-            get => (int)Math.Round(XC.Style.Size.Height * 15);
+            get => (float)(XC.Style.Size.Height * 15);
             set => XC.Style.Size.SetHeight(Math.Max(1, value / 15.0));
         }
     }

@@ -48,6 +48,11 @@ namespace DevExpress.XtraEditors
             properties = CreateRepositoryItem();
             HookProperties(properties);
             Size = DefaultSize;
+            // An editor keeps a colour of its own instead of taking its parent's.
+            base.BackColor = SystemColors.Window;
+            // An emptied editor writes null back to its bound field, as on .NET; Mono's Binding
+            // would write DBNull, which a string or nullable field refuses.
+            DataBindings.CollectionChanged += (s, e) => { if (e.Element is Binding b) b.DataSourceNullValue = null; };
         }
 
         protected override Size DefaultSize => new Size(100, 20);
@@ -232,7 +237,7 @@ namespace DevExpress.XtraEditors
             var al = p.Appearance.TextOptions.ToHorizontalAlignment();
             if (textBox.TextAlign != al) textBox.TextAlign = al;
             if (p.Appearance.Options.UseFont) textBox.Font = p.Appearance.Font;
-            if (p.Appearance.Options.UseBackColor) textBox.BackColor = p.Appearance.BackColor;
+            if (p.Appearance.Options.UseBackColor && p.Appearance.BackColor.A == 255) textBox.BackColor = p.Appearance.BackColor;
             if (p.Appearance.Options.UseForeColor) textBox.ForeColor = p.Appearance.ForeColor;
             string text = DisplayText ?? "";
             if (textBox.Text != text)

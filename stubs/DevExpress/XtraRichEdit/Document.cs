@@ -115,6 +115,14 @@ namespace DevExpress.XtraRichEdit.API.Native
 
         internal TextMap Map() => new TextMap(Body);
 
+        /// <summary>Where text typed or inserted at the caret goes; a view sets it, a server leaves it at the end.</summary>
+        public DocumentPosition CaretPosition
+        {
+            get => new DocumentPosition(Math.Min(_caret ?? int.MaxValue, Math.Max(0, Map().Length - 1)));
+            set => _caret = value?.ToInt();
+        }
+        private int? _caret;
+
         /// <summary>The whole content (without the closing paragraph mark).</summary>
         public DocumentRange Range => new DocumentRange(this, 0, Math.Max(0, Map().Length - 1));
 

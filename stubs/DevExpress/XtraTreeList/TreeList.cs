@@ -449,7 +449,12 @@ namespace DevExpress.XtraTreeList
             if (node == null || string.IsNullOrEmpty(f)) return;
             var col = ColumnOf(columnID) ?? Columns.ColumnByFieldName(f);
             object old = GetNodeValue(node, f);
-            if (byUser) CellValueChanging?.Invoke(this, new CellValueChangedEventArgs(col, node, value) { OldValue = old });
+            if (byUser)
+            {
+                var changing = new CellValueChangedEventArgs(col, node, value) { OldValue = old };
+                CellValueChanging?.Invoke(this, changing);
+                value = changing.Value;
+            }
             bool stored = false;
             if (node.record != null)
             {

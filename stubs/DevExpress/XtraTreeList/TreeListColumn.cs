@@ -57,7 +57,7 @@ namespace DevExpress.XtraTreeList.Columns
         public string RowFooterSummaryStrFormat { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
-        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public System.Windows.Forms.SortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;
         public int AbsoluteIndex => TreeList?.Columns.IndexOf(this) ?? -1;
 

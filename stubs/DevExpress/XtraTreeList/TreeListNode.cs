@@ -79,6 +79,7 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void Remove() => TreeList?.DeleteNode(this);
         public void Expand() => Expanded = true;
+        public void Expand(bool recursive) { if (recursive) ExpandAll(); else Expand(); }
         public void Collapse() => Expanded = false;
         public void ExpandAll() { Expanded = true; foreach (TreeListNode n in Nodes) n.ExpandAll(); }
         public void CollapseAll() { foreach (TreeListNode n in Nodes) n.CollapseAll(); Expanded = false; }

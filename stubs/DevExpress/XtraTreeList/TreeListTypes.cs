@@ -38,7 +38,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowVertLines { get; set; } = true;
         public bool ShowSummaryFooter { get; set; }
         public bool ShowRowFooterSummary { get; set; }
-        public bool ShowTreeLines { get; set; } = true;
+        public DevExpress.Utils.DefaultBoolean ShowTreeLines { get; set; } = DevExpress.Utils.DefaultBoolean.True;
         public bool ShowIndentAsRowStyle { get; set; }
         public bool ShowIndicator { get; set; } = true;
         public bool ShowColumns { get; set; } = true;
@@ -232,7 +232,7 @@ namespace DevExpress.XtraTreeList
     {
         public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) : base(node) { Column = column; Value = value; }
         public TreeListColumn Column { get; }
-        public object Value { get; }
+        public object Value { get; set; }
         public object OldValue { get; internal set; }
         public int RowHandle => Node?.Id ?? -1;
         public string ChangedByUser { get; internal set; }

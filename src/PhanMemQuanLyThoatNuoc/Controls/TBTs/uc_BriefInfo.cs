@@ -82,7 +82,7 @@ namespace PhanMemQuanLyThoatNuoc.Controls.TBTs
                 uc_Login uc = new uc_Login();
                 uc.LoginSucceed += delegate (object s, EventArgs e1)
                 {
-                    uc_Resume u = new uc_Resume(user, true, false, false)
+                    uc_Resume u = new uc_Resume(QLTN.Application.Common.BaseFrom.User, true, false, false)
                     {
                         Mode = QLTN.Domain.Enums.SYVILIOEnum.ActionTypeEnum.Update
                     };
@@ -91,7 +91,7 @@ namespace PhanMemQuanLyThoatNuoc.Controls.TBTs
                     var dr = f.ShowDialog();
                     _showing = false;
                 };
-                var form = CustomControlHelper.CreateFormToShowControl(uc, "Đăng nhập", showMinButton: false);
+                var form = CustomControlHelper.CreateFormToShowControl(uc, "Đăng nhập", isFormMinimizeBox: false);
                 form.Name = "Login";
                 form.FormClosing += Form_FormClosing;
                 form.ShowDialog();

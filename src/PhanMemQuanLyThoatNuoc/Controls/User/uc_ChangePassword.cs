@@ -54,6 +54,7 @@ namespace PhanMemQuanLyThoatNuoc.Controls.User
                 // Only equality is checked. Two empty entries match and are sent.
                 if (txt_Confirm.Text != txt_NewPass.Text)
                 {
+                    WaitFormHelper.CloseWaitForm();
                     MessageShower.ShowWarning("Vui lòng nhập đúng 2 lần mật khẩu mới!", "Lưu ý");
                     return;
                 }
@@ -67,7 +68,7 @@ namespace PhanMemQuanLyThoatNuoc.Controls.User
                 var ret = await _authService.ChangePassword(vm, _cts.Token);
                 // Drops a late result if the control was disposed during the await.
                 _cts.Token.ThrowIfCancellationRequested();
-                WaitFormHelper.ShowWaitForm(null, "Vui lòng chờ");
+                WaitFormHelper.CloseWaitForm();
                 if (ret.MESSAGE_TYPECODE == false)
                 {
                     MessageShower.ShowWarning("Không thể đổi mật khẩu\r\n" + ret.MESSAGE_SHOWINGCONTENT, "Lưu ý");

@@ -13,6 +13,16 @@ namespace QLTN.Domain.Entities
         public string Name { get; set; }
         public string ContractorTypeName { get; set; }
         public string Location { get; set; }
+        public string ProjectCode { get; set; }
+        public string ProjectName { get; set; }
+        public string BiddingName { get; set; }
+        public decimal? BiddingValue { get; set; }
+        public decimal? ContractValue { get; set; }
+        public decimal? FinalSettlementValue { get; set; }
+        public string ContractName { get; set; }
+        public string InvestmentObjective { get; set; }
+        public string InvestmentContent { get; set; }
+        public string CostTypeName { get; set; }
         public string Representative { get; set; }
         public string Signatory { get; set; }
         public string Email { get; set; }

@@ -8,7 +8,7 @@ namespace QLTN.Infrastructure.Helpers
         /// <summary>
         /// Nội dung lỗi để ghi nhật ký: thông báo của lỗi và các lỗi bên trong, kèm vết ngăn xếp.
         /// </summary>
-        public static string GetLogStringFromException(Exception ex)
+        public static string GetLogStringFromException(this Exception ex)
         {
             if (ex == null)
                 return string.Empty;

@@ -343,7 +343,7 @@ namespace QuanLyHopDong.Controls.HopDong
                 // maps to its display name.
                 var dic = Enum.GetValues(typeof(ContractTypeEnum))
                     .Cast<ContractTypeEnum>()
-                    .ToDictionary(x => x, x => x.GetEnumDisplayName());
+                    .ToDictionary(x => x, x => EnumHelper.GetEnumDisplayName(x));
                 CategoryTextEdit.Properties.DataSource = dic.ToList();
 
                 // Installment mode shows the parent's name, hides lcg_Full, locks the category and

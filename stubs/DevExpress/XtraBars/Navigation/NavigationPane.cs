@@ -51,8 +51,10 @@ namespace DevExpress.XtraBars.Navigation
         }
     }
 
-    public class NavigationPane : Control
+    public class NavigationPane : Control, System.ComponentModel.ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         const int StripWidth = 27;
         NavigationPaneState state = NavigationPaneState.Default;
         NavigationPageBase selected;

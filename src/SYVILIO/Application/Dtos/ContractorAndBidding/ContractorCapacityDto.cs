@@ -8,6 +8,8 @@ namespace SYVILIO.Application.Dtos.ContractorAndBidding
         public Guid ContractorId { get; set; }
         public DateTime Date { get; set; }
         public int Year { get; set; }
+        public decimal? TotalRevenue { get; set; }
+        public decimal? TotalProfit { get; set; }
         public int SortId { get; set; }
     }
 }

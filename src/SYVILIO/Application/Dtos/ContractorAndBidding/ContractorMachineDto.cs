@@ -8,6 +8,8 @@ namespace SYVILIO.Application.Dtos.ContractorAndBidding
         public Guid ContractorId { get; set; }
         public string MachineName { get; set; }
         public string MachineCode { get; set; }
+        public double? Quantity { get; set; }
+        public string Unit { get; set; }
         public int SortId { get; set; }
     }
 }

@@ -9,6 +9,11 @@ namespace SYVILIO.Application.Dtos.ContractorAndBidding
         public Guid ProjectId { get; set; }
         public string FullName { get; set; }
         public string ChucVu { get; set; }
+        public string TitleName { get; set; }
+        public string Email { get; set; }
+        public string PhoneNumber { get; set; }
+        public string Address { get; set; }
+        public string Certificate { get; set; }
         public int SortId { get; set; }
     }
 }

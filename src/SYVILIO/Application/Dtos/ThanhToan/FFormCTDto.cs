@@ -9,6 +9,8 @@ namespace SYVILIO.Application.Dtos.ThanhToan
         public long Id { get; set; }
         public int FormCategoryId { get; set; }
         public Guid? GiaiDoanId { get; set; }
+        /// <summary>The footer menu group (FGroupMenuDto) the form is shown under.</summary>
+        public Guid? GroupMenuId { get; set; }
         public Guid? CreatedById { get; set; }
         public string Name { get; set; }
         public int ActiveRowIndex { get; set; }

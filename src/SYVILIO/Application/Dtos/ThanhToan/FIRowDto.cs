@@ -1,6 +1,7 @@
 using System;
 using SYVILIO.Domain.Enums.ThanhToan;
 using SYVILIO.Domain.Enum;
+using SYVILIO.Domain.Entities.ThanhToan;
 
 namespace SYVILIO.Application.Dtos.ThanhToan
 {
@@ -44,5 +45,6 @@ namespace SYVILIO.Application.Dtos.ThanhToan
         public ProjectSubItemTypeEnum PSHDType { get; set; }
         public string Code { get; set; }
         public bool IsHMCT { get; set; }
+        public ItemHopDong RowSource { get; set; }
     }
 }

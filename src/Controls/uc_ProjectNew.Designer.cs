@@ -1,0 +1,32 @@
+namespace WF_SQLite.Controls
+{
+    partial class uc_ProjectNew
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+            SuspendLayout();
+            // 
+            // uc_ProjectNew
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            Size = new System.Drawing.Size(800, 600);
+            Name = "uc_ProjectNew";
+            ResumeLayout(false);
+        }
+        #endregion
+    }
+}

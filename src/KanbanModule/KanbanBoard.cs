@@ -1,0 +1,10 @@
+namespace WF_SQLite.KanbanModule
+{
+    public partial class KanbanBoard : DevExpress.XtraEditors.XtraUserControl
+    {
+        public KanbanBoard()
+        {
+            InitializeComponent();
+        }
+    }
+}

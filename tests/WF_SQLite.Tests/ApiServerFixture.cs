@@ -4,6 +4,8 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
+using PhanMemQuanLyThoatNuoc.Controls.TBTs;
+using PhanMemQuanLyThoatNuoc.Controls.User;
 using QLTN.Application.Common;
 using WF_SQLite.API.Helpers;
 using Xunit;
@@ -38,8 +40,10 @@ namespace WF_SQLite.Tests
                 RedirectStandardOutput = true,
                 RedirectStandardError = true,
             });
-            _server.OutputDataReceived += (s, e) => { };
-            _server.ErrorDataReceived += (s, e) => { };
+            var log = Path.Combine(DataDir, "server.log");
+            DataReceivedEventHandler write = (s, e) => { if (e.Data != null) lock (log) File.AppendAllText(log, e.Data + Environment.NewLine); };
+            _server.OutputDataReceived += write;
+            _server.ErrorDataReceived += write;
             _server.BeginOutputReadLine();
             _server.BeginErrorReadLine();
             for (var i = 0; i < 100; i++)
@@ -47,6 +51,7 @@ namespace WF_SQLite.Tests
                 try { using (var c = new TcpClient("127.0.0.1", port)) break; }
                 catch (SocketException) { Thread.Sleep(200); }
             }
+            if (_server.HasExited) throw new InvalidOperationException("API stand-in did not start: " + File.ReadAllText(log));
             ApiUrl = $"http://127.0.0.1:{port}/api/";
             // What Program.Main prepares before the first screen: the container and the folders.
             ConfigUnity.Register();
@@ -57,6 +62,26 @@ namespace WF_SQLite.Tests
             CusHttpClient.InstanceBase.BaseAddress = ApiUrl;
             CusHttpClient.InstanceCustomer.BaseAddress = ApiUrl;
             CusHttpClient.InstanceDataSystem.BaseAddress = ApiUrl;
+            SignIn(Email, Password);
+        }
+
+        public const string Email = "tester@example.com";
+        public const string Password = "secret-1";
+
+        /// <summary>Signs in through the program's login screen, as a user does.</summary>
+        public static void SignIn(string email, string password)
+        {
+            UiThread.Run(() =>
+            {
+                BaseFrom.User = null;
+                using (var login = new uc_Login())
+                {
+                    Ui.Get<uc_UserName>(login, "uc_UserName1").Text = email;
+                    Ui.Get<DevExpress.XtraEditors.TextEdit>(login, "txt_Password").Text = password;
+                    Ui.Get<DevExpress.XtraEditors.SimpleButton>(login, "bt_Login").PerformClick();
+                    UiThread.WaitUntil(() => BaseFrom.User != null);
+                }
+            });
         }
 
         public void Dispose()

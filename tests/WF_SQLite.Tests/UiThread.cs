@@ -43,7 +43,7 @@ namespace WF_SQLite.Tests
             var end = DateTime.UtcNow.AddMilliseconds(timeoutMs);
             while (!condition())
             {
-                if (DateTime.UtcNow > end) throw new TimeoutException("condition not met in time");
+                if (DateTime.UtcNow > end) throw new TimeoutException("condition not met in time; dialogs shown: " + string.Join(" // ", Shown));
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
@@ -70,6 +70,9 @@ namespace WF_SQLite.Tests
 
         private static IEnumerable<string> Texts(Control control)
         {
+            // Mono's message box draws its text instead of holding it in a label.
+            var message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+            if (message != null) yield return (string)message.GetValue(control);
             foreach (Control child in control.Controls)
             {
                 if (!string.IsNullOrEmpty(child.Text)) yield return child.Text;

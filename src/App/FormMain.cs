@@ -1141,6 +1141,7 @@ namespace WF_SQLite.App
             this.customPopupContainerEdit_noti.ToolTip = "Lỗi khởi tạo hub nhận thông báo.\r\nThử lại sau 2 phút.\r\nVui lòng liên hệ nhà cung cấp để biết thêm chi tiết";
             this.customPopupContainerEdit_noti.ToolTipTitle = "Lỗi khởi tạo";
             this.customPopupContainerEdit_noti.Popup += new System.EventHandler(this.customPopupContainerEdit_noti_Popup);
+            this.customPopupContainerEdit_noti.Properties.PopupControl = this.popupContainerControl_noti;
             // 
             // bt_SYVILIO
             // 

@@ -138,7 +138,8 @@ public static partial class Handlers
         {
             var types = c.Rows("ContractorType").Where(t => (J.Str(t, "Name") ?? "").Contains("đầu tư", StringComparison.OrdinalIgnoreCase)).Select(t => J.Str(t, "Id")).ToList();
             var inv = OfProject(c, "Contractor", c.Arg(0)).FirstOrDefault(r => J.Bool(r, "IsInvester") || J.Bool(r, "IsInvestor") || types.Any(t => J.Matches(r, "ContractorTypeId", t)));
-            return R.One(inv, "chủ đầu tư");
+            // None yet: success with STATUS_CODE 50, which ucEdit_Contractor reads as "add the investor".
+            return inv == null ? Results.Text(R.Env(true, "Dự án chưa có chủ đầu tư", null, null, 50).ToJsonString(R.Opts), "application/json", System.Text.Encoding.UTF8) : R.Ok(inv);
         });
         On("Contractor/GetAllByCurrentUser", c =>
         {
@@ -155,8 +156,11 @@ public static partial class Handlers
         On("UserInProcess/getUserIdsInProcess", c => R.List(c.Rows("Users").Where(u => c.Rows("UserInProcess").Any(r => J.Matches(r, "ProcessId", c.Arg(0)) && J.Matches(r, "UserId", J.Str(u, "Id"))))));
         On("UserInProject/getUserIdsInProject", c => R.List(c.Rows("Users").Where(u => c.Rows("UserInProject").Any(r => J.Matches(r, "ProjectId", c.Arg(0)) && J.Matches(r, "UserId", J.Str(u, "Id"))))));
 
-        On("SurveyAssignment/getbyindex", c => R.One(c.Rows("SurveyAssignment").FirstOrDefault(r => J.Matches(r, "ProjectId", c.Arg(0))
-            && J.Matches(r, "SurveyClassification", c.Arg(1)) && J.Matches(r, "ImplementationPhase", c.Arg(2))), "phân công khảo sát"));
+        // The route names the enum members (SurveyClassificationEnum, ImplementationPhaseEnum); records hold their numbers. None yet: success with no Dto.
+        string[] classifications = { "Topographic", "Geological" }, phases = { "ProjectPreparation", "ProjectImplementation" };
+        Func<string[], string, string> enumNo = (names, a) => int.TryParse(a, out _) ? a : Array.FindIndex(names, n => n.Equals(a, StringComparison.OrdinalIgnoreCase)).ToString();
+        On("SurveyAssignment/getbyindex", c => R.Ok(c.Rows("SurveyAssignment").FirstOrDefault(r => J.Matches(r, "ProjectId", c.Arg(0))
+            && J.Matches(r, "SurveyClassification", enumNo(classifications, c.Arg(1))) && J.Matches(r, "ImplementationPhase", enumNo(phases, c.Arg(2))))));
 
         Func<string, string, Func<Ctx, IResult>> addIfNotExist = (ctrl, scope) => c =>
         {

@@ -90,6 +90,7 @@ namespace WF_SQLite.Controls.Edit.Project
                         SurveyClassificationId = _surveyClassification,
                         ProjectId = _projectId
                     };
+                    surveyTaskDetailDtoBindingSource.DataSource = new List<SurveyTaskDetailDto>();
                     bt_update.Text = "Thêm mới";
 
                     // Hide delete button when adding new record

@@ -265,6 +265,7 @@ namespace PhanMemQuanLyThoatNuoc.Controls.TBT
                                 byte[] bytes = FileHelper.GetBytes(filePath);
                                 FileViewModel newFile = crFile.Clone() as FileViewModel;
                                 newFile.FileName = Path.GetFileName(filePath);
+                                newFile.FilePath = filePath;
                                 WaitFormHelper.ShowWaitForm("Đang cập nhật file");
 
                                 var resRep = await _attachService.ReplaceFile(newFile, _cts.Token);

@@ -474,6 +474,7 @@ namespace WF_SQLite
                 txt_Id,
                 txt_Code,
                 txt_Name,
+                txt_Type,
                 txt_Value,
                 txt_FinalSettlementValue,
                 txt_JointVentureContractorName,

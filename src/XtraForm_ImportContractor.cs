@@ -48,6 +48,7 @@ namespace WF_SQLite
             _ContractorTypes = new Dictionary<Guid, string>();
             InitializeComponent();
             _prjId = parentId;
+            _isReimport = isReimport;
             // The Id column box can only be edited in reimport mode.
             if (!_isReimport) txtId.Enabled = false;
         }
@@ -154,12 +155,13 @@ namespace WF_SQLite
                             continue;
                         // In reimport mode, a row whose Id cell does not parse as a GUID is
                         // skipped.
+                        var idInfile = Guid.NewGuid();
                         if (_isReimport && hasId)
                         {
                             var idString = crRow[txtId.Text].Value.ToString();
                             var isId = Guid.TryParse(idString, out var id);
                             if (!isId) continue;
-                            var idInfile = id;
+                            idInfile = id;
                         }
                         if (!hasType) continue;
                         // A field whose box failed validation is sent as null rather than as empty
@@ -183,11 +185,11 @@ namespace WF_SQLite
                         string BankBranch = hasBankBranch ? crRow[col_BankBranch].Value.ToString() : null;
 
 
-                        // Each row gets a new Id here; ContractorTypeName carries the type as
-                        // text.
+                        // Each new row gets a new Id here, an updated row the Id read from its
+                        // file; ContractorTypeName carries the type as text.
                         var Contractor = new ContractorDto
                         {
-                            Id = Guid.NewGuid(),
+                            Id = idInfile,
                             ProjectId = _prjId,
                             Code = Signer,
                             Name = Ten,

@@ -132,7 +132,15 @@ public static partial class Handlers
             return R.Ok(admin);
         });
 
-        On("Contractor/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "Contractor", c.Arg(0))));
+        On("Contractor/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "Contractor", c.Arg(0)).Select(r =>
+        {
+            // The list carries each contractor's type name, joined from its type.
+            var t = c.Rows("ContractorType").FirstOrDefault(t => J.Matches(r, "ContractorTypeId", J.Str(t, "Id")));
+            if (t == null) return r;
+            var copy = J.Clone(r);
+            J.Set(copy, "ContractorTypeName", J.Str(t, "Name"));
+            return copy;
+        })));
         On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0))));
         On("Contractor/GetInvesterByProjectId", c =>
         {

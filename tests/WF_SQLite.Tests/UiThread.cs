@@ -18,10 +18,22 @@ namespace WF_SQLite.Tests
         /// <summary>How a modal window is answered; null leaves it open for the test to drive.</summary>
         public static Func<Form, DialogResult?> Answer = form => DialogResult.OK;
 
+        // One UI thread for the whole run: Mono's WindowsFormsSynchronizationContext posts to a control
+        // made on the first thread that used it, so awaits on any later thread would never resume.
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+        static Thread uiThread;
+
         public static void Run(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            if (uiThread == null)
+            {
+                uiThread = new Thread(() => { foreach (var next in work.GetConsumingEnumerable()) next(); }) { IsBackground = true };
+                uiThread.SetApartmentState(ApartmentState.STA);
+                uiThread.Start();
+            }
+            work.Add(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -29,11 +41,9 @@ namespace WF_SQLite.Tests
                 timer.Start();
                 try { action(); }
                 catch (Exception ex) { error = ex; }
-                finally { timer.Dispose(); }
+                finally { timer.Dispose(); done.Set(); }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null) throw new Exception("UI thread failed", error);
         }
 

@@ -275,6 +275,32 @@ namespace DevExpress.XtraTreeList
 
         TreeListNode NewNode(TreeListNodes owner) => new TreeListNode(nextId++, this, owner);
 
+        /// <summary>Whether the bound list takes new records (as the new item row adds them).</summary>
+        internal bool CanAddRecord()
+        {
+            if (boundList == null || boundList.IsReadOnly || boundList.IsFixedSize) return false;
+            if (dataSource is BindingSource bs) return bs.AllowNew;
+            var t = ListBindingHelper.GetListItemType(dataSource);
+            return t != null && !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null;
+        }
+
+        /// <summary>Adds a new record to the bound list (what typing into the new item row does) and returns its node.</summary>
+        internal TreeListNode AddNewRecordNode()
+        {
+            object rec;
+            building = true;
+            try
+            {
+                if (dataSource is BindingSource bs) { rec = bs.AddNew(); bs.EndEdit(); }
+                else { rec = Activator.CreateInstance(ListBindingHelper.GetListItemType(dataSource)); boundList.Add(rec); }
+            }
+            finally { building = false; }
+            BuildNodes(true);
+            var node = GetNodeList().FirstOrDefault(n => ReferenceEquals(n.record, rec));
+            SetFocusedNode(node);
+            return node;
+        }
+
         /// <summary>Adds an unbound node; nodeData holds the values in column order (or is a data record).</summary>
         public TreeListNode AppendNode(object nodeData, TreeListNode parentNode)
         {
@@ -592,6 +618,7 @@ namespace DevExpress.XtraTreeList
                 if (expanded) InvalidateRows(false);
             }
             focusedNode = node;
+            host.newItemRowFocused = false;
             if (focusedColumn == null) focusedColumn = VisibleColumnsOrdered().FirstOrDefault();
             host.SyncFocus();
             if (old != node || oldOverride != null)
@@ -814,15 +841,19 @@ namespace DevExpress.XtraTreeList
         {
             readonly TreeList tl;
             public TreeHost(TreeList owner) : base(owner) { tl = owner; }
-            public override int RowCount => tl.visibleRows.Count;
+            public override int RowCount => tl.visibleRows.Count + (HasNewItemRow ? 1 : 0);
             protected override IList<IColumnInfo> VisibleColumns() => tl.VisibleColumnsOrdered().Cast<IColumnInfo>().ToList();
             TreeListNode N(int row) => row >= 0 && row < tl.visibleRows.Count ? tl.visibleRows[row] : null;
+            // The new item row (OptionsView.NewItemRowPosition) of a bound list that can take new records.
+            // It is always drawn below the nodes, so grid rows and node indexes stay the same.
+            internal bool HasNewItemRow => tl.OptionsView.NewItemRowPosition != TreeListNewItemRowPosition.None && tl.CanAddRecord();
+            internal bool IsNewItemRow(int row) => HasNewItemRow && row == tl.visibleRows.Count;
             public override object GetValue(int row, IColumnInfo col) => tl.GetNodeValue(N(row), col);
-            public override RepositoryItem GetEdit(int row, IColumnInfo col) => N(row) == null ? null : tl.EditFor(N(row), (TreeListColumn)col);
-            public override bool CanEdit(int row, IColumnInfo col) => N(row) != null && tl.CanEditCell(N(row), (TreeListColumn)col);
+            public override RepositoryItem GetEdit(int row, IColumnInfo col) => IsNewItemRow(row) ? ((TreeListColumn)col).ColumnEdit : N(row) == null ? null : tl.EditFor(N(row), (TreeListColumn)col);
+            public override bool CanEdit(int row, IColumnInfo col) => (N(row) != null || IsNewItemRow(row)) && tl.CanEditCell(N(row), (TreeListColumn)col);
             public override void CommitValue(int row, IColumnInfo col, object value, object oldValue)
             {
-                var node = N(row);
+                var node = IsNewItemRow(row) ? tl.AddNewRecordNode() : N(row);
                 if (node == null) return;
                 if (!tl.RaiseValidatingEditor(ref value)) return;
                 tl.SetNodeValue(node, col, value, true);
@@ -832,8 +863,10 @@ namespace DevExpress.XtraTreeList
                 var node = N(row);
                 if (col != null && tl.focusedColumn != col) tl.FocusedColumn = (TreeListColumn)col;
                 if (node != null) tl.SetFocusedNode(node);
+                else if (IsNewItemRow(row)) { tl.SetFocusedNode(null); newItemRowFocused = true; }
             }
-            public override int FocusedRow => tl.visibleRows.IndexOf(tl.focusedNode);
+            internal bool newItemRowFocused;
+            public override int FocusedRow => newItemRowFocused && HasNewItemRow ? tl.visibleRows.Count : tl.visibleRows.IndexOf(tl.focusedNode);
             public override IColumnInfo FocusedColumn => tl.focusedColumn;
             protected override bool OnShowingEditor() => tl.RaiseShowingEditor();
             protected override void OnEditorShown() => tl.RaiseShownEditor();
@@ -853,7 +886,7 @@ namespace DevExpress.XtraTreeList
                 return text;
             }
 
-            protected override string GetText(int row, IColumnInfo col) => DisplayText(N(row), (TreeListColumn)col, GetValue(row, col));
+            protected override string GetText(int row, IColumnInfo col) => IsNewItemRow(row) ? (col == ShownColumns.FirstOrDefault() ? tl.NewItemRowText ?? "" : "") : DisplayText(N(row), (TreeListColumn)col, GetValue(row, col));
 
             bool IsTreeColumn(IColumnInfo col) => ShownColumns.Count > 0 && ShownColumns[0] == col;
             bool ShowChecks => tl.OptionsView.ShowCheckBoxes || tl.OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check || tl.OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Radio;
@@ -907,6 +940,7 @@ namespace DevExpress.XtraTreeList
             {
                 var node = N(row);
                 var tcol = (TreeListColumn)col;
+                if (node == null) { fore = Color.Gray; return false; }
                 if (tl.NodeCellStyle != null)
                 {
                     var app = new AppearanceObject();

@@ -196,7 +196,9 @@ public static class Generic
                     return R.Ok(true);
                 }
             case "rearrange":
-                foreach (var o in Objects(c.Body)) Upsert(c, ctrl, o);
+                // Only the order changes: the sent objects carry Id and SortId (their other fields are empty).
+                foreach (var o in Objects(c.Body)) { var row = c.Db.Find(ctrl, J.Str(o, "Id")); if (row != null) J.Set(row, J.Key(row, "SortId") ?? "SortId", J.F(o, "SortId")?.DeepClone()); }
+                c.Save(ctrl);
                 return R.Ok(true);
         }
         // GetBy{Field}/{id} (list), getallby{field}/{id} (list), deleteby{field}/{id}

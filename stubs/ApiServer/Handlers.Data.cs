@@ -385,9 +385,9 @@ public static partial class Handlers
     // ---------- costs and budgets ----------
     static JsonObject CostsWithParent(Ctx c, IEnumerable<JsonObject> costs)
     {
-        var cl = costs.Select(J.Clone).ToList();
+        var cl = costs.OrderBy(x => J.Num(x, "SortId")).Select(J.Clone).ToList();
         var ids = cl.Select(x => J.Str(x, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
-        var subs = c.Rows("SubCost").Where(s => ids.Contains(J.Str(s, "CostId") ?? "")).Select(J.Clone).ToList();
+        var subs = c.Rows("SubCost").Where(s => ids.Contains(J.Str(s, "CostId") ?? "")).OrderBy(x => J.Num(x, "SortId")).Select(J.Clone).ToList();
         return new JsonObject { ["Costs"] = new JsonArray(cl.ToArray()), ["SubCosts"] = new JsonArray(subs.ToArray()) };
     }
 
@@ -409,12 +409,41 @@ public static partial class Handlers
         return all;
     }
 
+    /// <summary>
+    /// Copies costs with their sub-costs (which hang from them by CostId) between a project and its process:
+    /// the process defaults into the project, or the project's into the process defaults. The receiving side's
+    /// costs and sub-costs are replaced.
+    /// </summary>
+    static bool CostDefaults(Ctx c, JsonObject project, bool toProcess)
+    {
+        var proc = ProcessOf(project);
+        if (string.IsNullOrEmpty(proc) || proc == Guid.Empty.ToString()) return false;
+        var pid = J.Str(project, "Id");
+        Func<JsonObject, bool> ofProcess = r => J.Matches(r, "ProcessId", proc) && J.IsEmptyId(J.F(r, "ProjectId"));
+        Func<JsonObject, bool> ofProject = r => J.Matches(r, "ProjectId", pid);
+        var (from, to) = toProcess ? (ofProject, ofProcess) : (ofProcess, ofProject);
+        var old = c.Rows("Cost").Where(to).Select(x => J.Str(x, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        c.Rows("SubCost").RemoveAll(x => old.Contains(J.Str(x, "CostId") ?? ""));
+        c.Rows("Cost").RemoveAll(x => old.Contains(J.Str(x, "Id") ?? ""));
+        var costs = c.Rows("Cost").Where(from).ToList();
+        var ids = costs.Select(x => J.Str(x, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        var subs = c.Rows("SubCost").Where(x => ids.Contains(J.Str(x, "CostId") ?? "")).ToList();
+        CloneSet(c, new[] { ("Cost", (IEnumerable<JsonObject>)costs), ("SubCost", subs) }, (k, copy) =>
+        {
+            if (k != "Cost") return;
+            J.Set(copy, "ProjectId", toProcess ? null : pid);
+            J.Set(copy, "ProcessId", proc);
+        });
+        c.Save("SubCost");
+        return true;
+    }
+
     static void CostRoutes()
     {
         On("Cost/GetAllWithChildrenByProjectId", c => R.Ok(CostsWithParent(c, By(c, "Cost", "ProjectId", c.Arg(0)))));
         On("Cost/GetAllWithChildrenByProcessId", c => R.Ok(CostsWithParent(c, c.Rows("Cost").Where(r => J.Matches(r, "ProcessId", c.Arg(0)) && J.IsEmptyId(J.F(r, "ProjectId"))))));
-        On("Cost/GetDefaultByProcess", c => DefaultsFromProcess(c, CostCtrls, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
-        On("Cost/SetDefaultToProcess", c => DefaultsToProcess(c, CostCtrls, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("Cost/GetDefaultByProcess", c => CostDefaults(c, Project(c, c.Arg(0)), toProcess: false) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("Cost/SetDefaultToProcess", c => CostDefaults(c, Project(c, c.Arg(0)), toProcess: true) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
         On("SubCost/ImportWithParent", c =>
         {
             foreach (var (key, ctrl) in new[] { ("Costs", "Cost"), ("SubCosts", "SubCost") })

@@ -172,6 +172,7 @@ namespace WF_SQLite.App.Controls
             this.tl_data.Size = new System.Drawing.Size(1142, 361);
             this.tl_data.TabIndex = 0;
             this.tl_data.CustomNodeCellEdit += new DevExpress.XtraTreeList.GetCustomNodeCellEditEventHandler(this.tl_data_CustomNodeCellEdit);
+            this.tl_data.DataSourceChanged += new System.EventHandler(this.tl_data_DataSourceChanged);
             // 
             // colSTT
             // 

@@ -258,7 +258,7 @@ namespace WF_SQLite.App.Controls
                 return;
             }
 
-            Edit.ucEdit_Cost uc = new Edit.ucEdit_Cost(_type.Value, prjId.Value, null, slke_parent.Text);
+            Edit.ucEdit_Cost uc = new Edit.ucEdit_Cost(_type.Value, prjId.Value, null, slke_parent.DisplayText);
 
             uc.ActionSucceed += Handler_ComponentChanged;
             uc.Mode = ActionTypeEnum.Add;
@@ -288,7 +288,7 @@ namespace WF_SQLite.App.Controls
                 switch (e)
                 {
                     case ButtonActionTypeEnum.Add:
-                        var uc = new Edit.ucEdit_BienBan(Job.Id.Value, null, slke_parent.Text, null);
+                        var uc = new Edit.ucEdit_BienBan(Job.Id.Value, null, slke_parent.DisplayText, null);
                         uc.ActionSucceed += Handler_ComponentChanged;
                         uc.Mode = ActionTypeEnum.Add;
 
@@ -347,7 +347,7 @@ namespace WF_SQLite.App.Controls
                 {
                     case ButtonActionTypeEnum.Add:
                         // The cost's own Id is passed as the parent of the new sub-cost.
-                        var uc = new Edit.ucEdit_SubCost(Job.Id, null, slke_parent.Text, Job.CostName);
+                        var uc = new Edit.ucEdit_SubCost(Job.Id, null, slke_parent.DisplayText, Job.Name);
                         uc.ActionSucceed += Handler_ComponentChanged;
                         uc.Mode = ActionTypeEnum.Add;
 
@@ -359,7 +359,7 @@ namespace WF_SQLite.App.Controls
                     case ButtonActionTypeEnum.Edit:
                         // A parent must already be selected, because EditValue.Value throws on
                         // null.
-                        var ucCate = new Edit.ucEdit_Cost(_type.Value, slke_parent.EditValue.Value, Job.Id, slke_parent.Text);
+                        var ucCate = new Edit.ucEdit_Cost(_type.Value, slke_parent.EditValue.Value, Job.Id, slke_parent.DisplayText);
                         ucCate.ActionSucceed += Handler_ComponentChanged;
                         ucCate.Mode = ActionTypeEnum.Edit;
                         var fce = CustomControlHelper.CreateFormToShowControl(ucCate, "Xem/Chỉnh sửa thông tin");
@@ -367,7 +367,7 @@ namespace WF_SQLite.App.Controls
                         fce.ShowDialog();
                         break;
                     case ButtonActionTypeEnum.Show:
-                        ucCate = new Edit.ucEdit_Cost(_type.Value, slke_parent.EditValue.Value, Job.Id, slke_parent.Text);
+                        ucCate = new Edit.ucEdit_Cost(_type.Value, slke_parent.EditValue.Value, Job.Id, slke_parent.DisplayText);
                         ucCate.ActionSucceed += Handler_ComponentChanged;
                         ucCate.Mode = ActionTypeEnum.View;
                         var fc = CustomControlHelper.CreateFormToShowControl(ucCate, "Xem/Chỉnh sửa thông tin");

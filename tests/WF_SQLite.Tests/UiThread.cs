@@ -18,22 +18,26 @@ namespace WF_SQLite.Tests
         /// <summary>How a modal window is answered; null leaves it open for the test to drive.</summary>
         public static Func<Form, DialogResult?> Answer = form => DialogResult.OK;
 
-        // One UI thread for the whole run: Mono's WindowsFormsSynchronizationContext posts to a control
-        // made on the first thread that used it, so awaits on any later thread would never resume.
-        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
-        static Thread uiThread;
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static Thread _thread;
 
         public static void Run(Action action)
         {
             Exception error = null;
             var done = new ManualResetEventSlim();
-            if (uiThread == null)
+            // One UI thread for every run: Mono's WindowsFormsSynchronizationContext posts async
+            // continuations to a control made on the first UI thread, so a later thread's awaits
+            // would never resume if that thread had ended.
+            lock (Queue)
             {
-                uiThread = new Thread(() => { foreach (var next in work.GetConsumingEnumerable()) next(); }) { IsBackground = true };
-                uiThread.SetApartmentState(ApartmentState.STA);
-                uiThread.Start();
+                if (_thread == null)
+                {
+                    _thread = new Thread(() => { foreach (var work in Queue.GetConsumingEnumerable()) work(); }) { IsBackground = true };
+                    _thread.SetApartmentState(ApartmentState.STA);
+                    _thread.Start();
+                }
             }
-            work.Add(() =>
+            Queue.Add(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };

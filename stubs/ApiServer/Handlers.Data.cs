@@ -409,6 +409,16 @@ public static partial class Handlers
         return all;
     }
 
+    /// <summary>A budget/disbursement with the names of its period (with its dates) and its source.</summary>
+    static JsonObject WithPeriodAndSource(Ctx c, JsonObject r)
+    {
+        var row = J.Clone(r);
+        var per = c.Db.Find("Period", J.Str(r, "PeriodId"));
+        J.Set(row, "PeriodNameWithPeriod", per == null ? null : J.Str(per, "DisplayText") ?? J.Str(per, "Name"));
+        J.Set(row, "SourceName", J.Str(c.Db.Find("BudgetSource", J.Str(r, "SourceId")), "Name"));
+        return row;
+    }
+
     static void CostRoutes()
     {
         On("Cost/GetAllWithChildrenByProjectId", c => R.Ok(CostsWithParent(c, By(c, "Cost", "ProjectId", c.Arg(0)))));
@@ -455,7 +465,16 @@ public static partial class Handlers
                 return R.Ok(true);
             });
         }
-        On("Budget/GetByProjectId", c => R.List(By(c, "Budget", "ProjectId", c.Arg(0))));
+        On("Budget/GetByProjectId", c => R.List(By(c, "Budget", "ProjectId", c.Arg(0)).OrderBy(b => J.Num(b, "SortId")).Select(b => WithPeriodAndSource(c, b))));
+        On("Disbursement/GetByProjectId", c => R.List(By(c, "Disbursement", "ProjectId", c.Arg(0)).Select(d =>
+        {
+            // A disbursement spans its period's dates.
+            var row = WithPeriodAndSource(c, d);
+            var per = c.Db.Find("Period", J.Str(d, "PeriodId"));
+            J.Set(row, "StartDateByType", J.F(per, "StartDate")?.DeepClone());
+            J.Set(row, "FinishDateByType", J.F(per, "FinishDate")?.DeepClone());
+            return row;
+        })));
         On("Budget/GetAllByNotHopDongId", c =>
         {
             // Budgets not yet tied to another contract (FHopDong budgets), plus those of this contract.

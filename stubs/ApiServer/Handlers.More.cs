@@ -191,8 +191,8 @@ public static partial class Handlers
         On("FFormCT/getByCategoryId", c => R.One(c.Rows("FFormCT").FirstOrDefault(r => J.Matches(r, "CategoryId", J.Str(Obj(c), "CategoryId"))), "biểu mẫu"));
         On("FFormCT/getByCreatedId", c =>
         {
-            var who = J.Str(Obj(c), "CreatedId") ?? J.Str(Obj(c), "CreatedBy") ?? c.UserId;
-            return R.List(c.Rows("FFormCT").Where(r => J.Same(J.F(r, "CreatedId"), who) || J.Same(J.F(r, "CreatedBy"), who)));
+            var who = J.Str(Obj(c), "CreatedId") ?? J.Str(Obj(c), "CreatedBy") ?? J.Str(Obj(c), "CreatedById") ?? c.UserId;
+            return R.List(c.Rows("FFormCT").Where(r => J.Same(J.F(r, "CreatedId"), who) || J.Same(J.F(r, "CreatedBy"), who) || J.Same(J.F(r, "CreatedById"), who)));
         });
         On("FFormCT/GetDataByFormId", c => R.One(c.Rows("FFormCT").FirstOrDefault(r => J.Same(J.F(r, "Id"), c.Arg(0)) || J.Matches(r, "FormId", c.Arg(0))), "biểu mẫu"));
         On("FGiaiDoan/getAllBudgetByGiaiDoanId", c => R.List(By(c, "FGiaiDoanBudget", "GiaiDoanId", J.Str(Obj(c), "Id"))));

@@ -61,9 +61,10 @@ namespace WF_SQLite.App.Controls
         /// lstDataSoures supplies the parent-budget tree for look_Budget. A null BudgetId means a
         /// new budget is being created.
         /// </summary>
-        public ucEdit_Budget(List<BudgetDto> lstDataSoures, Guid? BudgetId = null)
+        public ucEdit_Budget(List<BudgetDto> lstDataSoures, Guid? BudgetId = null, Guid? projectId = null)
         {
             _BudgetId = BudgetId;
+            _projectId = projectId;
             InitializeComponent();
             _lstDataSoures = lstDataSoures;
             // Đăng ký xử lý sự kiện DataSourceChanged 
@@ -136,7 +137,7 @@ namespace WF_SQLite.App.Controls
             {
                 if (_BudgetId == null)
                 {
-                    _Budget = new BudgetDto();
+                    _Budget = new BudgetDto { ProjectId = _projectId };
                 }
                 else
                 {
@@ -223,7 +224,7 @@ namespace WF_SQLite.App.Controls
                 {
                     var budgetDetailDto = (await _BudgetDetailService.GetByCostIdAndBudgetId(new BudgetDetailRequestDto(subCost.Id.Value, _BudgetId.Value), _cts.Token)).Dto;
                     uc = new ucEdit_BudgetDetail(_BudgetId.Value, budgetDetailDto.Id);
-                    uc.Mode = ActionTypeEnum.Delete;
+                    uc.Mode = ActionTypeEnum.Edit;
                 }
                 else if (e == ButtonActionTypeEnum.Remove)
                 {

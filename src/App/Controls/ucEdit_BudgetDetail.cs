@@ -191,7 +191,7 @@ namespace WF_SQLite.App.Controls
                 // as view-only.
                 if (this._Mode == SYVILIOEnum.ActionTypeEnum.Add || this._Mode == SYVILIOEnum.ActionTypeEnum.Edit)
                 {
-                    foreach (var item in dataLayoutControl1.Controls.OfType<TextEdit>())
+                    foreach (var item in dataLayoutControl2.Controls.OfType<TextEdit>())
                     {
                         item.ReadOnly = false;
                     }
@@ -213,7 +213,7 @@ namespace WF_SQLite.App.Controls
                 else
                 {
                     this.lci_Update.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                    foreach (var item in dataLayoutControl1.Controls.OfType<TextEdit>())
+                    foreach (var item in dataLayoutControl2.Controls.OfType<TextEdit>())
                     {
                         item.ReadOnly = true;
                     }

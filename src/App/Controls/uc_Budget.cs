@@ -157,7 +157,7 @@ namespace WF_SQLite.App.Controls
         private void bt_Add_Click(object sender, EventArgs e)
         {
             List<BudgetDto> source = tl_data.DataSource as List<BudgetDto>;
-            ucEdit_Budget ucEdit_Budget = new ucEdit_Budget(source,null);
+            ucEdit_Budget ucEdit_Budget = new ucEdit_Budget(source,null, slke_parent.EditValue);
             
             ucEdit_Budget.Mode = ActionTypeEnum.Add;
             // Any successful add, edit or view save reloads the whole list.

@@ -150,7 +150,7 @@ namespace WF_SQLite.App.Controls
                         txt_Name.EditValue = period.Name;
                         de_Start.EditValue = period.StartDate;
                         de_Finish.EditValue = period.FinishDate;
-                        look_Unit.EditValue = period.PeriodUnit;
+                        look_Unit.EditValue = (int)period.PeriodUnit;
                         Mode = e == ButtonActionTypeEnum.Edit ? ActionTypeEnum.Edit : ActionTypeEnum.View;
                         break;
                     case ButtonActionTypeEnum.Delete:
@@ -184,7 +184,7 @@ namespace WF_SQLite.App.Controls
             txt_Name.EditValue = null;
             de_Start.EditValue = null;
             de_Finish.EditValue = null;
-            look_Unit.EditValue = PeriodUnitEnum.Năm;
+            look_Unit.EditValue = (int)PeriodUnitEnum.Năm;
             Mode = ActionTypeEnum.Add;
             txt_Name.Focus();
         }
@@ -209,11 +209,12 @@ namespace WF_SQLite.App.Controls
                     MessageShower.ShowWarning("Ngày bắt đầu phải trước ngày kết thúc", "Lưu ý");
                     return;
                 }
-                if (!(look_Unit.EditValue is PeriodUnitEnum unit))
+                if (!(look_Unit.EditValue is int unitValue))
                 {
                     MessageShower.ShowWarning("Vui lòng chọn đơn vị kỳ hạn", "Lưu ý");
                     return;
                 }
+                var unit = (PeriodUnitEnum)unitValue;
 
                 var dto = new PeriodDto
                 {

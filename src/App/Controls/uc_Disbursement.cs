@@ -168,10 +168,10 @@ namespace WF_SQLite.App.Controls
                 switch (e)
                 {
                     case ButtonActionTypeEnum.Edit:
-                        uc.Mode = ActionTypeEnum.Show;
+                        uc.Mode = ActionTypeEnum.Edit;
                         break;
                     case ButtonActionTypeEnum.Details:
-                        uc.Mode = ActionTypeEnum.Edit;
+                        uc.Mode = ActionTypeEnum.Show;
                         break;
                     case ButtonActionTypeEnum.Delete:
                         {

@@ -787,7 +787,7 @@ namespace WF_SQLite.Controls.Budgets
                     using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
                     {
                         spsheet_Data.Document.SaveDocument(stream, DocumentFormat.Xlsx);
-
+                        stream.Position = 0;
                         workbook.LoadDocument(stream);
                     }
                     workbook.SaveDocument(saveFileDialog.FileName);

@@ -4,7 +4,7 @@ namespace QLTN.Domain.Enums
 {
     /// <summary>
     /// The kind of parent a screen works on. The project names (Project, PROJECT, DuAn, Job,
-    /// JobTask, Document) share one value, as do the process names (Process, SYSTEMCOST, Cost);
+    /// JobTask, Document, None, Business) share one value, as do the process names (Process, SYSTEMCOST, Cost);
     /// PHT is the contract.
     /// </summary>
     public enum JobTypeEnum
@@ -26,7 +26,7 @@ namespace QLTN.Domain.Enums
         [Display(Name = "Hợp đồng")] Contract = 7,
         [Display(Name = "Hợp đồng")] PHT = Contract,
         [Display(Name = "Thi công")] CONSTRUCTION = 8,
-        [Display(Name = "Dự án")] None = 9,
-        [Display(Name = "Dự án")] Business = 10,
+        [Display(Name = "Dự án")] None = Project,
+        [Display(Name = "Dự án")] Business = Project,
     }
 }

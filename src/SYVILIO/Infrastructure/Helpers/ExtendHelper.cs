@@ -13,12 +13,13 @@ namespace SYVILIO.Infrastructure.Helpers
     public static class ExtendHelper
     {
         /// <summary>
-        /// Danh sách (giá trị, tên hiển thị) của enum để làm nguồn cho danh sách chọn (Key / Value)
+        /// Danh sách (giá trị số, tên hiển thị) của enum để làm nguồn cho danh sách chọn (Key / Value);
+        /// the keys are ints, as the callers set the lookups' EditValue (Convert.ToInt32 of the enum).
         /// </summary>
-        public static List<KeyValuePair<TEnum, string>> ToKeyValuePair<TEnum>() where TEnum : Enum
+        public static List<KeyValuePair<int, string>> ToKeyValuePair<TEnum>() where TEnum : Enum
         {
             return Enum.GetValues(typeof(TEnum)).Cast<TEnum>()
-                .Select(x => new KeyValuePair<TEnum, string>(x, EnumHelper.GetEnumDisplayName(x)))
+                .Select(x => new KeyValuePair<int, string>(Convert.ToInt32(x), EnumHelper.GetEnumDisplayName(x)))
                 .ToList();
         }
 

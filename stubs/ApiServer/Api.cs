@@ -196,7 +196,9 @@ public static class Generic
                     return R.Ok(true);
                 }
             case "rearrange":
-                foreach (var o in Objects(c.Body)) Upsert(c, ctrl, o);
+                // Only the new positions are taken; the rest of each sent object is empty.
+                foreach (var o in Objects(c.Body)) { var r = c.Db.Find(ctrl, J.Str(o, "Id")); if (r != null) J.Set(r, "SortId", J.F(o, "SortId")?.DeepClone()); }
+                c.Save(ctrl);
                 return R.Ok(true);
         }
         // GetBy{Field}/{id} (list), getallby{field}/{id} (list), deleteby{field}/{id}

@@ -170,17 +170,92 @@ public static partial class Handlers
         On("JobCategory/AddIfNotExistByName", addIfNotExist("JobCategory", "ProjectId"));
         On("JobSubCategory/AddIfNotExistByName", addIfNotExist("JobSubCategory", "CategoryId"));
 
-        On("Bookmark/GetAllCustom", c => R.List(c.Rows("Bookmark").Where(r => !J.Bool(r, "IsSystem"))));
+        // The user's bookmarks: their own and their copies of the system ones (which keep IsSystem; the originals carry no SystemBookmarkId).
+        On("Bookmark/GetAllCustom", c => R.List(c.Rows("Bookmark").Where(r => !J.Bool(r, "IsSystem") || !J.IsEmptyId(J.F(r, "SystemBookmarkId")))));
         On("Bookmark/CloneAllSystem", c =>
         {
-            var sys = c.Rows("Bookmark").Where(r => J.Bool(r, "IsSystem")).ToList();
-            var missing = sys.Where(s => !c.Rows("Bookmark").Any(r => !J.Bool(r, "IsSystem") && J.Same(J.F(r, "TenBookmark"), J.Str(s, "TenBookmark")))).ToList();
-            CloneSet(c, new[] { ("Bookmark", (IEnumerable<JsonObject>)missing) }, (k, copy) => J.Set(copy, "IsSystem", false));
+            var sys = c.Rows("Bookmark").Where(r => J.Bool(r, "IsSystem") && J.IsEmptyId(J.F(r, "SystemBookmarkId"))).ToList();
+            var missing = sys.Where(s => !c.Rows("Bookmark").Any(r => r != s && J.Same(J.F(r, "TenBookmark"), J.Str(s, "TenBookmark")))).ToList();
+            var origin = missing.ToDictionary(s => s, s => J.Str(s, "Id"));
+            foreach (var s in missing) { var copy = J.Clone(s); J.Set(copy, "Id", Guid.NewGuid().ToString()); J.Set(copy, "SystemBookmarkId", origin[s]); c.Rows("Bookmark").Add(copy); }
+            c.Save("Bookmark");
             return R.Ok(true);
         });
     }
 
     // ---------- minutes (BienBan), jobs, tasks ----------
+    /// <summary>A project's minutes (or a process's defaults: categories without ProjectId): categories, their subcategories, their records; each by SortId.</summary>
+    static (List<JsonObject> Cates, List<JsonObject> Subs, List<JsonObject> Recs) MinutesOf(Ctx c, string field, string id)
+    {
+        var cates = c.Rows("JobCategory").Where(r => J.Matches(r, field, id) && (field == "ProjectId" || J.IsEmptyId(J.F(r, "ProjectId")))).OrderBy(r => J.Num(r, "SortId")).ToList();
+        var cateIds = cates.Select(r => J.Str(r, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        var subs = c.Rows("JobSubCategory").Where(r => cateIds.Contains(J.Str(r, "CategoryId") ?? "")).OrderBy(r => J.Num(r, "SortId")).ToList();
+        var subIds = subs.Select(r => J.Str(r, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        var recs = c.Rows("BienBan").Where(r => subIds.Contains(J.Str(r, "SubCategoryId") ?? "")).OrderBy(r => J.Num(r, "SortId")).ToList();
+        return (cates, subs, recs);
+    }
+
+    static IEnumerable<(string, IEnumerable<JsonObject>)> MinuteSets((List<JsonObject> Cates, List<JsonObject> Subs, List<JsonObject> Recs) m) =>
+        new[] { ("JobCategory", (IEnumerable<JsonObject>)m.Cates), ("JobSubCategory", m.Subs), ("BienBan", m.Recs) };
+
+    static void RemoveMinutes(Ctx c, (List<JsonObject> Cates, List<JsonObject> Subs, List<JsonObject> Recs) m)
+    {
+        foreach (var (k, rows) in MinuteSets(m)) { var set = rows.ToHashSet(); c.Rows(k).RemoveAll(set.Contains); c.Save(k); }
+    }
+
+    /// <summary>The project of a record: record → subcategory → category.</summary>
+    static string ProjectOfMinute(Ctx c, JsonObject bb)
+    {
+        var sub = c.Db.Find("JobSubCategory", J.Str(bb, "SubCategoryId"));
+        var cate = sub == null ? null : c.Db.Find("JobCategory", J.Str(sub, "CategoryId"));
+        return (cate == null ? null : J.Str(cate, "ProjectId")) ?? J.Str(bb, "ProjectId");
+    }
+
+    /// <summary>The tree's rows: each record with its category's and subcategory's names and sort ids; a category or subcategory without records gets one row of empty Id.</summary>
+    static JsonArray MinutesList(Ctx c, string field, string id)
+    {
+        var m = MinutesOf(c, field, id);
+        var list = new List<JsonObject>();
+        foreach (var cate in m.Cates)
+        {
+            JsonObject Row(JsonObject rec, JsonObject sub)
+            {
+                var x = rec == null ? new JsonObject { ["Id"] = Guid.Empty.ToString() } : J.Clone(rec);
+                J.Set(x, "CategoryId", J.Str(cate, "Id"));
+                J.Set(x, "CategoryName", J.Str(cate, "Name"));
+                J.Set(x, "SortIdCategory", J.Num(cate, "SortId"));
+                if (sub == null) return x;
+                J.Set(x, "SubCategoryId", J.Str(sub, "Id"));
+                J.Set(x, "SubCategoryName", J.Str(sub, "Name"));
+                J.Set(x, "SortIdSubCategory", J.Num(sub, "SortId"));
+                return x;
+            }
+            var subs = m.Subs.Where(s => J.Same(J.F(s, "CategoryId"), J.Str(cate, "Id"))).ToList();
+            if (subs.Count == 0) list.Add(Row(null, null));
+            foreach (var sub in subs)
+            {
+                var recs = m.Recs.Where(r => J.Same(J.F(r, "SubCategoryId"), J.Str(sub, "Id"))).ToList();
+                if (recs.Count == 0) list.Add(Row(null, sub));
+                foreach (var rec in recs) list.Add(Row(rec, sub));
+            }
+        }
+        return Arr(list);
+    }
+
+    /// <summary>Categories or subcategories with TotalDocument / TotalDoneDocument counted from their records.</summary>
+    static IEnumerable<JsonObject> Counted(Ctx c, List<JsonObject> rows, string link)
+    {
+        return rows.Select(r =>
+        {
+            var subIds = link == "CategoryId" ? By(c, "JobSubCategory", "CategoryId", J.Str(r, "Id")).Select(s => J.Str(s, "Id")).ToList() : new List<string> { J.Str(r, "Id") };
+            var recs = c.Rows("BienBan").Where(b => subIds.Any(s => J.Same(J.F(b, "SubCategoryId"), s))).ToList();
+            var x = J.Clone(r);
+            J.Set(x, "TotalDocument", recs.Count);
+            J.Set(x, "TotalDoneDocument", recs.Count(b => J.Bool(b, "IsDone")));
+            return x;
+        });
+    }
+
     static void MinuteRoutes()
     {
         foreach (var ctrl in new[] { "BienBan", "ConstructionTask", "JobDivisionOfRoute", "Job" })
@@ -214,7 +289,7 @@ public static partial class Handlers
         {
             var bb = c.Db.Find("BienBan", c.Arg(0));
             if (bb == null) return R.Fail("Không tìm thấy biên bản", 404);
-            var pid = J.Str(bb, "ProjectId");
+            var pid = ProjectOfMinute(c, bb);
             var ext = J.Clone(bb);
             ext["Project"] = Project(c, pid)?.DeepClone();
             ext["BidPackages"] = Arr(OfProject(c, "BidPackage", pid).Select(b => { var x = J.Clone(b); if (J.F(x, "ContractorIds") is not JsonArray) J.Set(x, "ContractorIds", new JsonArray()); return x; }));
@@ -250,7 +325,7 @@ public static partial class Handlers
         {
             var b = Obj(c);
             var existing = c.Db.Find("BienBan", J.Str(b, "Id"))
-                ?? c.Rows("BienBan").FirstOrDefault(r => J.Same(J.F(r, "Name"), J.Str(b, "Name")) && J.Same(J.F(r, "SubCategoryId"), J.Str(b, "SubCategoryId")) && J.Same(J.F(r, "ProjectId"), J.Str(b, "ProjectId")));
+                ?? c.Rows("BienBan").FirstOrDefault(r => J.Same(J.F(r, "Name"), J.Str(b, "Name")) && J.Same(J.F(r, "SubCategoryId"), J.Str(b, "SubCategoryId")));
             if (existing != null && !J.Bool(b, "ForceReplace")) return R.Fail("Biên bản đã tồn tại, không ghi đè", 1001);
             JsonObject rec;
             if (existing != null)
@@ -278,10 +353,30 @@ public static partial class Handlers
         });
         On("BienBan/GetDefaultByProcess", c =>
         {
+            // The project's minutes are replaced by copies of its process's defaults.
             var prj = Project(c, J.Str(Obj(c), "Id")) ?? Obj(c);
-            return DefaultsFromProcess(c, JobCtrls, prj) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình");
+            var proc = ProcessOf(prj);
+            if (proc == null) return R.Fail("Dự án chưa có quy trình");
+            var pid = J.Str(prj, "Id");
+            RemoveMinutes(c, MinutesOf(c, "ProjectId", pid));
+            CloneSet(c, MinuteSets(MinutesOf(c, "ProcessId", proc)), (k, copy) => { if (k == "JobCategory") { J.Set(copy, "ProjectId", pid); J.Set(copy, "ProcessId", null); } });
+            return R.Ok(true);
         });
-        On("BienBan/SetDefaultToProcess", c => DefaultsToProcess(c, JobCtrls, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("BienBan/SetDefaultToProcess", c =>
+        {
+            // The project's minutes become its process's defaults (the old defaults are replaced).
+            var prj = Project(c, c.Arg(0));
+            var proc = ProcessOf(prj);
+            if (proc == null) return R.Fail("Dự án chưa có quy trình");
+            RemoveMinutes(c, MinutesOf(c, "ProcessId", proc));
+            CloneSet(c, MinuteSets(MinutesOf(c, "ProjectId", J.Str(prj, "Id"))), (k, copy) => { if (k == "JobCategory") { J.Set(copy, "ProjectId", null); J.Set(copy, "ProcessId", proc); } });
+            return R.Ok(true);
+        });
+        On("BienBan/GetByProjectId", c => R.Ok(MinutesList(c, "ProjectId", c.Arg(0))));
+        On("BienBan/GetByProcessId", c => R.Ok(MinutesList(c, "ProcessId", c.Arg(0))));
+        On("JobCategory/getallbyprojectId", c => R.List(Counted(c, MinutesOf(c, "ProjectId", c.Arg(0)).Cates, "CategoryId")));
+        On("JobCategory/getallbyprocessId", c => R.List(Counted(c, MinutesOf(c, "ProcessId", c.Arg(0)).Cates, "CategoryId")));
+        On("JobSubCategory/getallbycategoryId", c => R.List(Counted(c, By(c, "JobSubCategory", "CategoryId", c.Arg(0)).OrderBy(r => J.Num(r, "SortId")).ToList(), "SubCategoryId")));
         On("Job/GetDefaultByProject", c => DefaultsFromProcess(c, new[] { "Job" }, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
         On("BienBan/DuplicateMulti", c => BodyIds(c).All(id => Duplicate(c, "BienBan", "BienBanId", id) != null) ? R.Ok(true) : R.Fail("Không tìm thấy biên bản"));
         On("BienBan/CloneBienBanSystem", c =>
@@ -315,14 +410,14 @@ public static partial class Handlers
             var r = c.Db.Find("BienBan", c.Arg(0));
             if (r == null) return R.Fail("Không tìm thấy biên bản", 404);
             var sort = J.Num(r, "SortId");
-            foreach (var x in c.Rows("BienBan").Where(x => J.Same(J.F(x, "ProjectId"), J.Str(r, "ProjectId")) && J.Same(J.F(x, "SubCategoryId"), J.Str(r, "SubCategoryId")) && J.Num(x, "SortId") <= sort)) done(x);
+            foreach (var x in c.Rows("BienBan").Where(x => J.Same(J.F(x, "SubCategoryId"), J.Str(r, "SubCategoryId")) && J.Num(x, "SortId") <= sort)) done(x);
             done(r);
             c.Save("BienBan");
             return R.Ok(true);
         });
         Func<Ctx, string, IResult> syncSize = (c, field) =>
         {
-            foreach (var r in By(c, "BienBan", field, c.Arg(0)))
+            foreach (var r in MinutesOf(c, field, c.Arg(0)).Recs)
             {
                 var p = J.Str(r, "FilePath");
                 long size = 0;

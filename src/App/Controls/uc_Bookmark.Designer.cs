@@ -177,7 +177,7 @@ namespace WF_SQLite.App.Controls
                 switch (e)
                 {
                     case ButtonActionTypeEnum.Edit:
-                        uc.Mode = ActionTypeEnum.View;
+                        uc.Mode = ActionTypeEnum.Edit;
                         if (Bookmark.IsSystem && (BaseFrom.Subscription.Plan == SubscriptionPlanEnum.Organization || BaseFrom.Subscription.Plan == SubscriptionPlanEnum.Free))
                         {
                             MessageShower.ShowInformation($"Đường dẫn mặc định không thể chỉnh sửa!",

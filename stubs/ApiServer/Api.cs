@@ -77,6 +77,9 @@ public static class Generic
     public static JsonObject Upsert(Ctx c, string ctrl, JsonObject o, bool allowInsert = true, bool allowUpdate = true)
     {
         var rows = c.Rows(ctrl);
+        // Records with numeric (long) ids: a new one (Id 0) gets the next number.
+        if (J.F(o, "Id") is JsonValue nid && nid.GetValueKind() == JsonValueKind.Number && J.S(nid) == "0")
+            J.Set(o, "Id", rows.Select(r => long.TryParse(J.Str(r, "Id"), out var n) ? n : 0).DefaultIfEmpty(0).Max() + 1);
         var id = J.Str(o, "Id");
         var existing = J.IsEmptyId(J.F(o, "Id")) ? null : rows.FirstOrDefault(r => J.Same(J.F(r, "Id"), id));
         JsonObject result;
@@ -94,6 +97,7 @@ public static class Generic
             rows.Add(result);
         }
         SplitDetails(c, ctrl, result);
+        SplitNested(c, ctrl, result);
         if (string.Equals(ctrl, "Notification", StringComparison.OrdinalIgnoreCase) && existing == null) c.Notifications.Add(J.Clone(result));
         c.Save(ctrl);
         return result;
@@ -113,6 +117,37 @@ public static class Generic
             drows.Add(copy);
         }
         c.Save(dctrl);
+    }
+
+    /// <summary>Lists a record carries that the server keeps in stores of their own, under the record's id (FormId).</summary>
+    public static readonly Dictionary<string, (string Prop, string Store)[]> Nested = new(StringComparer.OrdinalIgnoreCase)
+    {
+        ["FFormCT"] = new[] { ("FCellDatas", "FCellData"), ("FColumns", "FColumn"), ("FRows", "FRow") },
+    };
+
+    static void SplitNested(Ctx c, string ctrl, JsonObject parent)
+    {
+        if (!Nested.TryGetValue(ctrl, out var lists)) return;
+        var pid = J.Str(parent, "Id");
+        foreach (var (prop, store) in lists)
+        {
+            var key = J.Key(parent, prop);
+            if (key == null) continue;
+            var items = parent[key] as JsonArray;
+            parent.Remove(key);
+            foreach (var item in (items ?? new JsonArray()).OfType<JsonObject>())
+            {
+                var x = J.Clone(item);
+                // An item copied from another form (a stage's copy of a default form) becomes one of its own.
+                var own = c.Db.Find(store, J.Str(x, "Id"));
+                if (own == null || !J.Same(J.F(own, "FormId"), pid)) J.Set(x, "Id", 0L);
+                J.Set(x, "FormId", long.TryParse(pid, out var fid) ? fid : 0L);
+                J.Set(x, "GiaiDoanId", J.F(parent, "GiaiDoanId")?.DeepClone());
+                if (J.Num(x, "FormCategoryId") == 0) J.Set(x, "FormCategoryId", J.F(parent, "FormCategoryId")?.DeepClone());
+                Upsert(c, store, x);
+            }
+        }
+        c.Save(ctrl);
     }
 
     public static bool Delete(Ctx c, string ctrl, string id)

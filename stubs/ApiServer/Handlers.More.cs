@@ -160,6 +160,51 @@ public static partial class Handlers
     // ---------- payments (thanh toán) ----------
     static IEnumerable<JsonObject> Defaults(Ctx c, string ctrl) => c.Rows(ctrl).Where(r => J.IsEmptyId(J.F(r, "GiaiDoanId")) && J.IsEmptyId(J.F(r, "HopDongId")));
 
+    /// <summary>A form with the cells, columns and rows kept under its id, as the services read it.</summary>
+    static JsonObject FormFull(Ctx c, JsonObject f)
+    {
+        var x = J.Clone(f);
+        var id = J.Str(f, "Id");
+        foreach (var (prop, store) in Generic.Nested["FFormCT"])
+            J.Set(x, prop, Arr(c.Rows(store).Where(r => J.Same(J.F(r, "FormId"), id))));
+        return x;
+    }
+
+    /// <summary>A stage with its forms (in full) and its work rows (in import order).</summary>
+    static JsonObject StageFull(Ctx c, JsonObject g, IEnumerable<JsonObject> forms = null)
+    {
+        var x = J.Clone(g);
+        var id = J.Str(g, "Id");
+        J.Set(x, "FFormCTs", Arr((forms ?? By(c, "FFormCT", "GiaiDoanId", id)).Select(f => FormFull(c, f))));
+        J.Set(x, "FIRows", Arr(By(c, "FIRow", "GiaiDoanId", id).OrderBy(r => J.Num(r, "SortId"))));
+        J.Set(x, "GiaiDoanBefores", new JsonArray());
+        J.Set(x, "FCellDataDtoBefores", new JsonArray());
+        return x;
+    }
+
+    static IEnumerable<JsonObject> StagesOf(Ctx c, string hopDongId) => By(c, "FGiaiDoan", "HopDongId", hopDongId).OrderBy(r => J.Num(r, "LanThanhToan")).ThenBy(r => J.Num(r, "Sort"));
+
+    /// <summary>A stage and what hangs under it: its forms with their cells, columns and rows, and its work rows.</summary>
+    static void DeleteStage(Ctx c, string gid)
+    {
+        var formIds = By(c, "FFormCT", "GiaiDoanId", gid).Select(f => J.Str(f, "Id")).ToHashSet();
+        foreach (var (_, store) in Generic.Nested["FFormCT"]) { c.Rows(store).RemoveAll(r => formIds.Contains(J.Str(r, "FormId") ?? "")); c.Save(store); }
+        foreach (var store in new[] { "FFormCT", "FIRow" }) { c.Rows(store).RemoveAll(r => J.Same(J.F(r, "GiaiDoanId"), gid)); c.Save(store); }
+        Generic.Delete(c, "FGiaiDoan", gid);
+    }
+
+    /// <summary>Daily outputs of a stage's work rows, of the request's type, within its dates when it sets them.</summary>
+    static IEnumerable<JsonObject> DailyOf(Ctx c)
+    {
+        var rq = Obj(c);
+        var rows = By(c, "FIRow", "GiaiDoanId", J.Str(rq, "GiaiDoanId")).Select(r => J.Str(r, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+        DateTime? Day(string k) => J.IsEmptyDate(J.F(rq, k)) ? null : DateTime.Parse(J.Str(rq, k)).Date;
+        var from = Day("StartDate");
+        var to = Day("EndDate");
+        return c.Rows("FDailyOutput").Where(r => rows.Contains(J.Str(r, "FIRowId") ?? "") && J.Same(J.F(r, "Type"), J.Str(rq, "Type") ?? "0")
+            && (from == null || DateTime.Parse(J.Str(r, "CurrentDate")).Date >= from) && (to == null || DateTime.Parse(J.Str(r, "CurrentDate")).Date <= to));
+    }
+
     static void PaymentRoutes()
     {
         On("FCellData/getAllCellByKey", c => R.List(ByRequest(c, "FCellData")));
@@ -169,55 +214,81 @@ public static partial class Handlers
         On("FColumn/getColumnsDefaultByFormId", c => R.List(Defaults(c, "FColumn").Where(r => J.Matches(r, "FormId", c.Arg(0)))));
         On("FRow/getRowsDefaultByFormCategoryId", c => R.List(Defaults(c, "FRow").Where(r => J.Matches(r, "FormId", c.Arg(0)) || J.Matches(r, "CategoryId", c.Arg(0)))));
         On("FRow/getRowsDefaultByGiaiDoanId", c => R.List(Defaults(c, "FRow")));
-        On("FDailyOutput/getAllDateDailyByGiaiDoanId", c => R.Ok(new JsonArray(ByRequest(c, "FDailyOutput")
-            .Select(r => J.Str(r, "Date") ?? J.Str(r, "NgayThucHien") ?? J.Str(r, "DateDaily")).Where(d => d != null).Distinct().OrderBy(d => d).Select(d => (JsonNode)d).ToArray())));
-        On("FDailyOutput/getDataDailyByGiaiDoanId", c => R.List(ByRequest(c, "FDailyOutput")));
+        On("FDailyOutput/getAllDateDailyByGiaiDoanId", c => R.Ok(new JsonArray(DailyOf(c)
+            .Select(r => DateTime.Parse(J.Str(r, "CurrentDate")).Date).Distinct().OrderBy(d => d).Select(d => (JsonNode)d.ToString("yyyy-MM-ddTHH:mm:ss")).ToArray())));
+        On("FDailyOutput/getDataDailyByGiaiDoanId", c => R.List(DailyOf(c)));
         On("FDailyOutput/sysData", c =>
         {
-            // Every record object inside the result (lists or dictionaries of lists) is stored.
-            void Walk(JsonNode n)
-            {
-                if (n is JsonArray a) foreach (var x in a) Walk(x);
-                else if (n is JsonObject o)
-                {
-                    if (J.F(o, "Id") != null && !o.Any(p => p.Value is JsonArray)) Generic.Upsert(c, "FDailyOutput", o);
-                    else foreach (var p in o) Walk(p.Value);
-                }
-            }
-            Walk(c.Body);
+            // FDailyResultDto: Inserts and Updates are stored, Deletes removed.
+            var rq = Obj(c);
+            foreach (var k in new[] { "Inserts", "Updates" })
+                foreach (var o in (J.F(rq, k) as JsonArray ?? new JsonArray()).OfType<JsonObject>()) Generic.Upsert(c, "FDailyOutput", o);
+            foreach (var o in (J.F(rq, "Deletes") as JsonArray ?? new JsonArray()).OfType<JsonObject>()) Generic.Delete(c, "FDailyOutput", J.Str(o, "Id"));
             return R.Ok(true);
         });
-        On("FFormCT/GetAllDefault", c => R.List(Defaults(c, "FFormCT")));
+        On("FFormCT/GetAllDefault", c => R.List(Defaults(c, "FFormCT").Select(f => FormFull(c, f))));
+        On("FFormCT/GetByGiaiDoanId", c => R.List(By(c, "FFormCT", "GiaiDoanId", c.Arg(0)).Select(f => FormFull(c, f))));
         On("FFormCT/getByCategoryId", c => R.One(c.Rows("FFormCT").FirstOrDefault(r => J.Matches(r, "CategoryId", J.Str(Obj(c), "CategoryId"))), "biểu mẫu"));
         On("FFormCT/getByCreatedId", c =>
         {
             var who = J.Str(Obj(c), "CreatedId") ?? J.Str(Obj(c), "CreatedBy") ?? c.UserId;
             return R.List(c.Rows("FFormCT").Where(r => J.Same(J.F(r, "CreatedId"), who) || J.Same(J.F(r, "CreatedBy"), who)));
         });
-        On("FFormCT/GetDataByFormId", c => R.One(c.Rows("FFormCT").FirstOrDefault(r => J.Same(J.F(r, "Id"), c.Arg(0)) || J.Matches(r, "FormId", c.Arg(0))), "biểu mẫu"));
+        On("FFormCT/GetDataByFormId", c => R.One(c.Rows("FFormCT").Where(r => J.Same(J.F(r, "Id"), c.Arg(0)) || J.Matches(r, "FormId", c.Arg(0))).Select(f => FormFull(c, f)).FirstOrDefault(), "biểu mẫu"));
         On("FGiaiDoan/getAllBudgetByGiaiDoanId", c => R.List(By(c, "FGiaiDoanBudget", "GiaiDoanId", J.Str(Obj(c), "Id"))));
+        On("FGiaiDoan/getByHopDongId", c => R.List(StagesOf(c, c.Arg(0))));
+        On("FGiaiDoan/getbyId", c => { var g = c.Db.Find("FGiaiDoan", c.Arg(0)); return R.One(g == null ? null : StageFull(c, g), "giai đoạn"); });
         On("FGiaiDoan/getGiaiDoanActiveByHopDongId", c =>
         {
-            var l = By(c, "FGiaiDoan", "HopDongId", c.Arg(0)).ToList();
-            return R.One(l.FirstOrDefault(r => J.Bool(r, "IsActive")) ?? l.OrderBy(r => J.Str(r, "StartDate") ?? J.Str(r, "CreatedDate") ?? "").LastOrDefault(), "giai đoạn");
+            var l = StagesOf(c, c.Arg(0)).ToList();
+            var g = l.LastOrDefault(r => J.Bool(r, "IsActive")) ?? l.LastOrDefault();
+            return R.One(g == null ? null : StageFull(c, g), "giai đoạn");
         });
-        On("FGiaiDoan/getGiaiDoanDefault", c => R.One(Defaults(c, "FGiaiDoan").FirstOrDefault(), "giai đoạn mặc định"));
+        // The default stage: the stored one without a contract (or a bare one) with the default forms.
+        On("FGiaiDoan/getGiaiDoanDefault", c => R.Ok(StageFull(c, Defaults(c, "FGiaiDoan").FirstOrDefault() ?? new JsonObject { ["Id"] = Guid.Empty.ToString() }, Defaults(c, "FFormCT"))));
+        On("FGiaiDoan/deletebyVM", c => { var id = J.Str(Obj(c), "Id"); if (c.Db.Find("FGiaiDoan", id) == null) return R.Fail("Không tìm thấy bản ghi", 404); DeleteStage(c, id); return R.Ok(true); });
         On("FGiaiDoan/importThanhToan", c =>
         {
-            // The stage and the lists it carries (rows, columns, cells, forms...) go to their stores.
+            // The stage, its forms (their cells, columns and rows go to their own stores) and its work
+            // rows; a row sent with Action -1 (overwrite) is removed.
             var g = J.Clone(Obj(c));
             var gid = J.Str(g, "Id");
             if (J.IsEmptyId(J.F(g, "Id"))) { gid = Guid.NewGuid().ToString(); J.Set(g, "Id", gid); }
-            foreach (var p in g.ToList())
-            {
-                if (p.Value is not JsonArray a) continue;
-                var n = p.Key.ToLowerInvariant();
-                var ctrl = n.Contains("cell") ? "FCellData" : n.Contains("col") ? "FColumn" : n.Contains("irow") ? "FIRow" : n.Contains("row") ? "FRow" : n.Contains("budget") ? "FGiaiDoanBudget" : n.Contains("form") ? "FFormCT" : null;
-                if (ctrl == null) continue;
-                foreach (var o in a.OfType<JsonObject>()) { var x = J.Clone(o); J.Set(x, "GiaiDoanId", gid); Generic.Upsert(c, ctrl, x); }
-                g.Remove(p.Key);
-            }
+            var forms = J.F(g, "FFormCTs") as JsonArray ?? new JsonArray();
+            var rows = J.F(g, "FIRows") as JsonArray ?? new JsonArray();
+            foreach (var p in g.Where(p => p.Value is JsonArray).Select(p => p.Key).ToList()) g.Remove(p);
             Generic.Upsert(c, "FGiaiDoan", g);
+            foreach (var o in forms.OfType<JsonObject>()) { var x = J.Clone(o); J.Set(x, "GiaiDoanId", gid); Generic.Upsert(c, "FFormCT", x); }
+            foreach (var o in rows.OfType<JsonObject>())
+            {
+                if (J.Num(o, "Action") == -1) { Generic.Delete(c, "FIRow", J.Str(o, "Id")); continue; }
+                var x = J.Clone(o);
+                J.Set(x, "GiaiDoanId", gid);
+                Generic.Upsert(c, "FIRow", x);
+            }
+            return R.Ok(true);
+        });
+        // Contracts of a project, each followed by its stages as rows under it (ParentId = contract).
+        On("FHopDong/GetByProjectId", c =>
+        {
+            var list = new List<JsonObject>();
+            foreach (var h in By(c, "FHopDong", "ProjectId", c.Arg(0)).ToList())
+            {
+                list.Add(h);
+                list.AddRange(StagesOf(c, J.Str(h, "Id")).Select(s => new JsonObject
+                {
+                    ["Id"] = J.Str(s, "Id"), ["ParentId"] = J.Str(h, "Id"), ["ProjectId"] = J.Str(h, "ProjectId"), ["Name"] = J.Str(s, "Name"),
+                    ["LanThanhToan"] = J.F(s, "LanThanhToan")?.DeepClone(), ["NgayBatDau"] = J.F(s, "StartDate")?.DeepClone(), ["NgayKetThuc"] = J.F(s, "EndDate")?.DeepClone(),
+                }));
+            }
+            return R.List(list);
+        });
+        On("FHopDong/deletebyVM", c =>
+        {
+            var id = J.Str(Obj(c), "Id");
+            if (c.Db.Find("FHopDong", id) == null) return R.Fail("Không tìm thấy bản ghi", 404);
+            foreach (var s in StagesOf(c, id).ToList()) DeleteStage(c, J.Str(s, "Id"));
+            Generic.Delete(c, "FHopDong", id);
             return R.Ok(true);
         });
         Func<Ctx, string, string, string, IResult> saveBudgets = (c, store, parentField, parentId) =>
@@ -243,8 +314,8 @@ public static partial class Handlers
             if (b != null) foreach (var p in b) if (J.Key(x, p.Key) == null) x[p.Key] = p.Value?.DeepClone();
             return x;
         })));
-        On("FGroupMenu/GetAllByType", c => R.List(By(c, "FGroupMenu", "Type", c.Arg(0))));
-        On("FIRow/GetDataByGiaiDoanId", c => R.List(By(c, "FIRow", "GiaiDoanId", c.Arg(0))));
+        On("FGroupMenu/GetAllByType", c => R.List(c.Rows("FGroupMenu").Where(r => J.Same(J.F(r, "Type"), c.Arg(0))).OrderBy(r => J.Num(r, "Sort"))));
+        On("FIRow/GetDataByGiaiDoanId", c => R.List(By(c, "FIRow", "GiaiDoanId", c.Arg(0)).OrderBy(r => J.Num(r, "SortId"))));
         On("FSettingView/getSettingDefault", c => R.One(Defaults(c, "FSettingView").FirstOrDefault(), "cài đặt mặc định"));
     }
 

@@ -24,6 +24,17 @@ public class Store
             var rows = arr.OfType<JsonObject>().Select(o => (JsonObject)o.DeepClone()).ToList();
             _tables[name] = (name, rows);
         }
+        // The records the server ships with (payment form templates and their menu groups, under
+        // seed/): a store the data folder does not hold yet starts from them.
+        var seed = Path.Combine(AppContext.BaseDirectory, "seed");
+        if (Directory.Exists(seed))
+            foreach (var f in Directory.GetFiles(seed, "*.json"))
+            {
+                var name = Path.GetFileNameWithoutExtension(f);
+                if (_tables.ContainsKey(name)) continue;
+                var arr = JsonNode.Parse(File.ReadAllText(f)) as JsonArray ?? new JsonArray();
+                _tables[name] = (name, arr.OfType<JsonObject>().Select(o => (JsonObject)o.DeepClone()).ToList());
+            }
     }
 
     public IEnumerable<string> Controllers => _tables.Keys.ToList();

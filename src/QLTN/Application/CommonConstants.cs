@@ -10,7 +10,7 @@ namespace QLTN.Application
         /// </summary>
         public static readonly List<string> lstColumns = new List<string>
         {
-            "STT", "MaCongTac", "TenCongTac", "DonVi", "KhoiLuongHD", "DonGiaHD", "ThanhTienHD"
+            "STT", "MaCongTac", "TenCongTac", "DonVi", "KhoiLuongHD", "DonGia", "ThanhTienHD"
         };
 
         /// <summary>

@@ -7,16 +7,19 @@ namespace SYVILIO.Domain.Enums.ThanhToan
         HangMuc = 1,
         Nhom = 2,
         CongTacThuongMai = 3,
-        CongTacChiTiet = 4,
+        // The other names the code gives the same kinds: a priced item is numbered as a
+        // component (ThanhPhan) and takes daily output (CongTacChiTiet); a section, group and
+        // description show as parent, child and new works and as the KH sets of the forms.
+        CongTacChiTiet = Le,
+        ThanhPhan = Le,
+        CongTacCha = HangMuc,
+        KH = HangMuc,
+        CongTacCon = Nhom,
+        KHThuChi = Nhom,
+        CongTacMoi = CongTacThuongMai,
+        KHThuChiMR = CongTacThuongMai,
         CongTacChung = 5,
-        CongTacCha = 6,
-        CongTacCon = 7,
         CongTacVPPP = 8,
-        CongTacMoi = 9,
-        ThanhPhan = 10,
-        KH = 11,
-        KHThuChi = 12,
-        KHThuChiMR = 13,
     }
 
     public enum TypeDailyOutput

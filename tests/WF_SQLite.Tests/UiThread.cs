@@ -18,6 +18,9 @@ namespace WF_SQLite.Tests
         /// <summary>How a modal window is answered; null leaves it open for the test to drive.</summary>
         public static Func<Form, DialogResult?> Answer = form => DialogResult.OK;
 
+        /// <summary>Past this, every modal window is cancelled, so one stuck test can't hold up the run.</summary>
+        private static DateTime _deadline;
+
         private static readonly System.Collections.Concurrent.BlockingCollection<Action> Queue = new System.Collections.Concurrent.BlockingCollection<Action>();
         private static Thread _thread;
 
@@ -42,10 +45,17 @@ namespace WF_SQLite.Tests
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) => AnswerModals();
+                _deadline = DateTime.UtcNow.AddMinutes(3);
                 timer.Start();
                 try { action(); }
                 catch (Exception ex) { error = ex; }
-                finally { timer.Dispose(); done.Set(); }
+                finally
+                {
+                    timer.Dispose();
+                    // A test's own answer ends with its run; the next test starts from the default.
+                    Answer = form => DialogResult.OK;
+                    done.Set();
+                }
             });
             done.Wait();
             if (error != null) throw new Exception("UI thread failed", error);
@@ -74,7 +84,7 @@ namespace WF_SQLite.Tests
         {
             foreach (var form in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
             {
-                var answer = Answer(form);
+                var answer = DateTime.UtcNow > _deadline ? DialogResult.Cancel : Answer(form);
                 if (answer == null) continue;
                 lock (Shown) Shown.Add(form.Text + ": " + string.Join(" | ", Texts(form)));
                 form.DialogResult = answer.Value;

@@ -493,8 +493,7 @@ namespace WF_SQLite.Tests
                 try
                 {
                     form.Show();
-                    try { UiThread.WaitUntil(() => Shown().Any(s => s.Contains("Liên kết QLTC không hợp lệ"))); }
-                    catch (TimeoutException) { throw new Exception("title: " + form.Text + " user: " + BaseFrom.User?.Email + " forms: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + f.Modal))); }
+                    UiThread.WaitUntil(() => Shown().Any(s => s.Contains("Liên kết QLTC không hợp lệ")));
                     UiThread.WaitUntil(() => form.IsDisposed || !form.Visible);
                     Assert.Equal(email, BaseFrom.User.Email);
                     Assert.Null(BaseFrom.Subscription);
@@ -619,8 +618,7 @@ namespace WF_SQLite.Tests
             var parent = Ui.Get<Controls.Shared.uc_Parent>(uc, "uc_Parent1");
             var gv = Ui.Get<GridView>(uc, "gv_User");
             var lue = Ui.Get<LookUpEdit>(uc, "lue_User");
-            try { UiThread.WaitUntil(() => lue.Properties.DataSource is List<AppUserDto> users && users.Count > 0); }
-            catch (TimeoutException) { throw new Exception("ds: " + lue.Properties.DataSource + " parent: " + parent.EditValue + " created: " + uc.IsHandleCreated + "/" + uc.Visible + " dsp: " + (parent.DataSource as System.Collections.IList)?.Count + " forms: " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text + ":" + f.Modal))); }
+            UiThread.WaitUntil(() => lue.Properties.DataSource is List<AppUserDto> users && users.Count > 0);
             parent.EditValue = parentId;
             UiThread.Pump(300);
             Assert.Equal(0, gv.RowCount);

@@ -71,7 +71,7 @@ namespace WF_SQLite.Tests
             {
                 UiThread.Run(() =>
                 {
-                    var task = body();
+                    var task = Guarded(body);
                     UiThread.WaitUntil(() => task.IsCompleted, 90000);
                     task.GetAwaiter().GetResult();
                 });
@@ -80,6 +80,17 @@ namespace WF_SQLite.Tests
             {
                 UiThread.Answer = form => DialogResult.OK;
                 QueueDispatcher.Register(null);
+            }
+        }
+
+        /// <summary>A failing body closes the dialogs it left open, so that the loop beneath them ends.</summary>
+        static async Task Guarded(Func<Task> body)
+        {
+            try { await body(); }
+            catch
+            {
+                foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).Reverse().ToList()) f.Close();
+                throw;
             }
         }
 
@@ -206,6 +217,184 @@ namespace WF_SQLite.Tests
                     await Until(() => Rows(uc).Select(x => x.Name).SequenceEqual(new[] { "Khác" }));
                 }
             });
+        }
+
+        /// <summary>The editor as bt_Add opens it: editable, member/machine/capacity rows added and one deleted, saved.</summary>
+        [Fact]
+        public void AddContractor_WithMembersMachinesAndCapacity()
+        {
+            var prj = NewProject("Dự án NT-add");
+            var type = NewContractorType("Tư vấn giám sát NT-add");
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    ClickLater(uc, () => Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick());
+                    var ed = await DialogOpened<ucEdit_Contractor>();
+                    var name = Ui.Get<TextEdit>(ed, "UnitNameTextEdit");
+                    await Until(() => Ui.Get<BindingSource>(ed, "ContractorBindingSource").DataSource is ContractorDto);
+                    Assert.False(name.ReadOnly);
+                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Always, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(ed, "lci_Update").Visibility);
+                    Type(name, "Công ty Hòa Bình");
+                    Type(Ui.Get<TextEdit>(ed, "textEdit5"), "HB-01");
+                    Type(Ui.Get<SearchLookUpEdit>(ed, "comboBoxEdit1"), type);
+
+                    Ui.Get<DevExpress.XtraLayout.TabbedControlGroup>(ed, "tabbedControlGroup1").SelectedTabPageIndex = 0;
+                    var members = Ui.Get<TreeList>(ed, "tl_data");
+                    TypeInNewRow(members, "FullName", "Nguyễn Văn A");
+                    TypeInFocusedRow(members, "ChucVu", "Giám đốc");
+                    TypeInNewRow(members, "FullName", "Trần Thị B");
+                    TypeInFocusedRow(members, "ChucVu", "Kế toán");
+                    Assert.Equal(2, members.AllNodesCount);
+                    var second = members.GetDataRecordByNode(members.GetNodeList()[1]);
+                    ClickRowButton(members, second, Ui.Get<TreeListColumn>(ed, "tlcol_Action"), "delete");
+                    Assert.Equal(new[] { "Nguyễn Văn A" }, members.GetNodeList().Select(n => n.GetValue("FullName")));
+
+                    Ui.Get<DevExpress.XtraLayout.TabbedControlGroup>(ed, "tabbedControlGroup1").SelectedTabPageIndex = 1;
+                    var machines = Ui.Get<TreeList>(ed, "tl_Machine");
+                    TypeInNewRow(machines, "MachineName", "Máy xúc");
+                    TypeInFocusedRow(machines, "MachineCode", "MX-1");
+
+                    Ui.Get<DevExpress.XtraLayout.TabbedControlGroup>(ed, "tabbedControlGroup1").SelectedTabPageIndex = 2;
+                    var capacity = Ui.Get<TreeList>(ed, "tl_Capacity");
+                    TypeInNewRow(capacity, "Date", new DateTime(2023, 1, 1));
+                    TypeInFocusedRow(capacity, "TotalRevenue", 5000000m);
+
+                    Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    await Until(() => ed.IsDisposed);
+                    await Until(() => Rows(uc).Any(x => x.Name == "Công ty Hòa Bình"));
+                }
+            });
+            var saved = ContractorsOf(prj).Single();
+            Assert.Equal("HB-01", saved.Code);
+            Assert.Equal(type, saved.ContractorTypeId);
+            Assert.Equal(new[] { "Nguyễn Văn A|Giám đốc" }, saved.DetailThanhPhanDtos.Select(x => x.FullName + "|" + x.ChucVu));
+            Assert.Equal(new[] { "Máy xúc|MX-1" }, saved.ContractorMachineDtos.Select(x => x.MachineName + "|" + x.MachineCode));
+            Assert.Equal(2023, saved.ContractorCapacityDtos.Single().Year);
+            Assert.Equal(5000000m, saved.ContractorCapacityDtos.Single().TotalRevenue);
+        }
+
+        /// <summary>The harmless mistake: a member without a position. The warning is shown and nothing is stored.</summary>
+        [Fact]
+        public void AddContractor_MemberWithoutPosition_IsRefused()
+        {
+            var prj = NewProject("Dự án NT-required");
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    ClickLater(uc, () => Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick());
+                    var ed = await DialogOpened<ucEdit_Contractor>();
+                    await Until(() => Ui.Get<BindingSource>(ed, "ContractorBindingSource").DataSource is ContractorDto);
+                    Type(Ui.Get<TextEdit>(ed, "UnitNameTextEdit"), "Thiếu chức vụ");
+                    TypeInNewRow(Ui.Get<TreeList>(ed, "tl_data"), "FullName", "Lê Văn C");
+                    Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    await Until(() => Shown().Any(t => t.Contains("Họ tên và Chức vụ")));
+                    Assert.False(ed.IsDisposed);
+                    Ui.Get<SimpleButton>(ed, "bt_Cancel").PerformClick();
+                    await Until(() => ed.IsDisposed);
+                }
+            });
+            Assert.Empty(ContractorsOf(prj));
+        }
+
+        /// <summary>Row actions Edit (FIX) and View (VIEW): edit opens editable and saves; view opens read-only.</summary>
+        [Fact]
+        public void EditAndViewContractor()
+        {
+            var prj = NewProject("Dự án NT-edit");
+            var c = NewContractor(prj, "Tên cũ");
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    var tl = Ui.Get<TreeList>(uc, "tl_data");
+                    await Until(() => tl.AllNodesCount == 1);
+                    var row = Rows(uc).Single();
+                    ClickLater(uc, () => ClickRowButton(tl, row, Ui.Get<TreeListColumn>(uc, "col_Action"), "Edit"));
+                    var ed = await DialogOpened<ucEdit_Contractor>();
+                    await Until(() => (Ui.Get<BindingSource>(ed, "ContractorBindingSource").DataSource as ContractorDto)?.Name == "Tên cũ");
+                    var name = Ui.Get<TextEdit>(ed, "UnitNameTextEdit");
+                    Assert.False(name.ReadOnly);
+                    Type(name, "Tên mới");
+                    Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    await Until(() => ed.IsDisposed);
+                    Ui.Get<SimpleButton>(uc, "btn_refresh").PerformClick();
+                    await Until(() => Rows(uc).Single().Name == "Tên mới");
+
+                    row = Rows(uc).Single();
+                    ClickLater(uc, () => ClickRowButton(tl, row, Ui.Get<TreeListColumn>(uc, "col_Action"), "View"));
+                    ed = await DialogOpened<ucEdit_Contractor>();
+                    await Until(() => (Ui.Get<BindingSource>(ed, "ContractorBindingSource").DataSource as ContractorDto)?.Name == "Tên mới");
+                    Assert.True(Ui.Get<TextEdit>(ed, "UnitNameTextEdit").ReadOnly);
+                    Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(ed, "lci_Update").Visibility);
+                    Ui.Get<SimpleButton>(ed, "bt_Cancel").PerformClick();
+                    await Until(() => ed.IsDisposed);
+                }
+            });
+            Assert.Equal("Tên mới", ContractorsOf(prj).Single().Name);
+        }
+
+        class Dispatcher : ISnapshotQueueDispatcher
+        {
+            public readonly List<QueueJob> Jobs = new List<QueueJob>();
+            public void Enqueue(QueueJob job) { lock (Jobs) Jobs.Add(job); }
+        }
+
+        /// <summary>Deleting one contractor through its row button; the registered dispatcher gets the job.</summary>
+        [Fact]
+        public void DeleteOneContractor_QueuesTheJob()
+        {
+            var prj = NewProject("Dự án NT-del");
+            var type = NewContractorType("Thi công NT-del");
+            var keep = NewContractor(prj, "Giữ lại", type);
+            var gone = NewContractor(prj, "Xóa đi", type);
+            var dispatcher = new Dispatcher();
+            RunUi(async () =>
+            {
+                QueueDispatcher.Register(dispatcher);
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    var tl = Ui.Get<TreeList>(uc, "tl_data");
+                    await Until(() => tl.AllNodesCount == 2);
+                    var row = Rows(uc).Single(x => x.Id == gone.Id);
+                    ClickRowButton(tl, row, Ui.Get<TreeListColumn>(uc, "col_Action"), "delete");
+                    await Until(() => Shown().Any(t => t.Contains("Đã xóa Nhà thầu")));
+                    await Until(() => tl.AllNodesCount == 1);
+                }
+            });
+            Assert.Equal(new[] { keep.Id }, ContractorsOf(prj).Select(x => x.Id));
+            var job = dispatcher.Jobs.Single();
+            Assert.Equal(JobType.DELETE_CONTRACTOR, job.Type);
+            Assert.Equal(gone.Id, job.Contractor.Id);
+        }
+
+        /// <summary>Deleting the checked contractors (bt_delete).</summary>
+        [Fact]
+        public void DeleteCheckedContractors()
+        {
+            var prj = NewProject("Dự án NT-delmulti");
+            var a = NewContractor(prj, "Một");
+            var b = NewContractor(prj, "Hai");
+            var keep = NewContractor(prj, "Ba");
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    var tl = Ui.Get<TreeList>(uc, "tl_data");
+                    await Until(() => tl.AllNodesCount == 3);
+                    foreach (var n in tl.GetNodeList().Where(n => ((ContractorDto)tl.GetDataRecordByNode(n)).Id != keep.Id)) n.Checked = true;
+                    Ui.Get<SimpleButton>(uc, "bt_delete").PerformClick();
+                    await Until(() => Shown().Any(t => t.Contains("Đã xóa 2 nhà thầu")));
+                    await Until(() => tl.AllNodesCount == 1);
+                }
+            });
+            Assert.Equal(new[] { keep.Id }, ContractorsOf(prj).Select(x => x.Id));
         }
     }
 }

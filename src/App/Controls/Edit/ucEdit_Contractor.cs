@@ -308,11 +308,10 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
                     switch (buttonType)
                     {
                         case ButtonActionTypeEnum.Del:
-                            // The focused row object is removed from the contractor's list by
-                            // reference. This works because the bound copies hold the same DTO
-                            // instances.
+                            // The grid's rows less the focused one become the contractor's list,
+                            // so rows added in the grid and not yet saved stay.
                             var detail = tl_data.GetFocusedRow() as DetailThanhPhanDto;
-                            _Contractor.DetailThanhPhanDtos.Remove(detail);
+                            _Contractor.DetailThanhPhanDtos = ((List<DetailThanhPhanDto>)detailThanhPhanDtosBindingSource.DataSource).Where(x => x != detail).ToList();
                             detailThanhPhanDtosBindingSource.DataSource = _Contractor.DetailThanhPhanDtos.OrderBy(
                                     x => x.SortId)
                                 .ToList();
@@ -325,7 +324,7 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
                     {
                         case ButtonActionTypeEnum.Del:
                             var detailMachine = tl_Machine.GetFocusedRow() as ContractorMachineDto;
-                            _Contractor.ContractorMachineDtos.Remove(detailMachine);
+                            _Contractor.ContractorMachineDtos = ((List<ContractorMachineDto>)contractorMachineDtoBindingSource.DataSource).Where(x => x != detailMachine).ToList();
                             contractorMachineDtoBindingSource.DataSource = _Contractor.ContractorMachineDtos.OrderBy(
                                     x => x.SortId)
                                 .ToList();
@@ -338,7 +337,7 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
                     {
                         case ButtonActionTypeEnum.Del:
                             var detailCapacity = tl_Capacity.GetFocusedRow() as ContractorCapacityDto;
-                            _Contractor.ContractorCapacityDtos.Remove(detailCapacity);
+                            _Contractor.ContractorCapacityDtos = ((List<ContractorCapacityDto>)contractorCapacityDtoBindingSource.DataSource).Where(x => x != detailCapacity).ToList();
                             contractorCapacityDtoBindingSource.DataSource = _Contractor.ContractorCapacityDtos.OrderBy(
                                     x => x.SortId)
                                 .ToList();

@@ -28,7 +28,7 @@ namespace WF_SQLite.Tests
     /// ace_Contractor (uc_Contractor(null)) and ace_Bidding (uc_BidPackage(null)).
     /// </summary>
     [Collection("api")]
-    public class ContractorsTests
+    public partial class ContractorsTests
     {
         static T Svc<T>() => ConfigUnity.Container.Resolve<T>();
         /// <summary>Calls a service and waits, off the UI thread (whose awaits would wait for it).</summary>

@@ -1,0 +1,189 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ClosedXML.Excel;
+using DevExpress.XtraEditors;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using QLTN.Application.Common;
+using QLTN.Application.Dtos.Attachment;
+using QLTN.Application.Models;
+using QLTN.Domain.Entities;
+using QLTN.Domain.Enums.ChatHub;
+using WF_SQLite.App.Controls;
+using WF_SQLite.App.Controls.Edit;
+using WF_SQLite.Controls.ContractorAndBidding;
+using WF_SQLite.Interfaces;
+using WF_SQLite.Interfaces.Attachment;
+using DevExpress.XtraTreeList.Nodes;
+using Xunit;
+
+namespace WF_SQLite.Tests
+{
+    /// <summary>Export, attachments, types, main/sub, copy from another project, import and update from Excel.</summary>
+    public partial class ContractorsTests
+    {
+        static IEnumerable<Control> All(Control c)
+        {
+            foreach (Control x in c.Controls) { yield return x; foreach (var y in All(x)) yield return y; }
+        }
+
+        static bool IsFileDialog(Form f) => f.GetType().FullName.StartsWith("System.Windows.Forms.CommonDialog");
+
+        /// <summary>Types the path into Mono's open-file dialog and presses Open.</summary>
+        static DialogResult? PickFile(Form dialog, string path)
+        {
+            var name = All(dialog).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1);
+            name.Text = path;
+            All(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+            return null;
+        }
+
+        /// <summary>Clicks a control as the mouse does (hyperlinks, cell editors).</summary>
+        static void MouseClick(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+
+        /// <summary>Presses an editor's button by its caption (e.g. "Quản lý danh sách").</summary>
+        static void PressButton(ButtonEdit edit, string caption) =>
+            edit.PerformClick(edit.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Caption == caption));
+
+        static string NewDir(string tag)
+        {
+            var dir = Path.Combine(Path.GetTempPath(), "i9_" + tag + "_" + Guid.NewGuid().ToString("N").Substring(0, 6));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        static async Task<ucEdit_Contractor> OpenAddEditor(uc_Contractor uc)
+        {
+            ClickLater(uc, () => Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick());
+            var ed = await DialogOpened<ucEdit_Contractor>();
+            await Until(() => Ui.Get<BindingSource>(ed, "ContractorBindingSource").DataSource is ContractorDto
+                && Ui.Get<BindingSource>(ed, "contractorTypeDtoBindingSource").DataSource is List<ContractorTypeDto>);
+            return ed;
+        }
+
+        /// <summary>bt_Ex: the list goes to an xlsx with the title row and the column captions.</summary>
+        [Fact]
+        public void ExportContractors_ToExcel()
+        {
+            var prj = NewProject("Dự án NT-export");
+            NewContractor(prj, "Xuất Một");
+            NewContractor(prj, "Xuất Hai");
+            var dir = NewDir("export");
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    await Until(() => Ui.Get<TreeList>(uc, "tl_data").AllNodesCount == 2);
+                    Ui.Get<FolderBrowserDialog>(uc, "folderBrowser").SelectedPath = dir;
+                    ClickLater(uc, () => Ui.Get<SimpleButton>(uc, "bt_Ex").PerformClick());
+                    await Until(() => Shown().Any(t => t.Contains("Xuất file thành công")));
+                }
+            }, f => f.Text.StartsWith("QUẢN LÝ THI CÔNG") ? DialogResult.No : DialogResult.OK);
+            var file = Assert.Single(Directory.GetFiles(dir, "*.xlsx"));
+            Assert.StartsWith("Nhà thầu_Dự án_Dự án NT-export", Path.GetFileName(file));
+            using (var wb = new XLWorkbook(file))
+            {
+                var ws = wb.Worksheets.First();
+                Assert.StartsWith("DANH SÁCH NHÀ THẦU THUỘC DỰ ÁN: Dự án NT-export", ws.Cell(2, 1).GetString());
+                var header = ws.Row(3).Cells(1, 30).Select(c => c.GetString()).ToList();
+                Assert.Contains("Tên nhà thầu", header);
+                Assert.Contains("Id", header);
+                var names = ws.Column(header.IndexOf("Tên nhà thầu") + 1).Cells(4, 10).Select(c => c.GetString()).ToList();
+                Assert.Contains("Xuất Một", names);
+                Assert.Contains("Xuất Hai", names);
+            }
+        }
+
+        /// <summary>The "File đính kèm" link of a row opens uc_Attachment for that contractor, listing its files.</summary>
+        [Fact]
+        public void ContractorAttachments_ListUploadedFile()
+        {
+            var prj = NewProject("Dự án NT-file");
+            var c = NewContractor(prj, "Có tệp");
+            var path = Path.Combine(NewDir("att"), "hoso_nhathau.txt");
+            File.WriteAllText(path, "hồ sơ năng lực");
+            var rq = new AttachmentRequestViewModel { Type = FileManageTypeEnum.CONTRACTOR, ParentId = c.Id, files = new List<FileViewModel> { new FileViewModel { Id = Guid.NewGuid(), FileName = "hoso_nhathau.txt" } } };
+            Assert.True(Call(() => Svc<IAttachmentService>().UploadFileFromRequest(rq, path, rq.files[0].Id.ToString(), 5, None)).MESSAGE_TYPECODE);
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    var tl = Ui.Get<TreeList>(uc, "tl_data");
+                    await Until(() => tl.AllNodesCount == 1);
+                    tl.FocusedNode = tl.GetNodeList().Single();
+                    tl.FocusedColumn = Ui.Get<TreeListColumn>(uc, "coltreeListColumn13");
+                    var link = tl.ShowEditor() ? tl.ActiveEditor : Ui.Get<DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit>(uc, "hpl_File").CreateEditor();
+                    ClickLater(uc, () => MouseClick(link));
+                    var att = await DialogOpened<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>();
+                    var files = Ui.Get<TreeList>(att, "tl_data");
+                    await Until(() => files.GetNodeList().Any(n => (files.GetDataRecordByNode(n) as FileViewModel)?.FileName == "hoso_nhathau.txt"));
+                    Assert.StartsWith("File đính kèm_Có tệp", att.FindForm().Text);
+                    att.FindForm().Close();
+                    await Until(() => Dialog<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>() == null);
+                }
+            });
+        }
+
+        /// <summary>
+        /// "Quản lý danh sách" of the type picker opens uc_ContractorType: add, edit, delete a type, and
+        /// the harmless mistake of an empty name (warned, nothing stored); the picker reloads on close.
+        /// </summary>
+        [Fact]
+        public void ContractorTypes_AddEditDelete()
+        {
+            var prj = NewProject("Dự án NT-types");
+            var gone = NewContractorType("Loại xóa NT-types");
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    var ed = await OpenAddEditor(uc);
+                    var picker = Ui.Get<SearchLookUpEdit>(ed, "comboBoxEdit1");
+                    ClickLater(ed, () => PressButton(picker, "Quản lý danh sách"));
+                    var types = await DialogOpened<uc_ContractorType>();
+                    var tl = Ui.Get<TreeList>(types, "tl_data");
+                    Func<string, TreeListNode> node = name => tl.GetNodeList().FirstOrDefault(n => ((ContractorTypeDto)tl.GetDataRecordByNode(n)).Name == name);
+                    await Until(() => node("Loại xóa NT-types") != null);
+                    int before = Call(() => Svc<IContractorTypeService>().GetAll(None)).Dto.Count;
+
+                    Ui.Get<TextEdit>(types, "txt_Name").Text = "  ";
+                    Ui.Get<SimpleButton>(types, "bt_Add").PerformClick();
+                    await Until(() => Shown().Any(t => t.Contains("Vui lòng nhập tên phân loại")));
+                    Assert.Equal(before, Call(() => Svc<IContractorTypeService>().GetAll(None)).Dto.Count);
+
+                    Ui.Get<TextEdit>(types, "txt_Code").Text = "";
+                    Ui.Get<TextEdit>(types, "txt_Name").Text = "Tư vấn thiết kế NT";
+                    Ui.Get<SimpleButton>(types, "bt_Add").PerformClick();
+                    await Until(() => node("Tư vấn thiết kế NT") != null);
+
+                    tl.FocusedNode = node("Tư vấn thiết kế NT");
+                    Assert.Equal("Tư vấn thiết kế NT", Ui.Get<TextEdit>(types, "txt_Name").Text);
+                    Ui.Get<TextEdit>(types, "txt_Name").Text = "Tư vấn thẩm tra NT";
+                    Ui.Get<SimpleButton>(types, "bt_Update").PerformClick();
+                    await Until(() => node("Tư vấn thẩm tra NT") != null && node("Tư vấn thiết kế NT") == null);
+
+                    tl.FocusedNode = node("Loại xóa NT-types");
+                    Ui.Get<SimpleButton>(types, "bt_Delete").PerformClick();
+                    await Until(() => node("Loại xóa NT-types") == null);
+
+                    types.FindForm().Close();
+                    await Until(() => ((List<ContractorTypeDto>)Ui.Get<BindingSource>(ed, "contractorTypeDtoBindingSource").DataSource).Any(t => t.Name == "Tư vấn thẩm tra NT"));
+                    Ui.Get<SimpleButton>(ed, "bt_Cancel").PerformClick();
+                    await Until(() => ed.IsDisposed);
+                }
+            });
+            var stored = Call(() => Svc<IContractorTypeService>().GetAll(None)).Dto;
+            Assert.DoesNotContain(stored, t => t.Id == gone);
+            var renamed = Assert.Single(stored, t => t.Name == "Tư vấn thẩm tra NT");
+            Assert.False(string.IsNullOrEmpty(renamed.Code)); // an empty code became the name's initials
+        }
+    }
+}

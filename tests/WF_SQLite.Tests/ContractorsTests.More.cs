@@ -185,5 +185,139 @@ namespace WF_SQLite.Tests
             var renamed = Assert.Single(stored, t => t.Name == "Tư vấn thẩm tra NT");
             Assert.False(string.IsNullOrEmpty(renamed.Code)); // an empty code became the name's initials
         }
+        /// <summary>
+        /// Main/sub switch (QLTC mode): "Chính" for a type that already has a main contractor in the
+        /// project is refused with its name and reverts to "Phụ"; for another type it is kept and saved.
+        /// </summary>
+        [Fact]
+        public void MainSubSwitch_OneMainPerType()
+        {
+            var prj = NewProject("Dự án NT-main");
+            var taken = NewContractorType("Thi công NT-main");
+            var free = NewContractorType("Giám sát NT-main");
+            NewContractor(prj, "Chính sẵn có", taken, main: true);
+            var qltc = BaseFrom.IsQLTCMode;
+            BaseFrom.IsQLTCMode = true;
+            try
+            {
+                RunUi(async () =>
+                {
+                    using (var window = Window())
+                    {
+                        var uc = await OpenContractors(window, prj);
+                        var ed = await OpenAddEditor(uc);
+                        Assert.NotEqual(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(ed, "lci_ChinhPhu").Visibility);
+                        var rb = Ui.Get<RadioGroup>(ed, "rbThauChinhPhu");
+                        Type(Ui.Get<TextEdit>(ed, "UnitNameTextEdit"), "Thầu phụ mới");
+                        Type(Ui.Get<SearchLookUpEdit>(ed, "comboBoxEdit1"), taken);
+                        rb.SelectedIndex = 0;
+                        await Until(() => Shown().Any(t => t.Contains("chính rồi: [Chính sẵn có]")));
+                        await Until(() => rb.SelectedIndex == 1);
+
+                        Type(Ui.Get<SearchLookUpEdit>(ed, "comboBoxEdit1"), free);
+                        rb.SelectedIndex = 0;
+                        foreach (Binding b in rb.DataBindings) b.WriteValue();
+                        await Task.Delay(500);
+                        Assert.Equal(0, rb.SelectedIndex);
+                        Assert.Single(Shown(), t => t.Contains("chính rồi"));
+                        Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                        await Until(() => ed.IsDisposed);
+                    }
+                });
+            }
+            finally { BaseFrom.IsQLTCMode = qltc; }
+            var saved = ContractorsOf(prj).Single(x => x.Name == "Thầu phụ mới");
+            Assert.True(saved.HasMain);
+            Assert.Equal(free, saved.ContractorTypeId);
+        }
+
+        /// <summary>"Thêm từ nhà thầu hiện có": pick a contractor of another project; its fields are copied after confirming.</summary>
+        [Fact]
+        public void AddFromExistingContractor_CopiesFields()
+        {
+            var prj = NewProject("Dự án NT-copy");
+            var other = NewProject("Dự án NT-copy-nguồn");
+            var src = new ContractorDto { Id = Guid.NewGuid(), ProjectId = other, Code = "NGUON-1", Name = "Nhà thầu nguồn NT-copy", Location = "12 Lê Lợi", Email = "nguon@example.com", Representative = "Phạm Văn D", TaxCode = "0101" };
+            Assert.True(Call(() => Svc<IContractorService>().Create(src, None)).MESSAGE_TYPECODE);
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, prj);
+                    var ed = await OpenAddEditor(uc);
+                    ClickLater(ed, () => Ui.Get<SimpleButton>(ed, "bt_CrContractor").PerformClick());
+                    var pick = await DialogOpened<uc_ContractorWithProject>();
+                    var tl = Ui.Get<TreeList>(pick, "tl_data");
+                    Func<TreeListNode> row = () => tl.GetNodeList().FirstOrDefault(n => (tl.GetDataRecordByNode(n) as ContractorDto)?.Id == src.Id);
+                    await Until(() => row() != null);
+                    Assert.Equal("Dự án NT-copy-nguồn", ((ContractorDto)tl.GetDataRecordByNode(row())).ProjectName);
+                    tl.FocusedNode = row();
+                    Ui.Get<SimpleButton>(pick, "bt_Ok").PerformClick();
+                    await Until(() => Shown().Any(t => t.Contains("Bạn có muốn sao chép thông tin từ \"(NGUON-1)Nhà thầu nguồn NT-copy\"")));
+                    await Until(() => Ui.Get<TextEdit>(ed, "UnitNameTextEdit").Text == "Nhà thầu nguồn NT-copy");
+                    await Until(() => Dialog<uc_ContractorWithProject>() == null);
+                    Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    await Until(() => ed.IsDisposed);
+                }
+            });
+            var saved = ContractorsOf(prj).Single();
+            Assert.NotEqual(src.Id, saved.Id);
+            Assert.Equal(new[] { "NGUON-1", "Nhà thầu nguồn NT-copy", "12 Lê Lợi", "nguon@example.com", "Phạm Văn D", "0101" },
+                new[] { saved.Code, saved.Name, saved.Location, saved.Email, saved.Representative, saved.TaxCode });
+            Assert.Equal("Nhà thầu nguồn NT-copy", ContractorsOf(other).Single().Name);
+        }
+
+        static string Sheet(string tag, params object[][] rows)
+        {
+            var file = Path.Combine(NewDir(tag), tag + ".xlsx");
+            using (var wb = new XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("Nhà thầu");
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        ws.Cell(r + 1, c + 1).Value = XLCellValue.FromObject(rows[r][c]);
+                wb.SaveAs(file);
+            }
+            return file;
+        }
+
+        /// <summary>
+        /// "Đọc Excel" adds the sheet's contractors; "Cập nhật từ Excel" (reimport) updates the stored
+        /// contractor whose Id the row holds, adding none.
+        /// </summary>
+        [Fact]
+        public void ImportAndUpdateContractorsFromExcel()
+        {
+            var prj = NewProject("Dự án NT-import");
+            var old = NewContractor(prj, "Tên trước cập nhật");
+            var header = new object[] { "STT", "Id", "Mã nhà thầu", "Tên nhà thầu", "Phân loại", "Địa chỉ" };
+            var update = Sheet("capnhat", header, new object[] { 1, old.Id.ToString(), "C-SUA", "Tên sau cập nhật", "Thi công", "5 Trần Phú" });
+            var create = Sheet("themmoi", header, new object[] { 1, "", "M-1", "Nhà thầu từ Excel 1", "Thi công", "1 Hàng Bài" },
+                new object[] { 2, "", "M-2", "Nhà thầu từ Excel 2", "Tư vấn", "2 Hàng Bài" });
+            foreach (var (button, file) in new[] { ("bt_Reimport", update), ("bt_import", create) })
+            {
+                RunUi(async () =>
+                {
+                    using (var window = Window())
+                    {
+                        var uc = await OpenContractors(window, prj);
+                        ClickLater(uc, () => Ui.Get<SimpleButton>(uc, button).PerformClick());
+                        var frm = await DialogOpened<XtraForm_ImportContractor>();
+                        await Until(() => Ui.Get<LinkLabel>(frm, "link_file").Text == file);
+                        Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
+                        Assert.Equal("B", Ui.Get<TextEdit>(frm, "txtId").Text);
+                        Assert.Equal("D", Ui.Get<TextEdit>(frm, "txt_Ten").Text);
+                        Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
+                        await Until(() => Shown().Any(t => t.Contains("Cập nhật hoàn tất")));
+                        await Until(() => frm.IsDisposed || !frm.Visible);
+                    }
+                }, f => IsFileDialog(f) ? PickFile(f, file) : OpenEditorOf(f) ? null : (DialogResult?)DialogResult.OK);
+            }
+            var stored = ContractorsOf(prj);
+            var updated = stored.Single(x => x.Id == old.Id);
+            Assert.Equal(new[] { "C-SUA", "Tên sau cập nhật", "5 Trần Phú" }, new[] { updated.Code, updated.Name, updated.Location });
+            Assert.Equal(new[] { "Nhà thầu từ Excel 1", "Nhà thầu từ Excel 2", "Tên sau cập nhật" }, stored.Select(x => x.Name).OrderBy(x => x));
+            Assert.Equal("1 Hàng Bài", stored.Single(x => x.Code == "M-1").Location);
+        }
     }
 }

@@ -444,6 +444,16 @@ public static partial class Handlers
         On("Cost/GetAllWithChildrenByProcessId", c => R.Ok(CostsWithParent(c, c.Rows("Cost").Where(r => J.Matches(r, "ProcessId", c.Arg(0)) && J.IsEmptyId(J.F(r, "ProjectId"))))));
         On("Cost/GetDefaultByProcess", c => CostDefaults(c, Project(c, c.Arg(0)), toProcess: false) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
         On("Cost/SetDefaultToProcess", c => CostDefaults(c, Project(c, c.Arg(0)), toProcess: true) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        // A project comes with the name of its process (uc_Cost names it before making the defaults).
+        On("Project/getbyId", c =>
+        {
+            var prj = Project(c, c.Arg(0));
+            if (prj == null) return R.One(null, "dự án");
+            var copy = J.Clone(prj);
+            var proc = c.Db.Find("ProjectManagementProcess", ProcessOf(prj) ?? "");
+            J.Set(copy, "ProcessName", proc == null ? null : J.Str(proc, "Name"));
+            return R.One(copy);
+        });
         On("SubCost/ImportWithParent", c =>
         {
             foreach (var (key, ctrl) in new[] { ("Costs", "Cost"), ("SubCosts", "SubCost") })

@@ -113,6 +113,9 @@ namespace WF_SQLite.App.Controls
                 repoBe_Category.CusButtonClick += Category_CusButtonClick;
 
                 repoBe_SubCategory = new RepositoryItemurp_ActionButtonEditRepository();
+                var btAddBb = repoBe_SubCategory.Buttons.Single(x => x.Caption == "Add");
+                btAddBb.Visible = true;
+                btAddBb.ToolTip = "Thêm công tác";
                 repoBe_SubCategory.CusButtonClick += SubCategory_CusButtonClick;
 
                 // This check runs after _type.Value has already been read above.

@@ -20,7 +20,7 @@ public static partial class Handlers
         var mine = recs.Where(r => J.Matches(r, "UserId", c.UserId)).Concat(roleRecs.Where(r => roles.Any(x => J.Matches(r, "RoleId", x))));
         var cmds = new SortedSet<int>();
         foreach (var r in mine)
-            foreach (var p in r.Where(p => p.Key.Contains("Command", StringComparison.OrdinalIgnoreCase)))
+            foreach (var p in r.Where(p => p.Key.Contains("Command", StringComparison.OrdinalIgnoreCase) || p.Key.Equals("Permission", StringComparison.OrdinalIgnoreCase)))
                 foreach (var v in p.Value is JsonArray a ? a.ToList() : new List<JsonNode> { p.Value })
                     if (int.TryParse(J.S(v), out var n)) cmds.Add(n);
         return R.Ok(new JsonArray(cmds.Select(x => (JsonNode)x).ToArray()));
@@ -68,8 +68,77 @@ public static partial class Handlers
 
     static string NullIfEmpty(string id) => id == null || id == Guid.Empty.ToString() ? null : id;
 
+    // Records with no Id of their own (a file's attribute value, one permission) are named by these fields.
+    static readonly (string Ctrl, string[] Keys)[] CdeKeyed =
+    {
+        ("CDEFileMetadata", new[] { "FileId", "AttributeId" }),
+        ("CDEUserInFolderPermission", new[] { "FolderId", "UserId", "Permission" }),
+        ("CDERoleInFolderPermission", new[] { "FolderId", "RoleId", "Permission" }),
+        ("CDEUserInFilePermission", new[] { "FileId", "UserId", "Permission" }),
+        ("CDERoleInFilePermission", new[] { "FileId", "RoleId", "Permission" }),
+    };
+
+    /// <summary>Saves a package; its nested Files become its CDEPackageFile rows (an edit with none deletes the package).</summary>
+    static IResult SavePackage(Ctx c, bool isNew)
+    {
+        if (c.BodyObj == null) return R.Fail("Thiếu dữ liệu");
+        var rec = J.Clone(c.BodyObj);
+        var fk = J.Key(rec, "Files");
+        var files = fk == null ? null : rec[fk] as JsonArray;
+        if (fk != null) rec.Remove(fk);
+        var id = J.Str(rec, "Id");
+        if (isNew && !J.IsEmptyId(J.F(rec, "Id")) && c.Db.Find("CDEPackage", id) != null) return R.Fail("Bản ghi đã tồn tại");
+        if (!isNew && files != null && files.Count == 0)
+            return DeletePackage(c, id) ? R.Ok(true) : R.Fail("Không tìm thấy bản ghi", 404);
+        var saved = Generic.Upsert(c, "CDEPackage", rec, allowInsert: isNew, allowUpdate: !isNew);
+        if (saved == null) return R.Fail("Không tìm thấy bản ghi", 404);
+        if (files != null)
+        {
+            id = J.Str(saved, "Id");
+            c.Rows("CDEPackageFile").RemoveAll(r => J.Same(J.F(r, "CDEPackageId"), id));
+            foreach (var f in files.OfType<JsonObject>())
+            {
+                var copy = J.Clone(f);
+                J.Set(copy, "CDEPackageId", id);
+                Generic.Upsert(c, "CDEPackageFile", copy);
+            }
+            c.Save("CDEPackageFile");
+        }
+        return R.Ok(true);
+    }
+
+    static bool DeletePackage(Ctx c, string id)
+    {
+        c.Rows("CDEPackageFile").RemoveAll(r => J.Same(J.F(r, "CDEPackageId"), id));
+        c.Save("CDEPackageFile");
+        return Generic.Delete(c, "CDEPackage", id);
+    }
+
     static void CdeRoutes()
     {
+        foreach (var (ctrl, keys) in CdeKeyed)
+        {
+            Func<Ctx, Func<JsonObject, bool>> same = c => r => keys.All(k => J.F(c.BodyObj, k) != null && J.Same(J.F(r, k), J.Str(c.BodyObj, k)));
+            On($"{ctrl}/createorupdate", c =>
+            {
+                if (c.BodyObj == null) return R.Fail("Thiếu dữ liệu");
+                var rec = J.Clone(c.BodyObj);
+                var old = c.Rows(ctrl).FirstOrDefault(same(c));
+                if (old != null) J.Set(rec, "Id", J.F(old, "Id")?.DeepClone());
+                Generic.Upsert(c, ctrl, rec);
+                return R.Ok(true);
+            });
+            On($"{ctrl}/deletebyVM", c =>
+            {
+                if (c.BodyObj == null) return R.Fail("Thiếu dữ liệu");
+                var n = c.Rows(ctrl).RemoveAll(r => J.Same(J.F(r, "Id"), J.Str(c.BodyObj, "Id")) || same(c)(r));
+                c.Save(ctrl);
+                return n > 0 ? R.Ok(true) : R.Fail("Không tìm thấy bản ghi", 404);
+            });
+        }
+        On("CDEPackage/create", c => SavePackage(c, true));
+        On("CDEPackage/update", c => SavePackage(c, false));
+        On("CDEPackage/deletebyId", c => DeletePackage(c, c.Arg(0)) ? R.Ok(true) : R.Fail("Không tìm thấy bản ghi", 404));
         On("CDE/GetAllFileAndFolderByProjectId", c => R.Ok(new JsonObject
         {
             ["Folders"] = Arr(By(c, "CDEFolder", "ProjectId", c.Arg(0))),

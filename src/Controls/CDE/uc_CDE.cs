@@ -933,7 +933,7 @@ namespace WF_SQLite.Controls.CDE
                         }
                         if (!retPermission.Dto.Contains(CommandCodeEnum.Edit))
                         {
-                            WF_SQLite.App.UcHelper.MessageShower.ShowWarning("Bạn không có quyền xóa thư mục này", "Lưu ý", context: "bt_rename_Click");
+                            WF_SQLite.App.UcHelper.MessageShower.ShowWarning("Bạn không có quyền sửa thư mục này", "Lưu ý", context: "bt_rename_Click");
                             return;
                         }
                     }
@@ -949,7 +949,7 @@ namespace WF_SQLite.Controls.CDE
                         }
                         if (!retPermission.Dto.Contains(CommandCodeEnum.Edit))
                         {
-                            WF_SQLite.App.UcHelper.MessageShower.ShowWarning("Bạn không có quyền xóa file này", "Lưu ý", context: "bt_rename_Click");
+                            WF_SQLite.App.UcHelper.MessageShower.ShowWarning("Bạn không có quyền sửa file này", "Lưu ý", context: "bt_rename_Click");
                             return;
                         }
                     }

@@ -92,7 +92,8 @@ namespace WF_SQLite.Controls.CDE
                         RoleId = item.Id,
                         ParentId = IdRoleParent,
                         View = roleInFile.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.View),
-                        Edit = roleInFile.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Update),
+                        Add = roleInFile.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Add),
+                        Edit = roleInFile.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Edit),
                         Delete = roleInFile.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Delete),
                         Approve = roleInFile.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Approve)
                     });
@@ -105,7 +106,8 @@ namespace WF_SQLite.Controls.CDE
                         UserId = item.Id,
                         ParentId = IdUserParent,
                         View = userInFile.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.View),
-                        Edit = userInFile.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Update),
+                        Add = userInFile.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Add),
+                        Edit = userInFile.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Edit),
                         Delete = userInFile.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Delete),
                         Approve = userInFile.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Approve)
                     });

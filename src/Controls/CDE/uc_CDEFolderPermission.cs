@@ -80,6 +80,7 @@ namespace WF_SQLite.Controls.CDE
                         RoleId = item.Id,
                         ParentId = IdRoleParent,
                         View = roleInFolder.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.View),
+                        Add = roleInFolder.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Add),
                         Edit = roleInFolder.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Edit),
                         Delete = roleInFolder.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Delete),
                         Approve = roleInFolder.Any(x => x.RoleId == item.Id && x.Permission == CommandCodeEnum.Approve)
@@ -93,6 +94,7 @@ namespace WF_SQLite.Controls.CDE
                         UserId = item.Id,
                         ParentId = IdUserParent,
                         View = userInFolder.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.View),
+                        Add = userInFolder.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Add),
                         Edit = userInFolder.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Edit),
                         Delete = userInFolder.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Delete),
                         Approve = userInFolder.Any(x => x.UserId == item.Id && x.Permission == CommandCodeEnum.Approve)

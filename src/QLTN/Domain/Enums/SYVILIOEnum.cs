@@ -50,7 +50,6 @@ namespace QLTN.Domain.Enums
             View = 0,
             Add = 1,
             Edit = 2,
-            Update = Edit,
             Delete = 3,
             Approve = 4,
         }

@@ -4,7 +4,8 @@ namespace QLTN.Application.Dtos.CDE
 {
     public class GeneralPermissionDto
     {
-        public Guid Id { get; set; }
+        /// <summary>The tree's key: the row's role or user (the two header rows carry the Ids their rows point to).</summary>
+        public Guid Id => RoleId ?? UserId ?? Guid.Empty;
         public Guid? ParentId { get; set; }
         public Guid? RoleId { get; set; }
         public Guid? UserId { get; set; }

@@ -46,7 +46,9 @@ namespace WF_SQLite.Tests
         public CdeTests()
         {
             Directory.CreateDirectory(_work);
-            UiThread.Shown.Clear();
+            // Mono's file dialogs start in the Desktop folder and stop on a missing one.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
+            lock (UiThread.Shown) UiThread.Shown.Clear();
         }
 
         public void Dispose()
@@ -68,6 +70,7 @@ namespace WF_SQLite.Tests
             public readonly List<(Type Type, Action<Control> Drive)> Editors = new List<(Type, Action<Control>)>();
             public readonly HashSet<Form> Driven = new HashSet<Form>();
             public int Finished;                    // editors driven to the end
+            public Exception Error;                 // what failed while driving one
 
             /// <summary>For answers given inside a driven window: the windows already open are left alone.</summary>
             public User Inside() { Driven.UnionWith(Application.OpenForms.Cast<Form>()); return this; }
@@ -94,8 +97,11 @@ namespace WF_SQLite.Tests
             }
         }
 
+        private static readonly List<User> Users = new List<User>();
+
         private static void Answer(User user)
         {
+            lock (Users) Users.Add(user);
             UiThread.Answer = form =>
             {
                 if (user.Driven.Contains(form)) return null;
@@ -105,14 +111,15 @@ namespace WF_SQLite.Tests
                     user.Driven.Add(form);
                     var names = fd is SaveFileDialog ? "\"" + user.SaveAs + "\"" : string.Join(" ", user.Files.Select(f => "\"" + f + "\""));
                     ((ComboBox)Field(fd, "fileNameComboBox")).Text = names;
-                    ((Button)Field(fd, "openSaveButton")).PerformClick();
+                    // Pressed from the message loop, not inside the answering timer, so windows it opens get answered too.
+                    form.BeginInvoke(new Action(() => ((Button)Field(fd, "openSaveButton")).PerformClick()));
                     return null;
                 }
                 if (dialog is FolderBrowserDialog fb)
                 {
                     user.Driven.Add(form);
                     fb.SelectedPath = user.Folder;
-                    ((Button)Field(fb, "okButton")).PerformClick();
+                    form.BeginInvoke(new Action(() => ((Button)Field(fb, "okButton")).PerformClick()));
                     return null;
                 }
                 foreach (var (type, drive) in user.Editors)
@@ -120,8 +127,12 @@ namespace WF_SQLite.Tests
                     var editor = All(form).FirstOrDefault(c => type.IsInstanceOfType(c));
                     if (editor == null) continue;
                     user.Driven.Add(form);
-                    drive(editor);
-                    user.Finished++;
+                    form.BeginInvoke(new Action(() =>
+                    {
+                        try { drive(editor); }
+                        catch (Exception ex) { user.Error = ex; form.Close(); }
+                        finally { user.Finished++; }
+                    }));
                     return null;
                 }
                 var box = All(form).OfType<TextBox>().FirstOrDefault();
@@ -225,6 +236,7 @@ namespace WF_SQLite.Tests
         /// <summary>A left click on a cell (ticks a check box cell).</summary>
         private static void ClickCell(TreeList tl, TreeListNode node, TreeListColumn col)
         {
+            for (var up = node.ParentNode; up != null; up = up.ParentNode) up.Expanded = true;   // the user opens the group first
             var grid = Grid(tl);
             var p = CellPoint(tl, node, col);
             int c = tl.VisibleColumns.IndexOf(col), r = tl.GetVisibleIndexByNode(node);
@@ -280,6 +292,12 @@ namespace WF_SQLite.Tests
 
         private static void CloseAll(Control screen)
         {
+            lock (Users)
+            {
+                var failed = Users.FirstOrDefault(u => u.Error != null);
+                Users.Clear();
+                if (failed != null) throw new Exception("driving a window failed", failed.Error);
+            }
             var form = screen.FindForm();
             screen.Dispose();
             form?.Close();
@@ -552,17 +570,21 @@ namespace WF_SQLite.Tests
                 EditCell(tl, node, Ui.Get<TreeListColumn>(uc, "tlCol_State"), stateId);
                 UiThread.WaitUntil(() => Stored(prj).Files.Single().StateId == stateId);
                 UiThread.WaitUntil(() => ((string)node.GetValue("StateName") ?? "").StartsWith("Đã duyệt"));
+                UiThread.Pump(300); // the screen takes edits again once its save has returned
 
                 EditCell(tl, node, Ui.Get<TreeListColumn>(uc, "tlc_Version"), "C02");
                 UiThread.WaitUntil(() => Stored(prj).Files.Single().VersionNumber == "C02");
+                UiThread.Pump(300); 
 
                 Reloads(uc, () => Click(uc, "bt_Refresh"));
                 node = Node(tl, "o.txt");
                 var attCol = tl.Columns.First(c => c.FieldName == attId.ToString());
                 EditCell(tl, node, attCol, "K-7");
                 UiThread.WaitUntil(() => Call(t => S<ICDEFileMetadataService>().GetByFileId(fileId, t)).Any(m => m.AttributeId == attId && m.Value == "K-7"));
+                UiThread.Pump(300); 
                 EditCell(tl, node, attCol, "K-8");
                 UiThread.WaitUntil(() => Call(t => S<ICDEFileMetadataService>().GetByFileId(fileId, t)).SingleOrDefault(m => m.AttributeId == attId)?.Value == "K-8");
+                UiThread.Pump(300); 
                 EditCell(tl, node, attCol, "");
                 UiThread.WaitUntil(() => !Call(t => S<ICDEFileMetadataService>().GetByFileId(fileId, t)).Any(m => m.AttributeId == attId));
                 Assert.DoesNotContain(UiThread.Shown, s => s.Contains("Lỗi"));
@@ -576,7 +598,7 @@ namespace WF_SQLite.Tests
         {
             var prj = NewProject("CDE names");
             NewFolder(prj, "N");
-            Call(t => S<ICDEAttributeService>().Create(new CDEAttributeDto { Id = Guid.NewGuid(), Name = "Tên chuẩn", IsDisplay = true, SortId = 90 }, t));
+            Call(t => S<ICDEAttributeService>().Create(new CDEAttributeDto { Id = Guid.NewGuid(), Name = "Tên chuẩn", IsDisplay = true, SortId = 90, cDEAttributeValueDtos = new List<CDEAttributeValueDto>() }, t));
             var a = LocalFile("ten.txt", "x");
             UiThread.Run(() =>
             {
@@ -617,6 +639,8 @@ namespace WF_SQLite.Tests
                 var uc = OpenCde(prj);
                 var tl = Tree(uc);
                 Upload(uc, "D", a, b);
+                // Files are saved under the name shown: the plain file name.
+                Ui.Get<ComboBoxEdit>(uc, "comboBoxEdit1").SelectedIndex = 0;
                 Ui.Get<ComboBoxEdit>(uc, "comboBoxEdit1").SelectedIndex = 1;
                 Answer(new User { Folder = outDir, Question = DialogResult.No });
                 tl.FocusedNode = Node(tl, "tai.bin");
@@ -649,7 +673,7 @@ namespace WF_SQLite.Tests
                 Reloads(uc, () => Click(uc, "bt_Refresh"));
                 Answer(new User { SaveAs = zip, Question = DialogResult.No });
                 tl.FocusedNode = Node(tl, "Gói");
-                Click(uc, "bt_downloadFolder");
+                Click(uc, "simpleButton3");
                 UiThread.WaitUntil(() => WasShown("Đã đóng gói thành công 2 file"));
                 var entries = ZipEntries(zip);
                 Assert.Equal("zip one", entries["DỮ LIỆU CHUNG CDE/Gói/z1.txt"]);
@@ -885,6 +909,8 @@ namespace WF_SQLite.Tests
         [Fact]
         public void AttributesReorderAndSave()
         {
+            foreach (var n in new[] { "Thứ nhất", "Thứ hai", "Thứ ba" })
+                Call(t => S<ICDEAttributeService>().Create(new CDEAttributeDto { Id = Guid.NewGuid(), Name = n, SortId = 100, cDEAttributeValueDtos = new List<CDEAttributeValueDto>() }, t));
             UiThread.Run(() =>
             {
                 var uc = OpenAttributes();
@@ -944,6 +970,7 @@ namespace WF_SQLite.Tests
             Tree(cde).FocusedNode = Node(Tree(cde), node);
             Click(cde, "bt_Permission");
             UiThread.WaitUntil(() => user.Finished == 1);
+            if (user.Error != null) throw new Exception("driving " + typeof(T).Name + " failed", user.Error);
         }
 
         /// <summary>Reads the permission screen back as it loads.</summary>
@@ -962,6 +989,7 @@ namespace WF_SQLite.Tests
             Tree(cde).FocusedNode = Node(Tree(cde), node);
             Click(cde, "bt_Permission");
             UiThread.WaitUntil(() => user.Finished == 1);
+            if (user.Error != null) throw new Exception("driving " + typeof(T).Name + " failed", user.Error);
             return got;
         }
 
@@ -999,14 +1027,14 @@ namespace WF_SQLite.Tests
 
                 Tick<uc_CDEFolderPermission>(uc, "Quyền", roleId, userId, new[] { "Add", "Approve" }, new[] { "View", "Add", "Edit", "Delete" }, untick: new[] { "Delete" });
                 var folderRows = Call(t => S<ICDEUserInFolderPermissionService>().GetByFolderId(folder, t));
-                Assert.Equal(new[] { CommandCodeEnum.View, CommandCodeEnum.Add, CommandCodeEnum.Edit }, folderRows.Select(r => r.Permission).OrderBy(p => p));
+                Assert.Equal(new[] { (int)CommandCodeEnum.View, (int)CommandCodeEnum.Add, (int)CommandCodeEnum.Edit }, folderRows.Select(r => (int)r.Permission).OrderBy(p => p).ToArray());
                 var (role, user) = ReadBack<uc_CDEFolderPermission>(uc, "Quyền", roleId, userId);
                 Assert.True(role.Add && role.Approve && !role.View && !role.Edit && !role.Delete);
                 Assert.True(user.View && user.Add && user.Edit && !user.Delete && !user.Approve);
 
                 Tick<uc_CDEFilePermission>(uc, "q.txt", roleId, userId, new[] { "Edit" }, new[] { "View", "Add", "Approve" }, untick: new[] { "Approve" });
                 var fileRows = Call(t => S<ICDEUserInFilePermissionService>().GetByFileId(fileId, t));
-                Assert.Equal(new[] { CommandCodeEnum.View, CommandCodeEnum.Add }, fileRows.Select(r => r.Permission).OrderBy(p => p));
+                Assert.Equal(new[] { (int)CommandCodeEnum.View, (int)CommandCodeEnum.Add }, fileRows.Select(r => (int)r.Permission).OrderBy(p => p).ToArray());
                 (role, user) = ReadBack<uc_CDEFilePermission>(uc, "q.txt", roleId, userId);
                 Assert.True(role.Edit && !role.View && !role.Add && !role.Delete && !role.Approve);
                 Assert.True(user.View && user.Add && !user.Edit && !user.Delete && !user.Approve);
@@ -1157,7 +1185,9 @@ namespace WF_SQLite.Tests
                 {
                     var etl = Tree(ed);
                     UiThread.WaitUntil(() => ed.Enabled && etl.DataSource != null);
-                    Ui.Get<TextEdit>(ed, "txt_project").EditValue = "Gói nộp thẩm định";
+                    var name = Ui.Get<TextEdit>(ed, "txt_project");
+                    name.EditValue = "Gói nộp thẩm định";
+                    name.DataBindings["EditValue"].WriteValue();   // what leaving the box does
                     foreach (var f in new[] { "p1.txt", "p2.txt", "p2.txt", "p3.txt" })
                     {
                         var picker = new User().Inside();

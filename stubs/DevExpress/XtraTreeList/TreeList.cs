@@ -603,7 +603,7 @@ namespace DevExpress.XtraTreeList
 
         public void ExpandAll() { foreach (var n in GetNodeList()) n.expanded = true; InvalidateRows(false); }
         public void CollapseAll() { foreach (var n in GetNodeList()) n.expanded = false; InvalidateRows(false); }
-        public void ExpandToLevel(int level) { foreach (var n in GetNodeList()) n.expanded = n.Level < level; InvalidateRows(false); }
+        public void ExpandToLevel(int level) { foreach (var n in GetNodeList()) n.expanded = n.Level <= level; InvalidateRows(false); }
 
         // ---------------- focus ----------------
         void SetFocusedNode(TreeListNode node, TreeListNode oldOverride = null)

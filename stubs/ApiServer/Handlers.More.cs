@@ -78,7 +78,7 @@ public static partial class Handlers
         ("CDERoleInFilePermission", new[] { "FileId", "RoleId", "Permission" }),
     };
 
-    /// <summary>Saves a package; its nested Files become its CDEPackageFile rows (an edit with none deletes the package).</summary>
+    /// <summary>Saves a package; its nested Files become its CDEPackageFile rows, which CDEPackageFile/getbypackage answers.</summary>
     static IResult SavePackage(Ctx c, bool isNew)
     {
         if (c.BodyObj == null) return R.Fail("Thiếu dữ liệu");
@@ -88,8 +88,6 @@ public static partial class Handlers
         if (fk != null) rec.Remove(fk);
         var id = J.Str(rec, "Id");
         if (isNew && !J.IsEmptyId(J.F(rec, "Id")) && c.Db.Find("CDEPackage", id) != null) return R.Fail("Bản ghi đã tồn tại");
-        if (!isNew && files != null && files.Count == 0)
-            return DeletePackage(c, id) ? R.Ok(true) : R.Fail("Không tìm thấy bản ghi", 404);
         var saved = Generic.Upsert(c, "CDEPackage", rec, allowInsert: isNew, allowUpdate: !isNew);
         if (saved == null) return R.Fail("Không tìm thấy bản ghi", 404);
         if (files != null)

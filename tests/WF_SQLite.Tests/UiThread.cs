@@ -18,10 +18,26 @@ namespace WF_SQLite.Tests
         /// <summary>How a modal window is answered; null leaves it open for the test to drive.</summary>
         public static Func<Form, DialogResult?> Answer = form => DialogResult.OK;
 
+        private static readonly System.Collections.Concurrent.BlockingCollection<Action> Queue = new System.Collections.Concurrent.BlockingCollection<Action>();
+        private static Thread _thread;
+
         public static void Run(Action action)
         {
             Exception error = null;
-            var thread = new Thread(() =>
+            var done = new ManualResetEventSlim();
+            // One UI thread for every run: Mono's WindowsFormsSynchronizationContext posts async
+            // continuations to a control made on the first UI thread, so a later thread's awaits
+            // would never resume if that thread had ended.
+            lock (Queue)
+            {
+                if (_thread == null)
+                {
+                    _thread = new Thread(() => { foreach (var work in Queue.GetConsumingEnumerable()) work(); }) { IsBackground = true };
+                    _thread.SetApartmentState(ApartmentState.STA);
+                    _thread.Start();
+                }
+            }
+            Queue.Add(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -29,11 +45,9 @@ namespace WF_SQLite.Tests
                 timer.Start();
                 try { action(); }
                 catch (Exception ex) { error = ex; }
-                finally { timer.Dispose(); }
+                finally { timer.Dispose(); done.Set(); }
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            thread.Join();
+            done.Wait();
             if (error != null) throw new Exception("UI thread failed", error);
         }
 

@@ -406,10 +406,10 @@ namespace WF_SQLite.Helpers
 
                     CellRange rangeBody = sheetIndex.Range.FromLTRB(dicTitles[nameof(ItemHopDong.Id)], rowMax, dicTitles[nameof(ItemHopDong.Id)], rowMax + dataRows.Count() + 1);
                     rangeBody.Name = "rangeBody";
-                    // Maps each plain Id cell's text to its row, skipping formula cells, "0" and
-                    // "#VALUE!". ToDictionary throws on a repeated Id, and that exception is
-                    // caught below, so the whole build is cancelled.
-                    var hit = rangeBody.Where(s => s.HasFormula == false && s.Value.ToString() != "0" && s.Value.ToString() != "#VALUE!").ToDictionary(s => s.Value.ToString(), s => s.RowIndex);
+                    // Maps each plain Id cell's text to its row, skipping empty and formula cells
+                    // (the two footer rows have no Id), "0" and "#VALUE!". ToDictionary throws on a
+                    // repeated Id, and that exception is caught below, so the whole build is cancelled.
+                    var hit = rangeBody.Where(s => !s.Value.IsEmpty && s.HasFormula == false && s.Value.ToString() != "0" && s.Value.ToString() != "#VALUE!").ToDictionary(s => s.Value.ToString(), s => s.RowIndex);
                     var ids = new HashSet<string>(dataRows.Where(s => !string.IsNullOrEmpty(s.ItemHopDongId)).Select(s => s.ItemHopDongId));
                     var img = new HashSet<string>(dataRows.Where(s => !string.IsNullOrEmpty(s.OldItemHopDongId)).Select(s => s.OldItemHopDongId));
                     var ind = new HashSet<string>(dataRows.Where(s => !string.IsNullOrEmpty(s.OldItemIdCTC)).Select(s => s.OldItemIdCTC));

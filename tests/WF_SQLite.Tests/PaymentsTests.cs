@@ -75,13 +75,17 @@ namespace WF_SQLite.Tests
         /// Answers modal windows: the one captioned title is left open and driven once by drive; message
         /// boxes get answer (OK unless told).
         /// </summary>
-        static void Drive(string title, Action<Form> drive, DialogResult answer = DialogResult.OK)
+        static void Drive(string title, Action<Form> drive, DialogResult answer = DialogResult.OK) => Drive(answer, (title, drive));
+
+        static void Drive(DialogResult answer, params (string Title, Action<Form> Act)[] windows)
         {
             var driven = new HashSet<Form>();
             UiThread.Answer = form =>
             {
-                if (form.Text == title)
+                var w = windows.FirstOrDefault(x => x.Title == form.Text);
+                if (w.Act != null)
                 {
+                    var drive = w.Act;
                     // Driven from the window's own message loop, not from inside the answering tick, so
                     // the message boxes it raises get answered in turn.
                     if (driven.Add(form)) form.BeginInvoke(new Action(() => drive(form)));
@@ -97,6 +101,51 @@ namespace WF_SQLite.Tests
             foreach (Control c in root.Controls) { var f = Find<T>(c); if (f != null) return f; }
             return null;
         }
+
+        /// <summary>
+        /// The appendix workbook a user reads in: a section (HM), a group (*T), two priced items, a
+        /// description line and the total line the import skips. Columns A..H: STT, code, name, unit,
+        /// contract quantity, unit price, amount, quantity this period.
+        /// </summary>
+        static string AppendixWorkbook()
+        {
+            var path = Path.Combine(Path.GetTempPath(), "i14_phuluc_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("PL");
+                object[][] rows =
+                {
+                    new object[] { "STT", "Mã hiệu", "Tên công tác", "Đơn vị", "KL hợp đồng", "Đơn giá", "Thành tiền", "KL kỳ này" },
+                    new object[] { "", "HM", "Phần móng", "", "", "", "", "" },
+                    new object[] { "", "*T", "Đào đắp đất", "", "", "", "", "" },
+                    new object[] { 1, "AB.11", "Đào móng bằng máy", "m3", 120, 85000, 10200000, 30 },
+                    new object[] { 2, "AB.12", "Đắp đất nền", "m3", 80.5, 60123, 4839902, 80.5 },
+                    new object[] { "", "", "Đất cấp II, cự ly 1km", "", "", "", "", "" },
+                    new object[] { "", "", "Tổng cộng", "", "", "", 15039902, "" },
+                };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        if (!(rows[r][c] is string t && t == "")) ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                wb.SaveAs(path);
+            }
+            return path;
+        }
+
+        /// <summary>Fills XtraForm_ImportPLHopDong as a user does: the file, the column letters, the rows.</summary>
+        static void FillImport(Form form, string path)
+        {
+            var f = (XtraForm_ImportPLHopDong)form;
+            foreach (var (field, letter) in new[] { ("txt_STT", "A"), ("txt_MaHieu", "B"), ("txt_TenCongTac", "C"), ("txt_DonVi", "D"), ("txt_KLHD", "E"), ("txt_DonGia", "F"), ("txt_ThanhTien", "G"), ("txt_KLKH", "H") })
+                Ui.Get<TextEdit>(f, field).EditValue = letter;
+            // What the file link does after its dialog: the path, the workbook, the rows it holds.
+            Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spsheet_XemFile").LoadDocument(path);
+            Ui.Get<LinkLabel>(f, "link_file").Text = path;
+            Ui.Get<SpinEdit>(f, "spin_Start").EditValue = 1m;
+            Ui.Get<SpinEdit>(f, "spin_End").EditValue = 7m;
+        }
+
+        static double Num(DevExpress.Spreadsheet.Worksheet ws, string a1) => ws.Cells[a1].Value.NumericValue;
+        static string Text(DevExpress.Spreadsheet.Worksheet ws, string a1) => ws.Cells[a1].Value.ToString();
 
         static string LastShown() { lock (UiThread.Shown) return UiThread.Shown.LastOrDefault() ?? ""; }
 
@@ -174,5 +223,124 @@ namespace WF_SQLite.Tests
             }
             finally { UiThread.Answer = form => DialogResult.OK; }
         }
-    }
+    
+
+        /// <summary>
+        /// A contract without stages: "add stage" opens the stage form, which asks for the appendix;
+        /// the import reads the workbook into stage 1 (rows classified: section, group, two items, a
+        /// description; the total line skipped) with the default forms, and the stage shows the
+        /// appendix with the amounts and totals its formulas compute; the footer menu switches to the
+        /// acceptance group, whose form links to the appendix rows and computes its quantities.
+        /// Closing the stage form reloads the contract list with the new stage under its contract.
+        /// </summary>
+        [Fact]
+        public void ImportedAppendixShowsStageFormsWithComputedTotals()
+        {
+            var projectId = NewProject("PAY-PL");
+            var hd = NewContract(projectId, "HD1", "Hợp đồng nạo vét");
+            var path = AppendixWorkbook();
+            var seen = new Dictionary<string, object>();
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 1);
+                    Drive(DialogResult.OK,
+                        ("Phụ lục hợp đồng HD1 - Hợp đồng nạo vét", form =>
+                        {
+                            try
+                            {
+                                var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                                UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"));
+                                Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
+                                UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"));
+                                var pl = sc.Document.Worksheets["Phụ lục HĐ"];
+                                pl.Calculate();
+                                seen["title"] = Text(pl, "A1");
+                                seen["contract"] = Text(pl, "A2");
+                                for (int r = 4; r <= 10; r++) seen["PL" + r] = Text(pl, "A" + r) + "|" + Text(pl, "C" + r) + "|" + Text(pl, "G" + r);
+                                seen["G6"] = Num(pl, "G6");
+                                seen["G7"] = Num(pl, "G7");
+                                seen["G9"] = Num(pl, "G9");
+                                seen["G10"] = Num(pl, "G10");
+                                seen["stage"] = Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text;
+                                seen["forms"] = string.Join(",", Ui.Get<ComboBoxEdit>(form, "cbb_Form").Properties.Items.Cast<object>());
+                                // The footer menu's second group: the acceptance form.
+                                var menu = Find<Uc_MenuTT>(form);
+                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(menu, "barMenuFooter");
+                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Nghiệm thu khối lượng"));
+                                var nt = sc.Document.Worksheets["Nghiệm thu khối lượng"];
+                                nt.Calculate();
+                                seen["NT2"] = Text(nt, "A2");
+                                for (int r = 4; r <= 8; r++) seen["NT" + r] = Text(nt, "C" + r) + "|" + Text(nt, "E" + r) + "|" + Text(nt, "H" + r) + "|" + Text(nt, "J" + r) + "|" + Num(nt, "K" + r) + "|" + Text(nt, "L" + r) + "|" + Text(nt, "N" + r);
+                                seen["active"] = sc.Document.Worksheets.ActiveWorksheet.Name;
+                                if (Environment.GetEnvironmentVariable("I14_SHOTS") is string dir)
+                                {
+                                    form.WindowState = FormWindowState.Normal; form.Size = new System.Drawing.Size(1300, 600);
+                                    foreach (var name in new[] { "Nghiệm thu khối lượng", "Phụ lục HĐ" })
+                                    {
+                                        sc.Document.Worksheets.ActiveWorksheet = sc.Document.Worksheets[name];
+                                        UiThread.Pump(500);
+                                        System.Diagnostics.Process.Start("import", "-window root " + Path.Combine(dir, "i14_" + (name == "Phụ lục HĐ" ? "phuluc" : "nghiemthu") + ".png")).WaitForExit();
+                                    }
+                                }
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("Đọc phụ lục hợp đồng", form =>
+                        {
+                            try
+                            {
+                                FillImport(form, path);
+                                Ui.Get<Button>(form, "btn_Import").PerformClick();
+                            }
+                            catch (Exception ex) { fault = ex; form.Close(); }
+                        }));
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2 || fault != null, 60000);
+                    if (fault != null) return;
+                    seen["treeStage"] = Rows(uc).Single(x => x.ParentId == hd.Id).Name;
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; File.Delete(path); }
+            Assert.True(fault == null, fault?.ToString());
+            // Stored: stage 1 with the rows as the import classified them and the default forms.
+            var stages = Call(() => Resolve<IFGiaiDoanService>().GetByHopDongId(hd.Id, None)).Dto;
+            var stage = Call(() => Resolve<IFGiaiDoanService>().GetById(Assert.Single(stages).Id, None)).Dto;
+            Assert.Equal(1, stage.LanThanhToan);
+            Assert.True(stage.IsActive);
+            Assert.Equal(new[] { TypeCongTac.HangMuc, TypeCongTac.Nhom, TypeCongTac.Le, TypeCongTac.Le, TypeCongTac.CongTacThuongMai }, stage.FIRows.Select(x => x.Type).ToArray());
+            Assert.Equal(new[] { "Phần móng", "Đào đắp đất", "Đào móng bằng máy", "Đắp đất nền", "Đất cấp II, cự ly 1km" }, stage.FIRows.Select(x => x.TenCongTac).ToArray());
+            var item = stage.FIRows[3];
+            Assert.Equal((80.5, 60123m, 80.5, stage.FIRows[1].Id, stage.FIRows[0].Id), (item.KhoiLuongHD.Value, item.DonGia.Value, item.KhoiLuongTT.Value, item.ParentId.Value, item.HangMucId.Value));
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng" }, stage.FFormCTs.Select(x => x.Name).ToArray());
+            Assert.All(stage.FFormCTs, f => { Assert.True(f.Id > 2); Assert.Equal(stage.Id, f.GiaiDoanId); Assert.NotEmpty(f.FColumns); Assert.All(f.FCellDatas, c => Assert.Equal(f.Id, c.FormId)); });
+            // Shown: the stage, the appendix with its amounts and totals, the acceptance form.
+            Assert.Equal("Giai đoạn 1", seen["stage"]);
+            Assert.Equal("Giai đoạn 1", seen["treeStage"]);
+            Assert.Equal("Phụ lục HĐ", seen["forms"]);
+            Assert.Equal("PHỤ LỤC HỢP ĐỒNG", seen["title"]);
+            Assert.Equal("Hợp đồng số: HD1", seen["contract"]);
+            Assert.Equal("|Phần móng|", seen["PL4"]);
+            Assert.Equal("|Đào đắp đất|", seen["PL5"]);
+            Assert.StartsWith("1|Đào móng bằng máy|", (string)seen["PL6"]);
+            Assert.StartsWith("2|Đắp đất nền|", (string)seen["PL7"]);
+            Assert.Equal(10200000d, seen["G6"]);
+            Assert.Equal(4839902d, seen["G7"]);
+            Assert.StartsWith("|Tổng cộng|", (string)seen["PL9"]);
+            Assert.Equal(15039902d, seen["G9"]);
+            Assert.StartsWith("|Làm tròn|", (string)seen["PL10"]);
+            Assert.Equal(15040000d, seen["G10"]);
+            Assert.Equal("Nghiệm thu khối lượng", seen["active"]);
+            Assert.Equal("Thanh toán lần thứ: 1", seen["NT2"]);
+            // Item rows: contract quantity from the appendix, this period, cumulative, 25 % done, paid.
+            Assert.Equal("Đào móng bằng máy|120|30|30|0.25|120|30", seen["NT6"]);
+            Assert.Equal("Đắp đất nền|80.5|80.5|80.5|1|80.5|80.5", seen["NT7"]);
+        }
+}
 }

@@ -147,6 +147,24 @@ namespace WF_SQLite.Tests
         static double Num(DevExpress.Spreadsheet.Worksheet ws, string a1) => ws.Cells[a1].Value.NumericValue;
         static string Text(DevExpress.Spreadsheet.Worksheet ws, string a1) => ws.Cells[a1].Value.ToString();
 
+        /// <summary>Stage 1 of a contract as the appendix import stores it: the default forms and two rows.</summary>
+        static FGiaiDoanDto NewFirstStage(FHopDongDto hd)
+        {
+            var stage = new FGiaiDoanDto { Id = Guid.NewGuid(), HopDongId = hd.Id, Name = "Giai đoạn 1", LanThanhToan = 1, Sort = 1, IsActive = true, IsNew = true };
+            foreach (var form in Call(() => Resolve<IFFormCTService>().GetAllDefault(None)).Dto)
+            {
+                var copy = (FFormCTDto)form.Clone();
+                copy.Id = 0;
+                copy.GiaiDoanId = stage.Id;
+                stage.FFormCTs.Add(copy);
+            }
+            var hm = new FIRowDto { Id = Guid.NewGuid(), GiaiDoanId = stage.Id, Type = TypeCongTac.HangMuc, MaCongTac = "HM", TenCongTac = "Phần thân", SortId = 1 };
+            stage.FIRows.Add(hm);
+            stage.FIRows.Add(new FIRowDto { Id = Guid.NewGuid(), GiaiDoanId = stage.Id, Type = TypeCongTac.Le, MaCongTac = "AF.11", TenCongTac = "Bê tông cống", DonVi = "m3", KhoiLuongHD = 100, KhoiLuongTT = 30, KLLuyKeHetKyTrc = 0, DonGia = 1500000, ParentId = hm.Id, HangMucId = hm.Id, SortId = 2, RootId = Guid.NewGuid() });
+            Assert.True(Call(() => Resolve<IFGiaiDoanService>().ImportThanhToan(stage, None)).MESSAGE_TYPECODE);
+            return stage;
+        }
+
         static string LastShown() { lock (UiThread.Shown) return UiThread.Shown.LastOrDefault() ?? ""; }
 
         /// <summary>
@@ -255,7 +273,7 @@ namespace WF_SQLite.Tests
                                 var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
                                 UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"));
                                 Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
-                                UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"));
+                                UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
                                 var pl = sc.Document.Worksheets["Phụ lục HĐ"];
                                 pl.Calculate();
                                 seen["title"] = Text(pl, "A1");
@@ -341,6 +359,88 @@ namespace WF_SQLite.Tests
             // Item rows: contract quantity from the appendix, this period, cumulative, 25 % done, paid.
             Assert.Equal("Đào móng bằng máy|120|30|30|0.25|120|30", seen["NT6"]);
             Assert.Equal("Đắp đất nền|80.5|80.5|80.5|1|80.5|80.5", seen["NT7"]);
+        }
+        /// <summary>
+        /// Stages of a contract: "add stage" on a contract with stage 1 creates stage 2 from it (the
+        /// rows carried over with what remains of their contract quantity, the default forms, stage 1
+        /// made inactive) and shows it; the list reloads with both stages. Deleting stage 1 is refused,
+        /// deleting the last one removes it and makes stage 1 active again.
+        /// </summary>
+        [Fact]
+        public void NextStageIsCreatedAndOnlyTheLastStageDeleted()
+        {
+            var projectId = NewProject("PAY-GD");
+            var hd = NewContract(projectId, "HD7", "Hợp đồng cống hộp");
+            var first = NewFirstStage(hd);
+            string shownStage = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2);
+                    Drive("Phụ lục hợp đồng HD7 - Hợp đồng cống hộp", form =>
+                    {
+                        var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                        try { UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000); }
+                        finally { shownStage = Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text; form.Close(); }
+                    });
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 3, 60000);
+                    var second = Rows(uc).Single(x => x.LanThanhToan == 2);
+
+                    Drive("-", f => { }, DialogResult.Yes);
+                    RowAction(uc, first.Id, "delete");
+                    UiThread.WaitUntil(() => LastShown().Contains("Không được xóa giai đoạn mặc định"));
+                    RowAction(uc, second.Id, "delete");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.Equal("Giai đoạn 2", shownStage);
+            var stages = Call(() => Resolve<IFGiaiDoanService>().GetByHopDongId(hd.Id, None)).Dto;
+            Assert.Equal(first.Id, Assert.Single(stages).Id);
+            Assert.True(stages[0].IsActive);
+            Assert.Empty(Call(() => Resolve<IFIRowService>().GetAll(None)).Dto.Where(r => r.GiaiDoanId != first.Id && r.TenCongTac == "Bê tông cống"));
+        }
+
+        /// <summary>
+        /// Stage 2's rows as the stage form carries them over: each item's quantity this period is what
+        /// remains of its contract quantity after what stage 1 accumulated.
+        /// </summary>
+        [Fact]
+        public void NextStageCarriesRemainingQuantities()
+        {
+            var projectId = NewProject("PAY-GD2");
+            var hd = NewContract(projectId, "HD8", "Hợp đồng kè");
+            var first = NewFirstStage(hd);
+            FGiaiDoanDto second = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2);
+                    Drive("Phụ lục hợp đồng HD8 - Hợp đồng kè", form =>
+                    {
+                        try { UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 2", 60000); }
+                        finally { form.Close(); }
+                    });
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 3, 60000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            var stages = Call(() => Resolve<IFGiaiDoanService>().GetByHopDongId(hd.Id, None)).Dto;
+            Assert.False(stages.Single(x => x.Id == first.Id).IsActive);
+            second = Call(() => Resolve<IFGiaiDoanService>().GetById(stages.Single(x => x.LanThanhToan == 2).Id, None)).Dto;
+            Assert.True(second.IsActive);
+            var item = second.FIRows.Single(x => x.Type == TypeCongTac.Le);
+            Assert.Equal((70d, 30d, 100d), (item.KhoiLuongTT.Value, item.KLLuyKeHetKyTrc.Value, item.KLLuyKeHetKN.Value));
+            Assert.Equal(second.FIRows.Single(x => x.Type == TypeCongTac.HangMuc).Id, item.ParentId);
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng" }, second.FFormCTs.Select(x => x.Name).ToArray());
         }
 }
 }

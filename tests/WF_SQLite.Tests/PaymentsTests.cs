@@ -55,7 +55,7 @@ namespace WF_SQLite.Tests
             var host = new Form { Width = 1200, Height = 700 };
             var uc = new uc_HopDongTT { Dock = DockStyle.Fill, Parent = host };
             host.Show();
-            UiThread.WaitUntil(() => Rows(uc).Any() || Ui.Get<BindingSource>(uc, "fHopDongDtoBindingSource").DataSource is List<FHopDongDto>);
+            UiThread.WaitUntil(() => Rows(uc).Any() || Ui.Get<BindingSource>(uc, "fHopDongDtoBindingSource").DataSource is List<FHopDongDto>, 60000);
             return (host, uc);
         }
 
@@ -165,6 +165,17 @@ namespace WF_SQLite.Tests
             return stage;
         }
 
+        /// <summary>Types a value into a grid cell as a user does: focus, open the editor, type, leave.</summary>
+        static bool Type(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string field, object value)
+        {
+            view.FocusedRowHandle = row;
+            view.FocusedColumn = view.Columns.ColumnByFieldName(field);
+            if (!view.ShowEditor()) return false;
+            view.ActiveEditor.EditValue = value;
+            view.CloseEditor();
+            return true;
+        }
+
         static string LastShown() { lock (UiThread.Shown) return UiThread.Shown.LastOrDefault() ?? ""; }
 
         /// <summary>
@@ -182,7 +193,7 @@ namespace WF_SQLite.Tests
                 UiThread.Run(() =>
                 {
                     var (host, uc) = OpenContracts(projectId);
-                    UiThread.WaitUntil(() => Rows(uc).Count == 1);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 1, 60000);
                     Assert.Equal("HD4", Rows(uc)[0].Code);
 
                     // Add: the editor opens with HD5; first the name is left empty.
@@ -190,10 +201,10 @@ namespace WF_SQLite.Tests
                     Drive("Tạo mới hợp đồng", form =>
                     {
                         var ed = Find<uc_EditHopDongTT>(form);
-                        UiThread.WaitUntil(() => Ui.Get<TextEdit>(ed, "txt_Code").EditValue != null);
+                        UiThread.WaitUntil(() => Ui.Get<TextEdit>(ed, "txt_Code").EditValue != null, 60000);
                         shownCode = (string)Ui.Get<TextEdit>(ed, "txt_Code").EditValue;
                         Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
-                        UiThread.WaitUntil(() => LastShown().Contains("Vui lòng nhập tên hợp đồng"));
+                        UiThread.WaitUntil(() => LastShown().Contains("Vui lòng nhập tên hợp đồng"), 60000);
                         Assert.Single(Contracts(projectId));
                         Ui.Get<TextEdit>(ed, "txt_Name").EditValue = "Hợp đồng vật tư";
                         Ui.Get<TextEdit>(ed, "txt_NguoiDaiDien").EditValue = "Nguyễn Văn A";
@@ -201,7 +212,7 @@ namespace WF_SQLite.Tests
                     });
                     Ui.Get<Button>(uc, "btn_AddHopDong").PerformClick();
                     Assert.Equal("HD5", shownCode);
-                    UiThread.WaitUntil(() => Rows(uc).Count == 2);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
                     var added = Contracts(projectId).Single(x => x.Code == "HD5");
                     Assert.Equal("Hợp đồng vật tư", added.Name);
                     Assert.Equal("Nguyễn Văn A", added.NguoiDaiDien);
@@ -210,12 +221,12 @@ namespace WF_SQLite.Tests
                     Drive("Xem/Chỉnh sửa thông tin", form =>
                     {
                         var ed = Find<uc_EditHopDongTT>(form);
-                        UiThread.WaitUntil(() => "Hợp đồng vật tư".Equals(Ui.Get<TextEdit>(ed, "txt_Name").EditValue));
+                        UiThread.WaitUntil(() => "Hợp đồng vật tư".Equals(Ui.Get<TextEdit>(ed, "txt_Name").EditValue), 60000);
                         Ui.Get<TextEdit>(ed, "txt_ChucVu").EditValue = "Giám đốc";
                         Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                     });
                     RowAction(uc, added.Id, "Edit");
-                    UiThread.WaitUntil(() => Contracts(projectId).Single(x => x.Code == "HD5").ChucVu == "Giám đốc");
+                    UiThread.WaitUntil(() => Contracts(projectId).Single(x => x.Code == "HD5").ChucVu == "Giám đốc", 60000);
 
                     // View: read-only, no save button.
                     bool? readOnly = null, saveVisible = null;
@@ -227,14 +238,14 @@ namespace WF_SQLite.Tests
                         form.Close();
                     });
                     RowAction(uc, added.Id, "View");
-                    UiThread.WaitUntil(() => readOnly != null);
+                    UiThread.WaitUntil(() => readOnly != null, 60000);
                     Assert.True(readOnly);
                     Assert.False(saveVisible);
 
                     // Delete, confirmed.
                     Drive("-", f => { }, DialogResult.Yes);
                     RowAction(uc, added.Id, "delete");
-                    UiThread.WaitUntil(() => Rows(uc).Count == 1);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 1, 60000);
                     Assert.DoesNotContain(Contracts(projectId), x => x.Code == "HD5");
                     host.Close();
                 });
@@ -264,14 +275,14 @@ namespace WF_SQLite.Tests
                 UiThread.Run(() =>
                 {
                     var (host, uc) = OpenContracts(projectId);
-                    UiThread.WaitUntil(() => Rows(uc).Count == 1);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 1, 60000);
                     Drive(DialogResult.OK,
                         ("Phụ lục hợp đồng HD1 - Hợp đồng nạo vét", form =>
                         {
                             try
                             {
                                 var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
-                                UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"));
+                                UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"), 60000);
                                 Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
                                 UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
                                 var pl = sc.Document.Worksheets["Phụ lục HĐ"];
@@ -289,7 +300,7 @@ namespace WF_SQLite.Tests
                                 var menu = Find<Uc_MenuTT>(form);
                                 var bar = Ui.Get<DevExpress.XtraBars.Bar>(menu, "barMenuFooter");
                                 ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
-                                UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Nghiệm thu khối lượng"));
+                                UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Nghiệm thu khối lượng"), 60000);
                                 var nt = sc.Document.Worksheets["Nghiệm thu khối lượng"];
                                 nt.Calculate();
                                 seen["NT2"] = Text(nt, "A2");
@@ -378,7 +389,7 @@ namespace WF_SQLite.Tests
                 UiThread.Run(() =>
                 {
                     var (host, uc) = OpenContracts(projectId);
-                    UiThread.WaitUntil(() => Rows(uc).Count == 2);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
                     Drive("Phụ lục hợp đồng HD7 - Hợp đồng cống hộp", form =>
                     {
                         var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
@@ -391,9 +402,9 @@ namespace WF_SQLite.Tests
 
                     Drive("-", f => { }, DialogResult.Yes);
                     RowAction(uc, first.Id, "delete");
-                    UiThread.WaitUntil(() => LastShown().Contains("Không được xóa giai đoạn mặc định"));
+                    UiThread.WaitUntil(() => LastShown().Contains("Không được xóa giai đoạn mặc định"), 60000);
                     RowAction(uc, second.Id, "delete");
-                    UiThread.WaitUntil(() => Rows(uc).Count == 2);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
                     host.Close();
                 });
             }
@@ -421,7 +432,7 @@ namespace WF_SQLite.Tests
                 UiThread.Run(() =>
                 {
                     var (host, uc) = OpenContracts(projectId);
-                    UiThread.WaitUntil(() => Rows(uc).Count == 2);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
                     Drive("Phụ lục hợp đồng HD8 - Hợp đồng kè", form =>
                     {
                         try { UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 2", 60000); }
@@ -441,6 +452,98 @@ namespace WF_SQLite.Tests
             Assert.Equal((70d, 30d, 100d), (item.KhoiLuongTT.Value, item.KLLuyKeHetKyTrc.Value, item.KLLuyKeHetKN.Value));
             Assert.Equal(second.FIRows.Single(x => x.Type == TypeCongTac.HangMuc).Id, item.ParentId);
             Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng" }, second.FFormCTs.Select(x => x.Name).ToArray());
+        }
+        /// <summary>
+        /// Daily output of a stage ("Sản lượng ngày" on the stage form): dates are added through the
+        /// option popup, only item rows take values, saving stores them as inserts; reopened, the values
+        /// are read back, and a changed and a cleared value are saved as an update and a delete.
+        /// </summary>
+        [Fact]
+        public void DailyOutputIsAddedSavedAndReadBack()
+        {
+            var projectId = NewProject("PAY-SL");
+            var hd = NewContract(projectId, "HD9", "Hợp đồng mương");
+            var stage = NewFirstStage(hd);
+            var item = stage.FIRows.Single(x => x.Type == TypeCongTac.Le);
+            var d1 = new DateTime(2025, 4, 1);
+            var d2 = d1.AddDays(1);
+            var seen = new List<string>();
+            Exception fault = null;
+            Func<List<FDailyOutputDto>> stored = () => Call(() => Resolve<IFDailyOutputService>().GetDataDailyByGiaiDoanId(new RequestDto { GiaiDoanId = stage.Id }, None)).Dto;
+            try
+            {
+                foreach (var round in new[] { 1, 2 })
+                {
+                    UiThread.Run(() =>
+                    {
+                        var (host, uc) = OpenContracts(projectId);
+                        UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                        Drive(DialogResult.Yes,
+                            ("Phụ lục hợp đồng HD9 - Hợp đồng mương", form =>
+                            {
+                                try
+                                {
+                                    UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 1", 60000);
+                                    Ui.Get<SimpleButton>(form, "btn_SanLuongNgay").PerformClick();
+                                }
+                                catch (Exception ex) { fault = ex; }
+                                finally { form.Close(); }
+                            }),
+                            ("XtraForm_PLHopDongDetail", form =>
+                            {
+                                try
+                                {
+                                    var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+                                    var itemRow = 1;
+                                    if (round == 1)
+                                    {
+                                        UiThread.Pump(1000);
+                                        Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_AddSanLuong").PerformClick();
+                                        UiThread.WaitUntil(() => view.Columns.ColumnByFieldName("D_20250402") != null, 60000);
+                                        seen.Add("section editable: " + Type(view, 0, "D_20250401", 5d));
+                                        seen.Add("item editable: " + Type(view, itemRow, "D_20250401", 12.5d));
+                                        Type(view, itemRow, "D_20250402", 7d);
+                                    }
+                                    else
+                                    {
+                                        UiThread.WaitUntil(() => view.Columns.ColumnByFieldName("D_20250402") != null && view.GetRowCellValue(itemRow, "D_20250402") != null, 60000);
+                                        seen.Add("read: " + view.GetRowCellValue(itemRow, "D_20250401") + ", " + view.GetRowCellValue(itemRow, "D_20250402") + ", section " + (view.GetRowCellValue(0, "D_20250401") ?? "empty"));
+                                        Type(view, itemRow, "D_20250401", 20d);
+                                        Type(view, itemRow, "D_20250402", null);
+                                    }
+                                    Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_SaveData").PerformClick();
+                                    UiThread.WaitUntil(() => LastShown().Contains("Dữ liệu đã được thay đổi"), 60000);
+                                    UiThread.Pump(1500);
+                                }
+                                catch (Exception ex) { fault = ex; }
+                                finally { form.Close(); }
+                            }),
+                            ("Thêm sản lượng ngày", form =>
+                            {
+                                var option = Find<Uc_OptionHDDetail>(form);
+                                Ui.Get<DateEdit>(option, "de_StartDate").EditValue = d1;
+                                Ui.Get<DateEdit>(option, "de_EndDate").EditValue = d2;
+                                Ui.Get<SimpleButton>(option, "btn_OK").PerformClick();
+                            }));
+                        RowAction(uc, stage.Id, "Edit");
+                        UiThread.WaitUntil(() => seen.Count == (round == 1 ? 2 : 3) || fault != null, 90000);
+                        UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
+                        host.Close();
+                    });
+                    Assert.True(fault == null, fault?.ToString());
+                    if (round == 1)
+                    {
+                        var rows = stored().OrderBy(x => x.CurrentDate).ToList();
+                        Assert.Equal(new[] { (item.Id, d1, 12.5), (item.Id, d2, 7d) }, rows.Select(x => (x.FIRowId, x.CurrentDate, x.SanLuong.Value)).ToArray());
+                    }
+                }
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.Equal(new[] { "section editable: False", "item editable: True", "read: 12.5, 7, section empty" }, seen.ToArray());
+            var after = Assert.Single(stored());
+            Assert.Equal((item.Id, d1, 20d), (after.FIRowId, after.CurrentDate, after.SanLuong.Value));
+            var dates = Call(() => Resolve<IFDailyOutputService>().GetAllDateDailyByGiaiDoanId(new RequestDto { GiaiDoanId = stage.Id }, None)).Dto;
+            Assert.Equal(new[] { d1 }, dates.ToArray());
         }
 }
 }

@@ -436,7 +436,7 @@ namespace WF_SQLite.Controls.ThanhToan
                             FIRowId = key.RowId,
                             CurrentDate = key.Date,
                             SanLuong = val,
-                            Type = TypeDailyOutput.SanLuongKeHoach
+                            Type = _typeDaily
                         });
                     }
                     else

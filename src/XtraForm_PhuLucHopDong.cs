@@ -52,6 +52,7 @@ namespace WF_SQLite
 
         private readonly FHopDongDto _hopDongDto;
         private FGiaiDoanDto _giaiDoanDto;
+        private readonly FGiaiDoanDto _lastGiaiDoanDto;
         private readonly bool _isAdd;
         private bool _isChange = false;
         private FGroupMenuDto _currentGroup;
@@ -63,7 +64,10 @@ namespace WF_SQLite
         {
             InitializeComponent();
             _hopDongDto = hopDongDto;
-            _giaiDoanDto = giaiDoanDto;
+            // Opened to add, the given stage is only the one the new stage is made from: nothing is
+            // shown (nor shown again by the footer menu) before the new stage exists.
+            _giaiDoanDto = isAdd ? null : giaiDoanDto;
+            _lastGiaiDoanDto = giaiDoanDto;
             _isAdd = isAdd;
             // The sheet builders read the contract's code and dates from here.
             SharedControls.CurrentHopDong = hopDongDto;
@@ -99,14 +103,14 @@ namespace WF_SQLite
                 btn_ImportExcel.Enabled = !isView;
                 if (_isAdd)
                 {
-                    if (_giaiDoanDto == null)
+                    if (_lastGiaiDoanDto == null)
                     {
                         // A contract without stages gets its first stage from the appendix import.
                         lb_GiaiDoan.Text = "Chưa có giai đoạn";
                         MessageShower.ShowInformation("Hợp đồng chưa có phụ lục. Bấm [Nhập Excel] để đọc phụ lục hợp đồng.", "Thông báo");
                         return;
                     }
-                    FGiaiDoanDto newGiaiDoan = await CreateNextGiaiDoan(_giaiDoanDto);
+                    FGiaiDoanDto newGiaiDoan = await CreateNextGiaiDoan(_lastGiaiDoanDto);
                     _cts.Token.ThrowIfCancellationRequested();
                     if (newGiaiDoan == null) return;
                     _isChange = true;

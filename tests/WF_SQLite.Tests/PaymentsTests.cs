@@ -393,7 +393,7 @@ namespace WF_SQLite.Tests
                     Drive("Phụ lục hợp đồng HD7 - Hợp đồng cống hộp", form =>
                     {
                         var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
-                        try { UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000); }
+                        try { UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 2" && sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000); }
                         finally { shownStage = Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text; form.Close(); }
                     });
                     RowAction(uc, hd.Id, "Add");

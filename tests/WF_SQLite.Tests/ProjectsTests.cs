@@ -78,9 +78,26 @@ namespace WF_SQLite.Tests
             return form;
         }
 
+        /// <summary>UiThread.Run that closes the windows this test left open, also when it fails.</summary>
+        static void RunUi(Action action)
+        {
+            UiThread.Run(() =>
+            {
+                try { action(); }
+                finally { foreach (var f in Application.OpenForms.Cast<Form>().Where(f => !f.InvokeRequired).ToList()) f.Dispose(); }
+            });
+        }
+
         static IEnumerable<Control> All(Control c)
         {
             foreach (Control x in c.Controls) { yield return x; foreach (var y in All(x)) yield return y; }
+        }
+
+        /// <summary>Types a value into an editor and leaves it, which writes it to the bound field.</summary>
+        static void Type(BaseEdit editor, object value)
+        {
+            editor.EditValue = value;
+            foreach (Binding b in editor.DataBindings) b.WriteValue();
         }
 
         /// <summary>Clicks a label link as the mouse does.</summary>
@@ -89,6 +106,7 @@ namespace WF_SQLite.Tests
         static string Said() { lock (UiThread.Shown) return string.Join(" // ", UiThread.Shown); }
 
         static Exception scriptError;
+        static readonly MethodInfo answerModals = typeof(UiThread).GetMethod("AnswerModals", BindingFlags.Static | BindingFlags.NonPublic);
 
         /// <summary>
         /// Answers modal windows: the first window that holds a T is driven once by the script (it stays
@@ -103,13 +121,21 @@ namespace WF_SQLite.Tests
                 var screen = form as T ?? All(form).OfType<T>().FirstOrDefault();
                 if (screen == null) return others?.Invoke(form) ?? DialogResult.Yes;
                 if (!driven.Add(form)) return null;
+                // The tick that runs the script doesn't fire again meanwhile: a timer of its own answers
+                // the windows the script opens.
+                var helper = new System.Windows.Forms.Timer { Interval = 100 };
+                helper.Tick += (s, e) => answerModals.Invoke(null, null);
+                helper.Start();
                 try { script(screen, form); }
-                catch (Exception ex) { scriptError = ex; if (!form.IsDisposed) form.Close(); }
+                catch (Exception ex) { scriptError = ex; }
+                finally { helper.Dispose(); }
+                // A window the script leaves open is closed, so the screen that opened it goes on.
+                if (!form.IsDisposed && form.Visible) form.Close();
                 return null;
             };
         }
 
-        static void NoScriptError() { var e = scriptError; scriptError = null; if (e != null) throw new Exception("dialog script failed", e); }
+        static void NoScriptError() { var e = scriptError; scriptError = null; if (e != null) throw new Exception("dialog script failed; shown: " + Said(), e); }
 
         /// <summary>Picks files in Mono's open-file dialog the way a user types them and presses Open.</summary>
         static DialogResult? PickFiles(Form dialog, params string[] paths)
@@ -178,7 +204,7 @@ namespace WF_SQLite.Tests
         {
             var tag = "Lst" + Tag();
             for (int i = 1; i <= 12; i++) NewProject($"{tag}-{i:00}");
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 var paging = Ui.Get<uc_Paging>(uc, "uc_Paging1");
@@ -210,7 +236,7 @@ namespace WF_SQLite.Tests
         public void AddProject_FromListButton_StoresIt_AndListShowsIt()
         {
             var tag = "Add" + Tag();
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.Answer = Drive<ucEdit_Project>((ed, form) =>
@@ -218,9 +244,10 @@ namespace WF_SQLite.Tests
                     UiThread.WaitUntil(() => Ui.Get<BindingSource>(ed, "projectBindingSource").DataSource is ProjectDto);
                     Assert.Equal(ActionTypeEnum.Add, ed.Mode);
                     Assert.Equal("Thêm khách hàng", form.Text);
-                    Ui.Get<TextEdit>(ed, "ProjectNameTextEdit").EditValue = tag + " mới";
-                    Ui.Get<TextEdit>(ed, "ProjectCodeTextEdit").EditValue = tag;
+                    Type(Ui.Get<TextEdit>(ed, "ProjectNameTextEdit"), tag + " mới");
+                    Type(Ui.Get<TextEdit>(ed, "ProjectCodeTextEdit"), tag);
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    UiThread.WaitUntil(() => ed.IsDisposed);
                 });
                 Ui.Get<BarButtonItem>(uc, "bbi_Add").PerformClick();
                 NoScriptError();
@@ -242,7 +269,7 @@ namespace WF_SQLite.Tests
             Assert.True(Run(t => Svc<IProjectStateService>().CreateAsync(other, t)).MESSAGE_TYPECODE);
             var process = new ProjectManagementProcessDto { Id = Guid.NewGuid(), Name = tag + " quy trình" };
             Assert.True(Run(t => Svc<IProjectManagementProcessService>().Create(process, t)).MESSAGE_TYPECODE);
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 1);
@@ -256,11 +283,11 @@ namespace WF_SQLite.Tests
                     var name = Ui.Get<TextEdit>(ed, "ProjectNameTextEdit");
                     Assert.False(name.ReadOnly);
                     Assert.Equal(tag, name.EditValue);
-                    name.EditValue = tag + " sửa";
+                    Type(name, tag + " sửa");
                     // The process lookup lists the processes.
                     var slkeProcess = Ui.Get<SearchLookUpEdit>(ed, "slke_Process");
                     Assert.Contains(Ui.Get<BindingSource>(ed, "projectManagementProcessDtoBindingSource").List.Cast<ProjectManagementProcessDto>(), p => p.Id == process.Id);
-                    slkeProcess.EditValue = process.Id;
+                    Type(slkeProcess, process.Id);
                     // Total investment: method 1 lets the total be typed, the automatic one locks it.
                     var method = Ui.Get<ImageComboBoxEdit>(ed, "TotalInvestmentSyntheticMethodImageComboBoxEdit");
                     var total = Ui.Get<TextEdit>(ed, "TotalInvestmentTextEdit");
@@ -268,12 +295,13 @@ namespace WF_SQLite.Tests
                     Assert.True(total.ReadOnly);
                     method.SelectedIndex = 1;
                     Assert.False(total.ReadOnly);
-                    total.EditValue = 1234567m;
+                    Type(total, 1234567m);
                     // One state ticked in the lookup's grid.
                     var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(ed, "multiSelectLookUpEdit1View");
                     for (int i = 0; i < view.DataRowCount; i++)
                         if ((view.GetRow(i) as ProjectStateDto)?.Id == done.Id) view.SelectRow(i);
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    UiThread.WaitUntil(() => ed.IsDisposed);
                 });
                 var tl = Ui.Get<TreeList>(uc, "tl_data");
                 ClickRowButton(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "col_Action"), ButtonActionTypeEnum.Edit);
@@ -299,7 +327,7 @@ namespace WF_SQLite.Tests
             var prj = new ProjectDto { Id = Guid.NewGuid(), Name = tag, ProjectManagementProcessId = process.Id };
             Assert.True(Run(t => Svc<IProjectService>().Create(prj, t)).MESSAGE_TYPECODE);
             bool processShownReadOnly = false;
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 1);
@@ -339,7 +367,7 @@ namespace WF_SQLite.Tests
         {
             var tag = "Del" + Tag();
             var prj = NewProject(tag);
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 1);
@@ -358,7 +386,7 @@ namespace WF_SQLite.Tests
         {
             var tag = "Dck" + Tag();
             var a = NewProject(tag + "-a"); var b = NewProject(tag + "-b"); var c = NewProject(tag + "-c");
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 3);
@@ -380,7 +408,7 @@ namespace WF_SQLite.Tests
         {
             var tag = "Dup" + Tag();
             NewProject(tag);
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 1);
@@ -402,7 +430,7 @@ namespace WF_SQLite.Tests
             NewProject(tag + "-1"); NewProject(tag + "-2");
             var dir = Path.Combine(Path.GetTempPath(), "i8_export_" + tag);
             Directory.CreateDirectory(dir);
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 2);
@@ -439,7 +467,7 @@ namespace WF_SQLite.Tests
                 ws.Cell(3, 1).Value = 2; ws.Cell(3, 2).Value = ""; ws.Cell(3, 3).Value = tag + "-B"; ws.Cell(3, 4).Value = tag + "-mới"; ws.Cell(3, 5).Value = 700;
                 wb.SaveAs(file);
             }
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 1);
@@ -497,7 +525,7 @@ namespace WF_SQLite.Tests
             List<FileViewModel> Files() => Run(t => Svc<IAttachmentService>().GetFilesByRequest(new AttachmentRequestViewModel { Type = FileManageTypeEnum.Project, ParentId = prj.Id }, t)).Dto;
             try
             {
-                UiThread.Run(() =>
+                RunUi(() =>
                 {
                     var uc = OpenList(tag);
                     UiThread.WaitUntil(() => Rows(uc).Count == 1);
@@ -562,7 +590,7 @@ namespace WF_SQLite.Tests
             var tag = "Sta" + Tag();
             var prj = NewProject(tag);
             List<ProjectStateDto> sentBack = null;
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var ed = new ucEdit_Project(prj.Id) { Mode = ActionTypeEnum.Edit };
                 var host = Show(ed);
@@ -604,7 +632,7 @@ namespace WF_SQLite.Tests
             var tag = "Srv" + Tag();
             var prj = NewProject(tag);
             var svc = Svc<SurveyAssignmentService>();
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var ed = new ucEdit_Project(prj.Id) { Mode = ActionTypeEnum.Edit };
                 var host = Show(ed);
@@ -615,8 +643,8 @@ namespace WF_SQLite.Tests
                     var one = All(sv).OfType<ucEdit_Survey>().First(x => Ui.Get<LabelControl>(x, "title").Text == "Khảo sát địa chất - Thực hiện dự án");
                     UiThread.WaitUntil(() => Ui.Get<BindingSource>(one, "surveyAssignmentDtoBindingSource").DataSource is SurveyAssignmentDto);
                     Assert.Equal("Thêm mới", Ui.Get<SimpleButton>(one, "bt_update").Text);
-                    Ui.Get<TextEdit>(one, "PurposeOfSurveyTextEdit").EditValue = "Lập thiết kế";
-                    Ui.Get<TextEdit>(one, "SurveyLocationTextEdit").EditValue = "Hà Nội";
+                    Type(Ui.Get<TextEdit>(one, "PurposeOfSurveyTextEdit"), "Lập thiết kế");
+                    Type(Ui.Get<TextEdit>(one, "SurveyLocationTextEdit"), "Hà Nội");
                     var lines = Ui.Get<TreeList>(one, "treeList1");
                     var src = Ui.Get<BindingSource>(one, "surveyTaskDetailDtoBindingSource");
                     src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m, Quantity = 3 });
@@ -639,7 +667,7 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[] { 450000m, 100000m }, saved.SurveyTaskDetails.Select(d => d.TotalAmount ?? 0));
             Assert.Null(Run(t => svc.GetByIndex(prj.Id, SurveyClassificationEnum.Topographic, ImplementationPhaseEnum.ProjectImplementation, t)).Dto);
             // Opened again it loads the record; Xóa deletes it.
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var one = new ucEdit_Survey(prj.Id, SurveyClassificationEnum.Geological, ImplementationPhaseEnum.ProjectImplementation);
                 var host = Show(one);
@@ -661,7 +689,7 @@ namespace WF_SQLite.Tests
                 Assert.True(Run(t => Svc<IContractorTypeService>().Create(new ContractorTypeDto { Id = Guid.NewGuid(), Code = "cđt", Name = "Chủ đầu tư" }, t)).MESSAGE_TYPECODE);
             void OpenInvestor(Action<ucEdit_Contractor> fill)
             {
-                UiThread.Run(() =>
+                RunUi(() =>
                 {
                     var ed = new ucEdit_Project(prj.Id) { Mode = ActionTypeEnum.Edit };
                     var host = Show(ed);
@@ -682,7 +710,7 @@ namespace WF_SQLite.Tests
             OpenInvestor(uc =>
             {
                 Assert.Equal(ActionTypeEnum.Add, uc.Mode);
-                Ui.Get<TextEdit>(uc, "UnitNameTextEdit").EditValue = tag + " CĐT";
+                Type(Ui.Get<TextEdit>(uc, "UnitNameTextEdit"), tag + " CĐT");
             });
             var inv = Run(t => Svc<IContractorService>().GetInvesterByProjectId(prj.Id, t)).Dto;
             Assert.Equal(tag + " CĐT", inv.Name);
@@ -690,7 +718,7 @@ namespace WF_SQLite.Tests
             {
                 Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                 Assert.Equal(tag + " CĐT", Ui.Get<TextEdit>(uc, "UnitNameTextEdit").EditValue);
-                Ui.Get<TextEdit>(uc, "UnitNameTextEdit").EditValue = tag + " CĐT sửa";
+                Type(Ui.Get<TextEdit>(uc, "UnitNameTextEdit"), tag + " CĐT sửa");
             });
             var again = Run(t => Svc<IContractorService>().GetInvesterByProjectId(prj.Id, t)).Dto;
             Assert.Equal(inv.Id, again.Id);
@@ -706,7 +734,7 @@ namespace WF_SQLite.Tests
         public void Processes_AddEditViewDuplicateCloneDelete()
         {
             var tag = "Prc" + Tag();
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenProcesses();
                 var tl = Ui.Get<TreeList>(uc, "tl_data");
@@ -717,8 +745,9 @@ namespace WF_SQLite.Tests
                 {
                     var name = Ui.Get<TextEdit>(ed, "NameTextEdit");
                     UiThread.WaitUntil(() => Ui.Get<BindingSource>(ed, "processBindingSource").DataSource is ProjectManagementProcessDto);
-                    name.EditValue = tag;
+                    Type(name, tag);
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    UiThread.WaitUntil(() => ed.IsDisposed);
                 });
                 Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick();
                 NoScriptError();
@@ -729,8 +758,9 @@ namespace WF_SQLite.Tests
                     var name = Ui.Get<TextEdit>(ed, "NameTextEdit");
                     UiThread.WaitUntil(() => Equals(name.EditValue, tag));
                     Assert.False(name.ReadOnly);
-                    name.EditValue = tag + " sửa";
+                    Type(name, tag + " sửa");
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    UiThread.WaitUntil(() => ed.IsDisposed);
                 });
                 ClickRowButton(tl, Row(tag), col, ButtonActionTypeEnum.Edit);
                 NoScriptError();
@@ -772,13 +802,13 @@ namespace WF_SQLite.Tests
         public void AddProcess_WithEmptyName_WarnsAndStoresNothing()
         {
             int before = Run(t => Svc<IProjectManagementProcessService>().GetAll(t)).Dto.Count;
-            UiThread.Run(() =>
+            RunUi(() =>
             {
                 var uc = OpenProcesses();
                 UiThread.Answer = Drive<ucEdit_ProjectManagementProcess>((ed, f) =>
                 {
                     UiThread.WaitUntil(() => Ui.Get<BindingSource>(ed, "processBindingSource").DataSource is ProjectManagementProcessDto);
-                    Ui.Get<TextEdit>(ed, "NameTextEdit").EditValue = "   ";
+                    Type(Ui.Get<TextEdit>(ed, "NameTextEdit"), "   ");
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                     Assert.False(ed.IsDisposed);
                     f.Close();

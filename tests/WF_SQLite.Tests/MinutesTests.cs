@@ -149,17 +149,19 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>
-        /// Answers modal windows: an editor the test drives is handed to its step once (and left open
-        /// until it closes itself); the folder dialog gets the given path; questions are answered with
-        /// the given answer (Yes unless set).
+        /// Answers modal windows: a window holding a control the test drives gets its step on each
+        /// timer tick until the step returns true (the window stays open until it closes itself or the
+        /// step closes it); the folder dialog gets the path; other windows (questions, messages) get
+        /// Question's answer (Yes unless set). A step's failure closes its window and fails the test.
         /// </summary>
         class Script
         {
-            readonly Dictionary<Type, Func<Control, DialogResult?>> steps = new Dictionary<Type, Func<Control, DialogResult?>>();
+            readonly List<KeyValuePair<Type, Func<Control, bool>>> steps = new List<KeyValuePair<Type, Func<Control, bool>>>();
             readonly HashSet<Form> done = new HashSet<Form>();
             public Func<string> Folder;
             public Func<Form, DialogResult?> Question = f => DialogResult.Yes;
-            public Script On<T>(Func<T, DialogResult?> step) where T : Control { steps[typeof(T)] = c => step((T)c); return this; }
+            public Exception Error;
+            public Script On<T>(Func<T, bool> step) where T : Control { steps.Add(new KeyValuePair<Type, Func<Control, bool>>(typeof(T), c => step((T)c))); return this; }
 
             public DialogResult? Answer(Form form)
             {
@@ -168,12 +170,11 @@ namespace WF_SQLite.Tests
                     var path = Folder?.Invoke();
                     if (path == null) return DialogResult.Cancel;
                     foreach (Form f in Application.OpenForms)
+                    {
+                        var holder = (Control)Find<uc_ImportFile>(f) ?? Find<uc_BienBan_StepByStep>(f);
                         foreach (var field in new[] { "folderBrowserDialog1", "folderBrowser" })
-                        {
-                            var holder = (Control)Find<uc_ImportFile>(f) ?? Find<uc_BienBan_StepByStep>(f);
-                            var info = holder?.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic);
-                            if (info?.GetValue(holder) is FolderBrowserDialog d) d.SelectedPath = path;
-                        }
+                            if (holder?.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(holder) is FolderBrowserDialog d) d.SelectedPath = path;
+                    }
                     return DialogResult.OK;
                 }
                 foreach (var kv in steps)
@@ -181,8 +182,9 @@ namespace WF_SQLite.Tests
                     var c = form.GetType() == kv.Key ? form : FindType(form, kv.Key);
                     if (c == null) continue;
                     if (done.Contains(form)) return null;
-                    done.Add(form);
-                    return kv.Value(c);
+                    try { if (kv.Value(c)) done.Add(form); }
+                    catch (Exception ex) { Error = Error ?? ex; done.Add(form); return DialogResult.Abort; }
+                    return null;
                 }
                 return Question(form);
             }
@@ -218,6 +220,7 @@ namespace WF_SQLite.Tests
                 UiThread.Answer = old;
                 BaseFrom.Subscription = oldSub;
             }
+            if (script.Error != null) throw new Exception("step failed", script.Error);
         }
 
         static bool Told(string text) { lock (UiThread.Shown) return UiThread.Shown.Any(s => s.Contains(text)); }
@@ -246,7 +249,7 @@ namespace WF_SQLite.Tests
                 Assert.Equal("1.1.2", Node(uc, s.Name + " BB2").GetValue("STT"));
                 // The category spans its records' dates.
                 Assert.Equal(new DateTime(2024, 3, 1), Row(uc, cate).StartDate);
-                Assert.Equal(new DateTime(2024, 3, 16), Row(uc, cate).EndDate);
+                Assert.Equal(new DateTime(2024, 3, 15), Row(uc, cate).EndDate);
                 Assert.Equal(4, Row(uc, Node(uc, s.Name + " BB1")).NumberOfDays);
 
                 // Date filter 10..20 March: the first record (1..5) hides, the second (11..15) stays.
@@ -272,20 +275,21 @@ namespace WF_SQLite.Tests
             List<string> names = null;
             var script = new Script().On<uc_BienBan_StepByStep>(uc =>
             {
-                UiThread.WaitUntil(() => Tl(uc).DataSource is List<BienBanDto> l && l.Count > 0);
+                if (!(Tl(uc).DataSource is List<BienBanDto> l) || l.Count == 0) return false;
                 caption = Ui.Get<StepProgressBar>(uc, "spb_cate").Items.First().ContentBlock1.Caption;
-                names = ((List<BienBanDto>)Tl(uc).DataSource).Where(x => x.IsJob).Select(x => x.Name).ToList();
-                uc.Dispose();
-                return null;
+                names = l.Where(x => x.IsJob).Select(x => x.Name).ToList();
+                uc.FindForm().Close();
+                return true;
             });
             Run(script, host =>
             {
-                Settings.Default.CurrentProject = s.Project;
+                // uc_Project's "Thực hiện" button on the project's row.
                 var prj = new uc_Project { Dock = DockStyle.Fill, Parent = host };
                 host.Show();
                 var tl = Ui.Get<DevExpress.XtraTreeList.TreeList>(prj, "tl_data");
-                UiThread.WaitUntil(() => tl.GetNodeList().Any(n => (tl.GetDataRecordByNode(n) as ProjectDto)?.Id == s.Project));
-                tl.FocusedNode = tl.GetNodeList().First(n => (tl.GetDataRecordByNode(n) as ProjectDto)?.Id == s.Project);
+                Func<TreeListNode> row = () => tl.GetNodeList().FirstOrDefault(n => (tl.GetDataRecordByNode(n) as ProjectDto)?.Id == s.Project);
+                UiThread.WaitUntil(() => row() != null);
+                tl.FocusedNode = row();
                 var repo = Ui.Get<RepositoryItemButtonEdit>(prj, "repobt_do");
                 typeof(RepositoryItemButtonEdit).GetMethod("RaiseButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(repo, new object[] { repo, repo.Buttons[0] });
             });
@@ -299,17 +303,16 @@ namespace WF_SQLite.Tests
         public void Category_AddRefusesEmptyName_ThenAddsEditsAndDeletes()
         {
             var s = Seed("Đường tỉnh 865", 0);
-            var tries = 0;
+            int phase = 0, storedAfterMistake = -1;
             var script = new Script().On<ucEdit_JobCategory>(uc =>
             {
                 // First an empty name: warned, nothing stored; then the name.
-                UiThread.Pump(300);
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
-                UiThread.WaitUntil(() => Told("Vui lòng nhập tên danh mục"));
-                tries = Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct)).Count;
+                if (phase == 0) { phase = 1; Ui.Get<SimpleButton>(uc, "bt_update").PerformClick(); return false; }
+                if (!Told("Vui lòng nhập tên danh mục")) return false;
+                storedAfterMistake = Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct)).Count;
                 Ui.Get<TextEdit>(uc, "txtName").EditValue = "Hồ sơ hoàn công";
                 Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
-                return null;
+                return true;
             });
             Run(script, host =>
             {
@@ -317,18 +320,18 @@ namespace WF_SQLite.Tests
                 Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick();
                 WaitRow(uc, "HỒ SƠ HOÀN CÔNG");
             });
-            Assert.Equal(1, tries);
-            var cates = Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct));
-            var added = cates.Single(x => x.Name == "Hồ sơ hoàn công");
+            Assert.Equal(1, storedAfterMistake);
+            var added = Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct)).Single(x => x.Name == "Hồ sơ hoàn công");
 
             // Edit through the row's Edit button, then delete through its Delete button.
             script = new Script().On<ucEdit_JobCategory>(uc =>
             {
-                UiThread.WaitUntil(() => (Ui.Get<TextEdit>(uc, "txtName").EditValue as string) == "Hồ sơ hoàn công");
-                Assert.False(Ui.Get<TextEdit>(uc, "txtName").ReadOnly);
-                Ui.Get<TextEdit>(uc, "txtName").EditValue = "Hồ sơ quyết toán";
+                var name = Ui.Get<TextEdit>(uc, "txtName");
+                if ((name.EditValue as string) != "Hồ sơ hoàn công") return false;
+                Assert.False(name.ReadOnly);
+                name.EditValue = "Hồ sơ quyết toán";
                 Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
-                return null;
+                return true;
             });
             Run(script, host =>
             {
@@ -342,33 +345,37 @@ namespace WF_SQLite.Tests
             Assert.DoesNotContain(Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct)), x => x.Id == added.Id);
         }
 
+        /// <summary>"CHỌN PHƯƠNG THỨC NHẬP LIỆU": Yes = read a folder, No = by hand.</summary>
+        static Func<Form, DialogResult?> Method(DialogResult choice) => f => f.Text == "Lựa chọn" && Find<SimpleButton>(f)?.Text is string t && (t == "ĐỌC THƯ MỤC" || t == "NHẬP THỦ CÔNG" || f.Controls.OfType<FlowLayoutPanel>().Any()) ? choice : DialogResult.Yes;
+
         [Fact]
         public void Subcategory_AddByHandEditAndDelete()
         {
             var s = Seed("Cống Cái Lớn", 0);
-            var script = new Script { Question = f => f.Text == "Lựa chọn" && Find<SimpleButton>(f)?.Text != null && f.Controls.OfType<FlowLayoutPanel>().Any() ? DialogResult.No : DialogResult.Yes }
-                .On<ucEdit_JobSubCategory>(uc =>
-                {
-                    UiThread.Pump(300);
-                    Assert.Equal(s.Name + " DM", Ui.Get<TextEdit>(uc, "txtCategory").EditValue);
-                    Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu vật liệu";
-                    Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
-                    return null;
-                });
+            string shownCategory = null;
+            var script = new Script { Question = Method(DialogResult.No) }.On<ucEdit_JobSubCategory>(uc =>
+            {
+                shownCategory = Ui.Get<TextEdit>(uc, "txtCategory").EditValue as string;
+                if (shownCategory == null) return false;
+                Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu vật liệu";
+                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                return true;
+            });
             Run(script, host =>
             {
                 var uc = OpenMinutes(host, s.Project);
                 RowButton(uc, Node(uc, (s.Name + " DM").ToUpper()), "repoBe_Category", ButtonActionTypeEnum.Add);
                 WaitRow(uc, "Nghiệm thu vật liệu");
             });
+            Assert.Equal(s.Name + " DM", shownCategory);
             var sub = Call(ct => Svc<IJobSubCategoryService>().GetAllByCategoryId(s.Cate, ct)).Single(x => x.Name == "Nghiệm thu vật liệu");
 
             script = new Script().On<ucEdit_JobSubCategory>(uc =>
             {
-                UiThread.WaitUntil(() => (Ui.Get<TextEdit>(uc, "txtName").EditValue as string) == "Nghiệm thu vật liệu");
+                if ((Ui.Get<TextEdit>(uc, "txtName").EditValue as string) != "Nghiệm thu vật liệu") return false;
                 Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu vật liệu đầu vào";
                 Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
-                return null;
+                return true;
             });
             Run(script, host =>
             {
@@ -378,7 +385,6 @@ namespace WF_SQLite.Tests
                 RowButton(uc, Node(uc, "Nghiệm thu vật liệu đầu vào"), "repoBe_SubCategory", ButtonActionTypeEnum.Delete);
                 WaitRow(uc, "Nghiệm thu vật liệu đầu vào", false);
             });
-            Assert.Equal(s.Cate, Call(ct => Svc<IJobSubCategoryService>().GetById(sub.Id, ct)) is var x && x == null ? s.Cate : s.Cate);
             Assert.DoesNotContain(Call(ct => Svc<IJobSubCategoryService>().GetAllByCategoryId(s.Cate, ct)), y => y.Id == sub.Id);
         }
 
@@ -387,25 +393,31 @@ namespace WF_SQLite.Tests
         {
             var s = Seed("Nhà văn hóa xã", 1);
             var typeName = "Nghiệm thu công việc " + Guid.NewGuid().ToString("N").Substring(0, 4);
-            var script = new Script { Question = f => f.Controls.OfType<FlowLayoutPanel>().Any() ? DialogResult.No : DialogResult.Yes }
+            int phase = 0;
+            var script = new Script { Question = Method(DialogResult.No) }
                 .On<ucEdit_BienBan>(uc =>
                 {
-                    UiThread.Pump(500);
-                    // The "+" button opens the minutes-type editor; the type added there is chosen.
-                    Ui.Get<SimpleButton>(uc, "bt_AddLoaiBienBan").PerformClick();
-                    UiThread.WaitUntil(() => (Ui.Get<LookUpEdit>(uc, "lke_LoaiBienBan").EditValue as string) == typeName);
+                    if (phase == 0)
+                    {
+                        if (Ui.Get<TextEdit>(uc, "txtSubCategory").EditValue == null) return false;
+                        // The "+" button opens the minutes-type editor; the type added there is chosen.
+                        phase = 1;
+                        Ui.Get<SimpleButton>(uc, "bt_AddLoaiBienBan").PerformClick();
+                        return false;
+                    }
+                    if ((Ui.Get<LookUpEdit>(uc, "lke_LoaiBienBan").EditValue as string) != typeName) return false;
                     Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu cốt thép móng";
                     Ui.Get<DateEdit>(uc, "de_StartDate").EditValue = new DateTime(2024, 4, 1);
                     Ui.Get<DateEdit>(uc, "de_EndDate").EditValue = new DateTime(2024, 4, 3);
                     Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
-                    return null;
+                    return true;
                 })
                 .On<ucEdit_LoaiBienBan>(uc =>
                 {
                     Ui.Get<TextEdit>(uc, "txtName").EditValue = typeName;
                     Ui.Get<TextEdit>(uc, "txtCode").EditValue = "NTCV";
                     Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
-                    return null;
+                    return true;
                 });
             Run(script, host =>
             {
@@ -423,16 +435,15 @@ namespace WF_SQLite.Tests
             script = new Script().On<FormBienBanOfCongTac>(f =>
             {
                 var re = Ui.Get<DevExpress.XtraRichEdit.RichEditControl>(f, "richEditControl1");
-                UiThread.WaitUntil(() => re.Document.Text.Contains("[Tên dự án]"));
+                if (!re.Document.Text.Contains("[Tên dự án]")) return false;
                 shownText = re.Document.Text;
                 f.Dispose();
-                return null;
+                return true;
             });
             Run(script, host =>
             {
                 var uc = OpenMinutes(host, s.Project);
                 RowButton(uc, Node(uc, s.Name + " BB1"), "repoBe_Species", ButtonActionTypeEnum.Edit);
-                UiThread.WaitUntil(() => shownText != null);
                 RowButton(uc, Node(uc, "Nghiệm thu cốt thép móng"), "repoBe_Species", ButtonActionTypeEnum.Delete);
                 WaitRow(uc, "Nghiệm thu cốt thép móng", false);
             });
@@ -449,28 +460,27 @@ namespace WF_SQLite.Tests
             var bm = new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = "NgayKhoiCong_" + Guid.NewGuid().ToString("N").Substring(0, 4), TenHienThi = "Ngày khởi công", Content = "{StartDate}" };
             Call(ct => Svc<IBookmarkService>().Create(bm, ct));
             var script = new Script()
-                .On<Frm_SaveBienBan>(f => DialogResult.OK)
-                .On<FormSettingSaveBienBan>(f => { Ui.Get<SimpleButton>(f, "btn_Save").PerformClick(); return null; })
-                .On<XtraForm_CaiDatBienBan>(f => { UiThread.Pump(300); Ui.Get<SimpleButton>(f, "bt_HoanThanh").PerformClick(); return null; });
+                .On<Frm_SaveBienBan>(f => { f.DialogResult = DialogResult.OK; return true; })
+                .On<FormSettingSaveBienBan>(f => { Ui.Get<SimpleButton>(f, "btn_Save").PerformClick(); return true; })
+                .On<XtraForm_CaiDatBienBan>(f => { Ui.Get<SimpleButton>(f, "bt_HoanThanh").PerformClick(); return true; });
             Run(script, host =>
             {
                 // As the menu's "Biên bản Hệ thống": the records list, then one record opened.
                 var uc = new FormBienBanOfCongTac(isUpdate: false, projectId: null, null, "Biên bản hệ thống") { Dock = DockStyle.Fill, Parent = host };
                 host.Size = new System.Drawing.Size(1400, 800);
                 host.Show();
-                var gv = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "gv_BienBan");
-                UiThread.WaitUntil(() => (Ui.Get<DevExpress.XtraGrid.GridControl>(uc, "gc_BienBan").DataSource as List<BienBanDto>)?.Any(x => x.Id == s.Recs[0].Id) == true);
-                var list = (List<BienBanDto>)Ui.Get<DevExpress.XtraGrid.GridControl>(uc, "gc_BienBan").DataSource;
-                gv.FocusedRowHandle = list.FindIndex(x => x.Id == s.Recs[0].Id);
+                var gc = Ui.Get<DevExpress.XtraGrid.GridControl>(uc, "gc_BienBan");
+                UiThread.WaitUntil(() => (gc.DataSource as List<BienBanDto>)?.Any(x => x.Id == s.Recs[0].Id) == true);
+                Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "gv_BienBan").FocusedRowHandle = ((List<BienBanDto>)gc.DataSource).FindIndex(x => x.Id == s.Recs[0].Id);
                 var re = Ui.Get<DevExpress.XtraRichEdit.RichEditControl>(uc, "richEditControl1");
                 UiThread.WaitUntil(() => re.Document.Text.Contains("Biên bản 1"));
 
-                // The bookmark pane: pick the bookmark, "Chèn" puts it at the caret.
+                // The bookmark pane: pick the bookmark, its button puts it at the caret.
                 Ui.Get<SimpleButton>(uc, "bt_InsertBookmark").PerformClick();
                 var ins = Ui.Get<WF_SQLite.FormInsertBookMask>(uc, "insertBookMask");
                 var igv = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(ins, "gridView");
-                UiThread.WaitUntil(() => (Ui.Get<DevExpress.XtraGrid.GridControl>(ins, "gridControl").DataSource as IEnumerable<BookmarkDto>)?.Any(x => x.Id == bm.Id) == true);
-                for (int i = 0; i < igv.RowCount; i++) if ((igv.GetRow(i) as BookmarkDto)?.Id == bm.Id) igv.FocusedRowHandle = i;
+                UiThread.WaitUntil(() => Enumerable.Range(0, igv.RowCount).Any(i => (igv.GetRow(i) as BookmarkDto)?.Id == bm.Id));
+                igv.FocusedRowHandle = Enumerable.Range(0, igv.RowCount).First(i => (igv.GetRow(i) as BookmarkDto)?.Id == bm.Id);
                 RepoClick(Ui.Get<RepositoryItemButtonEdit>(ins, "btn_InsertBookMark"));
                 Assert.NotNull(re.Document.Bookmarks[bm.TenBookmark]);
                 Assert.Contains("[Ngày khởi công]", re.Document.Text);
@@ -486,13 +496,18 @@ namespace WF_SQLite.Tests
                 UiThread.WaitUntil(() => Told("Đã cập nhật cài đặt biên bản"));
             });
             // The stored document now carries the bookmark.
-            var path = Call(ct => Svc<IBienBanService>().GetById(s.Recs[0].Id, ct)).FilePath;
-            var ms = Task.Run(() => Svc<WF_SQLite.Interfaces.FileManage.IFileManageService>().DownloadFile(path, CancellationToken.None)).Result;
-            var file = Path.Combine(TempDir("doc"), "saved.docx");
-            File.WriteAllBytes(file, ms.ToArray());
+            var file = Download(Call(ct => Svc<IBienBanService>().GetById(s.Recs[0].Id, ct)).FilePath);
             Assert.Contains("[Ngày khởi công]", DocxText(file));
             using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(file, false))
                 Assert.Contains(doc.MainDocumentPart.Document.Body.Descendants<W.BookmarkStart>(), b => b.Name == bm.TenBookmark);
+        }
+
+        static string Download(string path)
+        {
+            var ms = Task.Run(() => Svc<WF_SQLite.Interfaces.FileManage.IFileManageService>().DownloadFile(path, CancellationToken.None)).GetAwaiter().GetResult();
+            var file = Path.Combine(TempDir("doc"), Path.GetFileName(path));
+            File.WriteAllBytes(file, ms.ToArray());
+            return file;
         }
     }
 }

@@ -158,7 +158,9 @@ namespace WF_SQLite.Tests
         {
             readonly List<KeyValuePair<Type, Func<Control, bool>>> steps = new List<KeyValuePair<Type, Func<Control, bool>>>();
             readonly HashSet<Form> done = new HashSet<Form>();
+            readonly Dictionary<Form, DateTime> since = new Dictionary<Form, DateTime>();
             public Func<string> Folder;
+            public Func<string> File;
             public Func<Form, DialogResult?> Question = f => DialogResult.Yes;
             public Exception Error;
             public Script On<T>(Func<T, bool> step) where T : Control { steps.Add(new KeyValuePair<Type, Func<Control, bool>>(typeof(T), c => step((T)c))); return this; }
@@ -177,11 +179,25 @@ namespace WF_SQLite.Tests
                     }
                     return DialogResult.OK;
                 }
+                if (File != null && form.GetType().FullName.Contains("FileDialog") || form.Text == "Open" || form.Text == "Chọn file Excel")
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (Find<XtraForm_ImportMauDuAn>(f) is XtraForm_ImportMauDuAn x && x.GetType().GetField("openFileDialog1", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(x) is OpenFileDialog d)
+                            d.FileName = File?.Invoke();
+                    return DialogResult.OK;
+                }
                 foreach (var kv in steps)
                 {
                     var c = form.GetType() == kv.Key ? form : FindType(form, kv.Key);
                     if (c == null) continue;
                     if (done.Contains(form)) return null;
+                    if (!since.ContainsKey(form)) since[form] = DateTime.UtcNow;
+                    if (DateTime.UtcNow - since[form] > TimeSpan.FromSeconds(40))
+                    {
+                        Error = Error ?? new TimeoutException(kv.Key.Name + " step not done in time; dialogs shown: " + string.Join(" // ", UiThread.Shown));
+                        done.Add(form);
+                        return DialogResult.Abort;
+                    }
                     try { if (kv.Value(c)) done.Add(form); }
                     catch (Exception ex) { Error = Error ?? ex; done.Add(form); return DialogResult.Abort; }
                     return null;
@@ -500,6 +516,525 @@ namespace WF_SQLite.Tests
             Assert.Contains("[Ngày khởi công]", DocxText(file));
             using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(file, false))
                 Assert.Contains(doc.MainDocumentPart.Document.Body.Descendants<W.BookmarkStart>(), b => b.Name == bm.TenBookmark);
+        }
+
+        // ---------------- tree jobs: done, reorder, delete, sizes, copy, defaults ----------------
+
+        static Control Grid(Control uc)
+        {
+            var host = typeof(DevExpress.XtraTreeList.TreeList).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Tl(uc));
+            return (Control)host.GetType().GetProperty("Grid").GetValue(host);
+        }
+
+        /// <summary>The middle of a node's name cell, in the tree's grid coordinates.</summary>
+        static System.Drawing.Point CellPoint(Control uc, TreeListNode node)
+        {
+            var tl = Tl(uc);
+            tl.MakeNodeVisible(node);
+            var vi = tl.ViewInfo;
+            var row = vi.RowsInfo.Rows.First(r => r.Node == node);
+            var col = vi.ColumnsInfo.Columns.First(c => c.Column == Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "colName"));
+            return new System.Drawing.Point(col.Bounds.Left + col.Bounds.Width / 2, row.Bounds.Top + row.Bounds.Height / 2);
+        }
+
+        /// <summary>Right-clicks a row and clicks the context menu's item of that caption.</summary>
+        static void ContextMenu(Control uc, TreeListNode node, string caption)
+        {
+            var tl = Tl(uc);
+            var p = CellPoint(uc, node);
+            tl.FocusedNode = node;
+            DevExpress.Utils.Menu.DXPopupMenu menu = null;
+            DevExpress.XtraTreeList.PopupMenuShowingEventHandler grab = (s, e) => { menu = e.Menu; e.Allow = false; };
+            tl.PopupMenuShowing += grab;
+            typeof(DevExpress.XtraTreeList.TreeList).GetMethod("OnGridMouseUpMenu", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tl, new object[] { Grid(uc), new MouseEventArgs(MouseButtons.Right, 1, p.X, p.Y, 0) });
+            tl.PopupMenuShowing -= grab;
+            Assert.NotNull(menu);
+            var sub = menu.Items.OfType<DevExpress.Utils.Menu.DXSubMenuItem>().Single(x => x.Caption == "Hoàn thành");
+            sub.Items.Cast<DevExpress.Utils.Menu.DXMenuItem>().Single(x => x.Caption == caption).PerformClick();
+        }
+
+        /// <summary>A record's IsDone, as the stand-in stores it (the program's DTO does not carry it).</summary>
+        static bool CusGet(Guid id)
+        {
+            var r = Task.Run(() => WF_SQLite.API.Helpers.CusHttpClient.InstanceCustomer.MGetAsync<Newtonsoft.Json.Linq.JObject>($"BienBan/getbyId/{id}")).Result;
+            return r.Dto?["IsDone"]?.ToObject<bool>() == true;
+        }
+
+        [Fact]
+        public void MarkDone_OnlyThisOne_ThenWithAllAbove()
+        {
+            var s = Seed("Cầu Mỹ Thuận 3", 3);
+            Run(new Script(), host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                ContextMenu(uc, Node(uc, s.Name + " BB2"), "Chỉ biên bản đã chọn");
+                UiThread.WaitUntil(() => Told("Đã đánh dấu hoàn thành"));
+                Assert.True(CusGet(s.Recs[1].Id));
+                Assert.False(CusGet(s.Recs[0].Id));
+                Assert.False(CusGet(s.Recs[2].Id));
+                lock (UiThread.Shown) UiThread.Shown.Clear();
+                ContextMenu(uc, Node(uc, s.Name + " BB3"), "Biên bản đã chọn và tất cả biên bản phía trên");
+                UiThread.WaitUntil(() => Told("Đã đánh dấu hoàn thành"));
+            });
+            Assert.All(s.Recs, r => Assert.True(CusGet(r.Id)));
+        }
+
+        [Fact]
+        public void Arrange_DragRecordUpAndSave_StoresNewOrder()
+        {
+            var s = Seed("Bệnh viện huyện", 3);
+            Run(new Script(), host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                var bt = Ui.Get<DevExpress.XtraBars.BarToggleSwitchItem>(uc, "btsi_arrangement");
+                bt.Checked = true;
+                Assert.False(Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "tlcol_Action").Visible);
+                // Drag the third record onto the first: it takes the first place.
+                var grid = Grid(uc);
+                var target = grid.PointToScreen(CellPoint(uc, Node(uc, s.Name + " BB1")));
+                var data = new DataObject(typeof(TreeListNode).FullName, Node(uc, s.Name + " BB3"));
+                var drop = new DragEventArgs(data, 0, target.X, target.Y, DragDropEffects.Move, DragDropEffects.Move);
+                typeof(DevExpress.XtraTreeList.TreeList).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Tl(uc), new object[] { drop });
+                Assert.True(Tl(uc).Dropped);
+                BarClick(uc, "bbi_saveArrangement");
+                UiThread.WaitUntil(() => !bt.Checked);
+                UiThread.Pump(500);
+            });
+            var order = Tree(s).Where(x => x.Id != Guid.Empty).OrderBy(x => x.SortId).Select(x => x.Name).ToList();
+            Assert.Equal(new[] { s.Name + " BB3", s.Name + " BB1", s.Name + " BB2" }, order);
+            Assert.Equal(s.Name + " BB1", Tree(s).Single(x => x.SortId == 2).Name);
+        }
+
+        [Fact]
+        public void DeleteChecked_RemovesCheckedRecordsAndSubcategory()
+        {
+            var s = Seed("Chợ Bến Lức", 2);
+            var other = new JobSubCategoryDto { Id = Guid.NewGuid(), CategoryId = s.Cate, Name = s.Name + " PL2", SortId = 2 };
+            Call(ct => Svc<IJobSubCategoryService>().Create(other, ct));
+            Run(new Script(), host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                WaitRow(uc, other.Name);
+                Tl(uc).SetNodeCheckState(Node(uc, s.Name + " BB1"), CheckState.Checked);
+                Tl(uc).SetNodeCheckState(Node(uc, other.Name), CheckState.Checked);
+                BarClick(uc, "bbi_delete");
+                WaitRow(uc, other.Name, false);
+            });
+            var left = Tree(s);
+            Assert.DoesNotContain(left, x => x.Name == s.Name + " BB1" || x.SubCategoryId == other.Id);
+            Assert.Contains(left, x => x.Name == s.Name + " BB2");
+        }
+
+        [Fact]
+        public void Recalc_SetsStoredSizesFromTheFiles()
+        {
+            var s = Seed("Trường THCS An Lạc", 1);
+            var rec = Call(ct => Svc<IBienBanService>().GetById(s.Recs[0].Id, ct));
+            var real = rec.FileSize;
+            rec.FileSize = 1;
+            Call(ct => Svc<IBienBanService>().Update(rec, ct));
+            Run(new Script(), host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                BarClick(uc, "bbi_recal");
+                UiThread.WaitUntil(() => Told("Đã tính lại dung lượng biên bản"));
+            });
+            Assert.True(real > 100);
+            Assert.Equal(real, Call(ct => Svc<IBienBanService>().GetById(s.Recs[0].Id, ct)).FileSize);
+        }
+
+        [Fact]
+        public void Copy_CheckedRecordsToAnotherSubcategoryThroughThePicker()
+        {
+            var s = Seed("Nhà máy nước Tân Hiệp", 2);
+            var dest = new JobSubCategoryDto { Id = Guid.NewGuid(), CategoryId = s.Cate, Name = s.Name + " PL đích", SortId = 2 };
+            Call(ct => Svc<IJobSubCategoryService>().Create(dest, ct));
+            var script = new Script().On<uc_BienBan_StepByStep>(picker =>
+            {
+                // The picker lists categories and subcategories only; one subcategory is chosen.
+                var node = Node(picker, dest.Name);
+                if (node == null) return false;
+                Assert.DoesNotContain(Nodes(picker), n => Row(picker, n).IsJob);
+                Tl(picker).SetNodeCheckState(node, CheckState.Checked);
+                Ui.Get<SimpleButton>(picker, "simpleButton2").PerformClick();
+                return true;
+            });
+            Run(script, host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                WaitRow(uc, dest.Name);
+                Tl(uc).SetNodeCheckState(Node(uc, s.Name + " BB1"), CheckState.Checked);
+                Tl(uc).SetNodeCheckState(Node(uc, s.Name + " BB2"), CheckState.Checked);
+                BarClick(uc, "bbi_copy");
+                UiThread.WaitUntil(() => Told("Đã sao chép biên bản"));
+            });
+            var copies = Tree(s).Where(x => x.SubCategoryId == dest.Id && x.Id != Guid.Empty).Select(x => x.Name).OrderBy(x => x).ToList();
+            Assert.Equal(new[] { s.Name + " BB1", s.Name + " BB2" }, copies);
+        }
+
+        [Fact]
+        public void Defaults_ProjectBecomesProcessDefault_AnotherProjectTakesThem()
+        {
+            var s = Seed("Khu tái định cư", 2);
+            var second = new ProjectDto { Id = Guid.NewGuid(), Name = s.Name + " 2", ProjectManagementProcessId = s.Process };
+            Call(ct => Svc<IProjectService>().Create(second, ct));
+            var script = new Script().On<WF_SQLite.Controls.uc_GetDefaultDocument>(uc =>
+            {
+                if (Ui.Get<SimpleButton>(uc, "bt_All") == null) return false;
+                UiThread.Pump(300);
+                Ui.Get<SimpleButton>(uc, "bt_All").PerformClick();
+                return true;
+            });
+            Run(script, host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                BarClick(uc, "bbi_setToProcess");
+                UiThread.WaitUntil(() => Told("Đã cài biên bản mặc định"));
+            });
+            var defaults = Call(ct => Svc<IBienBanService>().GetAllByProcessId(s.Process, ct));
+            Assert.Equal(new[] { s.Name + " BB1", s.Name + " BB2" }, defaults.Where(x => x.Id != Guid.Empty).Select(x => x.Name));
+
+            Run(script, host =>
+            {
+                var uc = new uc_BienBan_StepByStep { CustomType = JobTypeEnum.PROJECT, Dock = DockStyle.Fill, Parent = host };
+                Settings.Default.CurrentProject = second.Id;
+                host.Show();
+                UiThread.WaitUntil(() => uc.ParentEditValue == second.Id);
+                BarClick(uc, "bbi_getFromProcess");
+                WaitRow(uc, s.Name + " BB2");
+            });
+            Assert.True(Told("Đã khôi phục biên bản mặc định"));
+            var taken = Tree(new Seeded { Project = second.Id });
+            Assert.Equal(new[] { s.Name + " BB1", s.Name + " BB2" }, taken.Where(x => x.Id != Guid.Empty).Select(x => x.Name));
+            Assert.Equal((s.Name + " DM"), taken[0].CategoryName);
+            Assert.DoesNotContain(taken, x => s.Recs.Any(r => r.Id == x.Id));
+        }
+
+        // ---------------- folder import ----------------
+
+        static void WriteDocx(string folder, string name, string text)
+        {
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, name + ".docx"), Docx(text));
+        }
+
+        [Fact]
+        public void FolderImport_Root_CreatesCategoriesSubcategoriesAndRecords_OverwriteOnlyWhenAsked()
+        {
+            var s = Seed("Đê bao Ô Môn", 1);
+            var root = TempDir("root");
+            WriteDocx(Path.Combine(root, "Chuẩn bị đầu tư", "Khảo sát"), "Báo cáo khảo sát", "Khảo sát địa hình");
+            WriteDocx(Path.Combine(root, "Chuẩn bị đầu tư", "Thiết kế"), "Thuyết minh", "Thiết kế cơ sở");
+            WriteDocx(Path.Combine(root, s.Name + " DM", s.Name + " PL"), s.Name + " BB1", "Bản mới của BB1");
+            int phase = 0;
+            Func<bool, Script> import = overwrite => new Script { Folder = () => root }.On<uc_ImportFile>(uc =>
+            {
+                if (phase == 0)
+                {
+                    if (!(Ui.Get<DevExpress.XtraTreeList.TreeList>(uc, "tl_data").DataSource is List<BienBanDto> l) || l.Count == 0) return false;
+                    Assert.Equal(3, uc.Files.Count);
+                    Assert.Single(uc.Categories, x => x.IsNew);
+                    Ui.Get<DevExpress.XtraBars.BarCheckItem>(uc, "bci_ForceReplace").Checked = overwrite;
+                    phase = 1;
+                    Ui.Get<DevExpress.XtraBars.BarItem>(uc, "bbi_update").PerformClick();
+                    return false;
+                }
+                if (!overwrite && Told("không được ghi đè")) { uc.FindForm().Close(); return true; }
+                return false;
+            });
+            Run(import(false), host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                BarClick(uc, "bbi_folderImport");
+            });
+            Assert.True(Told("Có 1 biên bản đã tồn tại"));
+            var tree = Tree(s);
+            Assert.Contains(tree, x => x.CategoryName == "Chuẩn bị đầu tư" && x.SubCategoryName == "Khảo sát" && x.Name == "Báo cáo khảo sát");
+            Assert.Contains(tree, x => x.SubCategoryName == "Thiết kế" && x.Name == "Thuyết minh");
+            Assert.Contains("Khảo sát địa hình", DocxText(Download(tree.Single(x => x.Name == "Báo cáo khảo sát").FilePath)));
+            Assert.DoesNotContain("Bản mới", DocxText(Download(tree.Single(x => x.Name == s.Name + " BB1").FilePath)));
+
+            phase = 0;
+            Run(import(true), host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                WaitRow(uc, "Thuyết minh");
+                BarClick(uc, "bbi_folderImport");
+                UiThread.WaitUntil(() => Told("Cập nhật dữ liệu thành công!"));
+            });
+            tree = Tree(s);
+            Assert.Single(tree, x => x.Name == s.Name + " BB1");
+            Assert.Single(tree, x => x.Name == "Báo cáo khảo sát");
+            Assert.Contains("Bản mới của BB1", DocxText(Download(tree.Single(x => x.Name == s.Name + " BB1").FilePath)));
+        }
+
+        [Fact]
+        public void FolderImport_AtCategoryAndAtSubcategory()
+        {
+            var s = Seed("Cảng cá Trần Đề", 0);
+            var catFolder = TempDir("cate");
+            WriteDocx(Path.Combine(catFolder, "Nghiệm thu giai đoạn"), "Nghiệm thu móng", "Móng cọc");
+            var subFolder = TempDir("sub");
+            WriteDocx(subFolder, "Nhật ký thi công", "Nhật ký");
+            File.WriteAllText(Path.Combine(subFolder, "ghi chú.txt"), "không nhập");
+            string folder = catFolder;
+            var script = new Script { Folder = () => folder, Question = Method(DialogResult.Yes) }.On<uc_ImportFile>(uc =>
+            {
+                if (uc.Files.Count == 0) return false;
+                Ui.Get<DevExpress.XtraBars.BarItem>(uc, "bbi_update").PerformClick();
+                return true;
+            });
+            Run(script, host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                RowButton(uc, Node(uc, (s.Name + " DM").ToUpper()), "repoBe_Category", ButtonActionTypeEnum.Add);
+                WaitRow(uc, "Nghiệm thu móng");
+                folder = subFolder;
+                RowButton(uc, Node(uc, s.Name + " PL"), "repoBe_SubCategory", ButtonActionTypeEnum.Add);
+                WaitRow(uc, "Nhật ký thi công");
+            });
+            var tree = Tree(s);
+            Assert.Contains(tree, x => x.SubCategoryName == "Nghiệm thu giai đoạn" && x.CategoryId == s.Cate && x.Name == "Nghiệm thu móng");
+            Assert.Contains(tree, x => x.SubCategoryId == s.Sub && x.Name == "Nhật ký thi công");
+            Assert.DoesNotContain(tree, x => x.Name == "ghi chú");
+            Assert.Contains("Nhật ký", DocxText(Download(tree.Single(x => x.Name == "Nhật ký thi công").FilePath)));
+        }
+
+        // ---------------- exports ----------------
+
+        static string MsgText(Form f)
+        {
+            var m = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string;
+            return m ?? string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text));
+        }
+
+        /// <summary>Questions: No to "open the folder/file?", Yes otherwise.</summary>
+        static DialogResult? NoOpen(Form f) => MsgText(f).Contains("mở") ? DialogResult.No : DialogResult.Yes;
+
+        [Fact]
+        public void ExportWord_EachLayoutFillsBookmarks_PlainCopyKeepsThem_RefusedWithoutExport()
+        {
+            var s = Seed("Cầu Cần Thơ 2", 2);
+            var bm = "TenDuAn";
+            if (!Call(ct => Svc<IBookmarkService>().GetAll(ct)).Any(x => x.TenBookmark == bm))
+                Call(ct => Svc<IBookmarkService>().Create(new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = bm, TenHienThi = "Tên dự án", Content = "{Project.Name}" }, ct));
+            var outDir = TempDir("export");
+            var script = new Script { Folder = () => outDir, Question = NoOpen };
+            Run(script, host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                Ui.Get<DevExpress.XtraBars.BarCheckItem>(uc, "bci_CheckAll").Checked = true;
+                Tl(uc).CheckAll();
+                Assert.Equal(2, Tl(uc).GetAllCheckedNodes().Count(n => n.Level == 2));
+                var rg = Ui.Get<RadioGroup>(uc, "rg_option");
+                // The subscription without export: refused, nothing written.
+                BaseFrom.Subscription = new SubscriptionDto { Plan = SubscriptionPlanEnum.Trial, ExportEnable = false };
+                Ui.Get<SimpleButton>(uc, "bt_Export").PerformClick();
+                Assert.True(Told("không khả dụng với gói dùng thử"));
+                Assert.Empty(Directory.GetFileSystemEntries(outDir));
+                BaseFrom.Subscription = Paid;
+                for (int i = 0; i < 4; i++)
+                {
+                    rg.SelectedIndex = i;
+                    Ui.Get<SimpleButton>(uc, "bt_Export").PerformClick();
+                    UiThread.WaitUntil(() => Told("Xuất biên bản hoàn tất"));
+                    lock (UiThread.Shown) UiThread.Shown.Clear();
+                    Thread.Sleep(1100); // the export folders are named to the second
+                }
+                Ui.Get<SimpleButton>(uc, "simpleButton1").PerformClick();
+                UiThread.WaitUntil(() => Told("Xuất biên bản hoàn tất"));
+            });
+            var files = Directory.GetFiles(outDir, "*.docx", SearchOption.AllDirectories).Select(f => f.Substring(outDir.Length + 1)).ToList();
+            var cate = s.Name + " DM"; var sub = s.Name + " PL";
+            var one = files.Single(f => !f.Contains("/"));
+            Assert.Contains(files, f => f.EndsWith("/" + cate + ".docx") && f.Count(c => c == '/') == 1);
+            Assert.Contains(files, f => f.EndsWith("/" + cate + "/" + sub + ".docx"));
+            var perRecord = files.Where(f => f.EndsWith("/" + cate + "/" + sub + "/" + s.Name + " BB1.docx")).ToList();
+            Assert.Equal(2, perRecord.Count); // filled, and the plain copy
+            var merged = DocxText(Path.Combine(outDir, one));
+            Assert.Contains("Biên bản 1 của dự án " + s.Name, merged);
+            Assert.Contains("Biên bản 2 của dự án " + s.Name, merged);
+            Assert.DoesNotContain("[Tên dự án]", merged);
+            var texts = perRecord.Select(f => DocxText(Path.Combine(outDir, f))).ToList();
+            Assert.Contains(texts, t => t == "Biên bản 1 của dự án " + s.Name);
+            Assert.Contains(texts, t => t == "Biên bản 1 của dự án [Tên dự án]");
+            using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(Path.Combine(outDir, files.Single(f => f.EndsWith("/" + cate + "/" + sub + ".docx"))), false))
+                Assert.Contains(doc.MainDocumentPart.Document.Body.Descendants<W.Paragraph>(), p => p.InnerText == "Biên bản 2 của dự án " + s.Name);
+        }
+
+        [Fact]
+        public void ExportExcel_ThenImportIntoAnotherProject_ThenReimportRenames()
+        {
+            var s = Seed("Tuyến tránh Cai Lậy", 2);
+            var target = new ProjectDto { Id = Guid.NewGuid(), Name = s.Name + " (bản sao)", ProjectManagementProcessId = s.Process };
+            Call(ct => Svc<IProjectService>().Create(target, ct));
+            var outDir = TempDir("xlsx");
+            string xlsx = null;
+            var script = new Script { Folder = () => outDir, Question = NoOpen };
+            Run(script, host =>
+            {
+                BaseFrom.Subscription = Paid;
+                var uc = OpenMinutes(host, s.Project);
+                BarClick(uc, "bbi_Export");
+                UiThread.WaitUntil(() => Told("Xuất file thành công"));
+            });
+            xlsx = Directory.GetFiles(outDir, "*.xlsx").Single();
+            using (var wb = new ClosedXML.Excel.XLWorkbook(xlsx))
+            {
+                var ws = wb.Worksheet(1);
+                Assert.Equal("DỰ KIẾN KẾ HOẠCH THỰC HIỆN", ws.Cell(1, 1).GetString());
+                Assert.Contains(ws.RangeUsed().CellsUsed(), c => c.GetString() == s.Name + " BB2");
+            }
+            // "Nhập từ file mẫu" in the other project: the tree exported above comes in.
+            var open = new Script { Question = NoOpen }.On<XtraForm_ImportMauDuAn>(f =>
+            {
+                if (string.IsNullOrEmpty(Ui.Get<TextEdit>(f, "txt_Ten").Text)) return false;
+                Ui.Get<SimpleButton>(f, "bt_Ok").PerformClick();
+                return true;
+            });
+            open.File = () => xlsx;
+            Run(open, host =>
+            {
+                var uc = OpenMinutes2(host, target.Id);
+                BarClick(uc, "bbi_Import");
+                WaitRow(uc, s.Name + " BB2");
+            });
+            var imported = Tree(new Seeded { Project = target.Id });
+            Assert.Equal(new[] { s.Name + " BB1", s.Name + " BB2" }, imported.Where(x => x.Id != Guid.Empty).Select(x => x.Name));
+            Assert.Equal(s.Name + " PL", imported[0].SubCategoryName);
+
+            // Reimport into the first project: the renamed row (matched by Id) is updated.
+            using (var wb = new ClosedXML.Excel.XLWorkbook(xlsx))
+            {
+                var cell = wb.Worksheet(1).RangeUsed().CellsUsed().First(c => c.GetString() == s.Name + " BB2");
+                cell.Value = s.Name + " BB2 (sửa)";
+                wb.Save();
+            }
+            Run(open, host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                BarClick(uc, "bbi_reImport");
+                WaitRow(uc, s.Name + " BB2 (sửa)");
+            });
+            Assert.Equal(s.Name + " BB2 (sửa)", Call(ct => Svc<IBienBanService>().GetById(s.Recs[1].Id, ct)).Name);
+        }
+
+        /// <summary>The minutes tree of a project that has no rows yet.</summary>
+        static uc_BienBan_StepByStep OpenMinutes2(Form host, Guid project)
+        {
+            Settings.Default.CurrentProject = project;
+            var uc = new uc_BienBan_StepByStep { CustomType = JobTypeEnum.PROJECT, Dock = DockStyle.Fill, Parent = host };
+            host.Show();
+            UiThread.WaitUntil(() => uc.ParentEditValue == project && Tl(uc).DataSource != null);
+            return uc;
+        }
+
+        // ---------------- bookmarks ----------------
+
+        static RepositoryItemurp_ActionButtonEditRepository BmRepo(uc_Bookmark uc) => Ui.Get<RepositoryItemurp_ActionButtonEditRepository>(uc, "repo");
+
+        static void BmButton(uc_Bookmark uc, Guid id, ButtonActionTypeEnum action)
+        {
+            var tl = Tl(uc);
+            tl.FocusedNode = tl.GetNodeList().First(n => (tl.GetDataRecordByNode(n) as BookmarkDto)?.Id == id);
+            var repo = BmRepo(uc);
+            var button = repo.Buttons.Cast<EditorButton>().First(b => b.Tag is ButtonActionTypeEnum a && a == action);
+            typeof(RepositoryItemButtonEdit).GetMethod("RaiseButtonClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(repo, new object[] { repo, button });
+        }
+
+        static List<BookmarkDto> Listed(uc_Bookmark uc) => Tl(uc).GetNodeList().Select(n => Tl(uc).GetDataRecordByNode(n) as BookmarkDto).ToList();
+
+        [Fact]
+        public void Bookmarks_AddEditDuplicateDelete()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 5);
+            var script = new Script().On<ucEdit_CustomBookmark>(uc =>
+            {
+                Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit").EditValue = "ChuDauTu_" + tag;
+                Ui.Get<TextEdit>(uc, "TenHienThiTextEdit").EditValue = "Chủ đầu tư " + tag;
+                Ui.Get<MemoEdit>(uc, "ContentMemoEdit").EditValue = "{Project.Name}";
+                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                return true;
+            });
+            Guid id = Guid.Empty;
+            Run(script, host =>
+            {
+                var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
+                host.Show();
+                UiThread.WaitUntil(() => Tl(uc).DataSource != null);
+                Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick();
+                UiThread.WaitUntil(() => Listed(uc).Any(x => x.TenBookmark == "ChuDauTu_" + tag));
+                id = Listed(uc).Single(x => x.TenBookmark == "ChuDauTu_" + tag).Id;
+            });
+            // Edit opens editable (Mode Edit) and updates; Duplicate stores a copy.
+            script = new Script().On<ucEdit_CustomBookmark>(uc =>
+            {
+                var name = Ui.Get<TextEdit>(uc, "TenHienThiTextEdit");
+                Assert.False(name.ReadOnly);
+                name.EditValue = "Chủ đầu tư (sửa) " + tag;
+                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                return true;
+            });
+            Run(script, host =>
+            {
+                var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
+                host.Show();
+                UiThread.WaitUntil(() => Listed(uc).Any(x => x.Id == id));
+                BmButton(uc, id, ButtonActionTypeEnum.Edit);
+                UiThread.WaitUntil(() => Call(ct => Svc<IBookmarkService>().GetById(id, ct)).TenHienThi == "Chủ đầu tư (sửa) " + tag);
+            });
+            script = new Script().On<ucEdit_CustomBookmark>(uc =>
+            {
+                Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit").EditValue = "ChuDauTu2_" + tag;
+                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                return true;
+            });
+            Run(script, host =>
+            {
+                var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
+                host.Show();
+                UiThread.WaitUntil(() => Listed(uc).Any(x => x.Id == id));
+                BmButton(uc, id, ButtonActionTypeEnum.Duplicate);
+                UiThread.WaitUntil(() => Call(ct => Svc<IBookmarkService>().GetAllCustom(ct)).Any(x => x.TenBookmark == "ChuDauTu2_" + tag));
+                BmButton(uc, id, ButtonActionTypeEnum.Delete);
+                UiThread.WaitUntil(() => Told("Đã xóa Đường dẫn!"));
+                UiThread.WaitUntil(() => !Listed(uc).Any(x => x.Id == id));
+            });
+            var all = Call(ct => Svc<IBookmarkService>().GetAllCustom(ct));
+            Assert.DoesNotContain(all, x => x.Id == id);
+            var copy = all.Single(x => x.TenBookmark == "ChuDauTu2_" + tag);
+            Assert.Equal("{Project.Name}", copy.Content);
+        }
+
+        [Fact]
+        public void Bookmarks_SyncSystemOnes_ProtectedOnFreeAndOrganizationPlans()
+        {
+            var tag = Guid.NewGuid().ToString("N").Substring(0, 5);
+            var sys = new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = "SYS_NgayKy_" + tag, TenHienThi = "Ngày ký " + tag, Content = "{EndDate}", IsSystem = true };
+            Call(ct => Svc<IBookmarkService>().Create(sys, ct));
+            BookmarkDto synced = null;
+            Run(new Script(), host =>
+            {
+                var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
+                host.Show();
+                UiThread.WaitUntil(() => Tl(uc).DataSource != null);
+                Assert.DoesNotContain(Listed(uc), x => x.TenBookmark == sys.TenBookmark);
+                Ui.Get<SimpleButton>(uc, "bt_syncAll").PerformClick();
+                UiThread.WaitUntil(() => Listed(uc).Any(x => x.TenBookmark == sys.TenBookmark));
+                synced = Listed(uc).Single(x => x.TenBookmark == sys.TenBookmark);
+                Assert.True(synced.IsSystem);
+                foreach (var plan in new[] { SubscriptionPlanEnum.Free, SubscriptionPlanEnum.Organization })
+                {
+                    BaseFrom.Subscription = new SubscriptionDto { Plan = plan };
+                    lock (UiThread.Shown) UiThread.Shown.Clear();
+                    BmButton(uc, synced.Id, ButtonActionTypeEnum.Edit);
+                    UiThread.WaitUntil(() => Told("Đường dẫn mặc định không thể chỉnh sửa!"));
+                    BmButton(uc, synced.Id, ButtonActionTypeEnum.Delete);
+                    UiThread.WaitUntil(() => Told("Đường dẫn mặc định không thể xóa!"));
+                }
+            });
+            Assert.NotNull(Call(ct => Svc<IBookmarkService>().GetById(synced.Id, ct)));
         }
 
         static string Download(string path)

@@ -296,7 +296,15 @@ public static partial class Handlers
             }
         }
 
-        On("BienBan/GetExtensionBySubCategoryId", c => R.List(By(c, "BienBan", "SubCategoryId", c.Arg(0))));
+        On("BienBan/GetExtensionBySubCategoryId", c =>
+        {
+            // The subcategory's records with their category's and subcategory's names and sort ids, as the tree rows carry them.
+            var sub = c.Db.Find("JobSubCategory", c.Arg(0));
+            var cate = sub == null ? null : c.Db.Find("JobCategory", J.Str(sub, "CategoryId"));
+            var field = cate == null ? null : J.IsEmptyId(J.F(cate, "ProjectId")) ? "ProcessId" : "ProjectId";
+            if (field == null) return R.List(By(c, "BienBan", "SubCategoryId", c.Arg(0)));
+            return R.Ok(Arr(MinutesList(c, field, J.Str(cate, field)).OfType<JsonObject>().Where(r => J.Same(J.F(r, "SubCategoryId"), c.Arg(0)) && !J.IsEmptyId(J.F(r, "Id")))));
+        });
         On("BienBan/GetExtensionById", c =>
         {
             var bb = c.Db.Find("BienBan", c.Arg(0));

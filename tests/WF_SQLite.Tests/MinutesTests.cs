@@ -239,6 +239,12 @@ namespace WF_SQLite.Tests
             if (script.Error != null) throw new Exception("step failed", script.Error);
         }
 
+        /// <summary>Clicks after the current timer tick: a window opened from inside a tick would never be answered.</summary>
+        static void Later(object button) => ((Control)(button as Control ?? Application.OpenForms[0])).BeginInvoke(new Action(() =>
+        {
+            if (button is DevExpress.XtraBars.BarItem bi) bi.PerformClick(); else ((IButtonControl)button).PerformClick();
+        }));
+
         static bool Told(string text) { lock (UiThread.Shown) return UiThread.Shown.Any(s => s.Contains(text)); }
 
         static string TempDir(string name)
@@ -270,10 +276,10 @@ namespace WF_SQLite.Tests
 
                 // Date filter 10..20 March: the first record (1..5) hides, the second (11..15) stays.
                 var filter = Ui.Get<WF_SQLite.Controls.M_SYVILIO.uc_DateFilter>(uc, "dateFilter");
-                filter.EnableDateFilter = true;
+                Ui.Get<CheckEdit>(filter, "ce_Enable").Checked = true;
                 filter.FromDate = new DateTime(2024, 3, 10);
                 filter.ToDate = new DateTime(2024, 3, 20);
-                Ui.Get<SimpleButton>(uc, "sb_Filter").PerformClick();
+                Ui.Get<SimpleButton>(filter, "bt_Filter").PerformClick();
                 Assert.False(Node(uc, s.Name + " BB1").Visible);
                 Assert.True(Node(uc, s.Name + " BB2").Visible);
                 Assert.Equal(s.Project, Settings.Default.CurrentProject);
@@ -323,11 +329,11 @@ namespace WF_SQLite.Tests
             var script = new Script().On<ucEdit_JobCategory>(uc =>
             {
                 // First an empty name: warned, nothing stored; then the name.
-                if (phase == 0) { phase = 1; Ui.Get<SimpleButton>(uc, "bt_update").PerformClick(); return false; }
+                if (phase == 0) { phase = 1; Later(Ui.Get<SimpleButton>(uc, "bt_update")); return false; }
                 if (!Told("Vui lòng nhập tên danh mục")) return false;
                 storedAfterMistake = Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct)).Count;
                 Ui.Get<TextEdit>(uc, "txtName").EditValue = "Hồ sơ hoàn công";
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
             Run(script, host =>
@@ -346,7 +352,7 @@ namespace WF_SQLite.Tests
                 if ((name.EditValue as string) != "Hồ sơ hoàn công") return false;
                 Assert.False(name.ReadOnly);
                 name.EditValue = "Hồ sơ quyết toán";
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
             Run(script, host =>
@@ -374,7 +380,7 @@ namespace WF_SQLite.Tests
                 shownCategory = Ui.Get<TextEdit>(uc, "txtCategory").EditValue as string;
                 if (shownCategory == null) return false;
                 Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu vật liệu";
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
             Run(script, host =>
@@ -390,7 +396,7 @@ namespace WF_SQLite.Tests
             {
                 if ((Ui.Get<TextEdit>(uc, "txtName").EditValue as string) != "Nghiệm thu vật liệu") return false;
                 Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu vật liệu đầu vào";
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
             Run(script, host =>
@@ -418,21 +424,21 @@ namespace WF_SQLite.Tests
                         if (Ui.Get<TextEdit>(uc, "txtSubCategory").EditValue == null) return false;
                         // The "+" button opens the minutes-type editor; the type added there is chosen.
                         phase = 1;
-                        Ui.Get<SimpleButton>(uc, "bt_AddLoaiBienBan").PerformClick();
+                        Later(Ui.Get<SimpleButton>(uc, "bt_AddLoaiBienBan"));
                         return false;
                     }
                     if ((Ui.Get<LookUpEdit>(uc, "lke_LoaiBienBan").EditValue as string) != typeName) return false;
                     Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu cốt thép móng";
                     Ui.Get<DateEdit>(uc, "de_StartDate").EditValue = new DateTime(2024, 4, 1);
                     Ui.Get<DateEdit>(uc, "de_EndDate").EditValue = new DateTime(2024, 4, 3);
-                    Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                    Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                     return true;
                 })
                 .On<ucEdit_LoaiBienBan>(uc =>
                 {
                     Ui.Get<TextEdit>(uc, "txtName").EditValue = typeName;
                     Ui.Get<TextEdit>(uc, "txtCode").EditValue = "NTCV";
-                    Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                    Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                     return true;
                 });
             Run(script, host =>
@@ -477,8 +483,8 @@ namespace WF_SQLite.Tests
             Call(ct => Svc<IBookmarkService>().Create(bm, ct));
             var script = new Script()
                 .On<Frm_SaveBienBan>(f => { f.DialogResult = DialogResult.OK; return true; })
-                .On<FormSettingSaveBienBan>(f => { Ui.Get<SimpleButton>(f, "btn_Save").PerformClick(); return true; })
-                .On<XtraForm_CaiDatBienBan>(f => { Ui.Get<SimpleButton>(f, "bt_HoanThanh").PerformClick(); return true; });
+                .On<FormSettingSaveBienBan>(f => { Later(Ui.Get<SimpleButton>(f, "btn_Save")); return true; })
+                .On<XtraForm_CaiDatBienBan>(f => { Later(Ui.Get<SimpleButton>(f, "bt_HoanThanh")); return true; });
             Run(script, host =>
             {
                 // As the menu's "Biên bản Hệ thống": the records list, then one record opened.
@@ -657,7 +663,7 @@ namespace WF_SQLite.Tests
                 if (node == null) return false;
                 Assert.DoesNotContain(Nodes(picker), n => Row(picker, n).IsJob);
                 Tl(picker).SetNodeCheckState(node, CheckState.Checked);
-                Ui.Get<SimpleButton>(picker, "simpleButton2").PerformClick();
+                Later(Ui.Get<SimpleButton>(picker, "simpleButton2"));
                 return true;
             });
             Run(script, host =>
@@ -683,7 +689,7 @@ namespace WF_SQLite.Tests
             {
                 if (Ui.Get<SimpleButton>(uc, "bt_All") == null) return false;
                 UiThread.Pump(300);
-                Ui.Get<SimpleButton>(uc, "bt_All").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_All"));
                 return true;
             });
             Run(script, host =>
@@ -737,7 +743,7 @@ namespace WF_SQLite.Tests
                     Assert.Single(uc.Categories, x => x.IsNew);
                     Ui.Get<DevExpress.XtraBars.BarCheckItem>(uc, "bci_ForceReplace").Checked = overwrite;
                     phase = 1;
-                    Ui.Get<DevExpress.XtraBars.BarItem>(uc, "bbi_update").PerformClick();
+                    Later(Ui.Get<DevExpress.XtraBars.BarItem>(uc, "bbi_update"));
                     return false;
                 }
                 if (!overwrite && Told("không được ghi đè")) { uc.FindForm().Close(); return true; }
@@ -782,7 +788,7 @@ namespace WF_SQLite.Tests
             var script = new Script { Folder = () => folder, Question = Method(DialogResult.Yes) }.On<uc_ImportFile>(uc =>
             {
                 if (uc.Files.Count == 0) return false;
-                Ui.Get<DevExpress.XtraBars.BarItem>(uc, "bbi_update").PerformClick();
+                Later(Ui.Get<DevExpress.XtraBars.BarItem>(uc, "bbi_update"));
                 return true;
             });
             Run(script, host =>
@@ -890,7 +896,7 @@ namespace WF_SQLite.Tests
             var open = new Script { Question = NoOpen }.On<XtraForm_ImportMauDuAn>(f =>
             {
                 if (string.IsNullOrEmpty(Ui.Get<TextEdit>(f, "txt_Ten").Text)) return false;
-                Ui.Get<SimpleButton>(f, "bt_Ok").PerformClick();
+                Later(Ui.Get<SimpleButton>(f, "bt_Ok"));
                 return true;
             });
             open.File = () => xlsx;
@@ -954,7 +960,7 @@ namespace WF_SQLite.Tests
                 Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit").EditValue = "ChuDauTu_" + tag;
                 Ui.Get<TextEdit>(uc, "TenHienThiTextEdit").EditValue = "Chủ đầu tư " + tag;
                 Ui.Get<MemoEdit>(uc, "ContentMemoEdit").EditValue = "{Project.Name}";
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
             Guid id = Guid.Empty;
@@ -973,7 +979,7 @@ namespace WF_SQLite.Tests
                 var name = Ui.Get<TextEdit>(uc, "TenHienThiTextEdit");
                 Assert.False(name.ReadOnly);
                 name.EditValue = "Chủ đầu tư (sửa) " + tag;
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
             Run(script, host =>
@@ -987,7 +993,7 @@ namespace WF_SQLite.Tests
             script = new Script().On<ucEdit_CustomBookmark>(uc =>
             {
                 Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit").EditValue = "ChuDauTu2_" + tag;
-                Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
+                Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
             Run(script, host =>

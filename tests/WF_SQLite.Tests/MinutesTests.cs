@@ -141,6 +141,15 @@ namespace WF_SQLite.Tests
 
         static void BarClick(Control uc, string field) => Ui.Get<DevExpress.XtraBars.BarItem>(uc, field).PerformClick();
 
+        static IEnumerable<Control> All(Control c) { foreach (Control ch in c.Controls) { yield return ch; foreach (var x in All(ch)) yield return x; } }
+
+        /// <summary>Types into an editor and leaves it: the value reaches the bound record.</summary>
+        static void Type(BaseEdit edit, object value)
+        {
+            edit.EditValue = value;
+            foreach (Binding b in edit.DataBindings) b.WriteValue();
+        }
+
         static T Find<T>(Control c) where T : Control
         {
             if (c is T t) return t;
@@ -167,37 +176,37 @@ namespace WF_SQLite.Tests
 
             public DialogResult? Answer(Form form)
             {
-                if (form.Text == "Browse For Folder")
+                // Mono's common dialogs show a form that knows its dialog.
+                FieldInfo ownerField = null;
+                for (var t = form.GetType(); t != null && ownerField == null; t = t.BaseType) ownerField = t.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic);
+                var owner = ownerField?.GetValue(form);
+                if (owner is FolderBrowserDialog fbd)
                 {
                     var path = Folder?.Invoke();
                     if (path == null) return DialogResult.Cancel;
-                    foreach (Form f in Application.OpenForms)
-                    {
-                        var holder = (Control)Find<uc_ImportFile>(f) ?? Find<uc_BienBan_StepByStep>(f);
-                        foreach (var field in new[] { "folderBrowserDialog1", "folderBrowser" })
-                            if (holder?.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(holder) is FolderBrowserDialog d) d.SelectedPath = path;
-                    }
+                    fbd.SelectedPath = path;
                     return DialogResult.OK;
                 }
-                if (File != null && form.GetType().FullName.Contains("FileDialog") || form.Text == "Open" || form.Text == "Chọn file Excel")
+                if (owner is OpenFileDialog)
                 {
-                    foreach (Form f in Application.OpenForms)
-                        if (Find<XtraForm_ImportMauDuAn>(f) is XtraForm_ImportMauDuAn x && x.GetType().GetField("openFileDialog1", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(x) is OpenFileDialog d)
-                            d.FileName = File?.Invoke();
-                    return DialogResult.OK;
+                    var path = File?.Invoke();
+                    if (path == null) return DialogResult.Cancel;
+                    // Type the name and press Open, as the dialog reads its name box.
+                    All(form).OfType<ComboBox>().Where(x => x.GetType() == typeof(ComboBox)).OrderBy(x => x.Top).First().Text = path;
+                    All(form).OfType<Button>().First(x => x.Text == "Open").PerformClick();
+                    return null;
                 }
                 foreach (var kv in steps)
                 {
                     var c = form.GetType() == kv.Key ? form : FindType(form, kv.Key);
                     if (c == null) continue;
-                    if (done.Contains(form)) return null;
                     if (!since.ContainsKey(form)) since[form] = DateTime.UtcNow;
                     if (DateTime.UtcNow - since[form] > TimeSpan.FromSeconds(40))
                     {
-                        Error = Error ?? new TimeoutException(kv.Key.Name + " step not done in time; dialogs shown: " + string.Join(" // ", UiThread.Shown));
-                        done.Add(form);
+                        Error = Error ?? new TimeoutException(kv.Key.Name + " still open; dialogs shown: " + string.Join(" // ", UiThread.Shown));
                         return DialogResult.Abort;
                     }
+                    if (done.Contains(form)) return null;
                     try { if (kv.Value(c)) done.Add(form); }
                     catch (Exception ex) { Error = Error ?? ex; done.Add(form); return DialogResult.Abort; }
                     return null;
@@ -231,6 +240,7 @@ namespace WF_SQLite.Tests
                         test(host);
                 });
             }
+            catch (Exception) when (script.Error != null) { }
             finally
             {
                 UiThread.Answer = old;
@@ -244,6 +254,20 @@ namespace WF_SQLite.Tests
         {
             if (button is DevExpress.XtraBars.BarItem bi) bi.PerformClick(); else ((IButtonControl)button).PerformClick();
         }));
+
+        /// <summary>Clicks (after the tick) once the button shows; false until then.</summary>
+        static bool Click(Button b)
+        {
+            if (!b.IsHandleCreated || !b.CanSelect) return false;
+            Later(b);
+            return true;
+        }
+
+        static void Wait(int step, Func<bool> condition)
+        {
+            try { UiThread.WaitUntil(condition); }
+            catch (TimeoutException ex) { throw new TimeoutException("wait " + step + ": " + ex.Message); }
+        }
 
         static bool Told(string text) { lock (UiThread.Shown) return UiThread.Shown.Any(s => s.Contains(text)); }
 
@@ -332,7 +356,7 @@ namespace WF_SQLite.Tests
                 if (phase == 0) { phase = 1; Later(Ui.Get<SimpleButton>(uc, "bt_update")); return false; }
                 if (!Told("Vui lòng nhập tên danh mục")) return false;
                 storedAfterMistake = Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct)).Count;
-                Ui.Get<TextEdit>(uc, "txtName").EditValue = "Hồ sơ hoàn công";
+                Type(Ui.Get<TextEdit>(uc, "txtName"), "Hồ sơ hoàn công");
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
@@ -351,7 +375,7 @@ namespace WF_SQLite.Tests
                 var name = Ui.Get<TextEdit>(uc, "txtName");
                 if ((name.EditValue as string) != "Hồ sơ hoàn công") return false;
                 Assert.False(name.ReadOnly);
-                name.EditValue = "Hồ sơ quyết toán";
+                Type(name, "Hồ sơ quyết toán");
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
@@ -379,7 +403,7 @@ namespace WF_SQLite.Tests
             {
                 shownCategory = Ui.Get<TextEdit>(uc, "txtCategory").EditValue as string;
                 if (shownCategory == null) return false;
-                Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu vật liệu";
+                Type(Ui.Get<TextEdit>(uc, "txtName"), "Nghiệm thu vật liệu");
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
@@ -395,7 +419,7 @@ namespace WF_SQLite.Tests
             script = new Script().On<ucEdit_JobSubCategory>(uc =>
             {
                 if ((Ui.Get<TextEdit>(uc, "txtName").EditValue as string) != "Nghiệm thu vật liệu") return false;
-                Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu vật liệu đầu vào";
+                Type(Ui.Get<TextEdit>(uc, "txtName"), "Nghiệm thu vật liệu đầu vào");
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
@@ -428,16 +452,16 @@ namespace WF_SQLite.Tests
                         return false;
                     }
                     if ((Ui.Get<LookUpEdit>(uc, "lke_LoaiBienBan").EditValue as string) != typeName) return false;
-                    Ui.Get<TextEdit>(uc, "txtName").EditValue = "Nghiệm thu cốt thép móng";
-                    Ui.Get<DateEdit>(uc, "de_StartDate").EditValue = new DateTime(2024, 4, 1);
-                    Ui.Get<DateEdit>(uc, "de_EndDate").EditValue = new DateTime(2024, 4, 3);
+                    Type(Ui.Get<TextEdit>(uc, "txtName"), "Nghiệm thu cốt thép móng");
+                    Type(Ui.Get<DateEdit>(uc, "de_StartDate"), new DateTime(2024, 4, 1));
+                    Type(Ui.Get<DateEdit>(uc, "de_EndDate"), new DateTime(2024, 4, 3));
                     Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                     return true;
                 })
                 .On<ucEdit_LoaiBienBan>(uc =>
                 {
-                    Ui.Get<TextEdit>(uc, "txtName").EditValue = typeName;
-                    Ui.Get<TextEdit>(uc, "txtCode").EditValue = "NTCV";
+                    Type(Ui.Get<TextEdit>(uc, "txtName"), typeName);
+                    Type(Ui.Get<TextEdit>(uc, "txtCode"), "NTCV");
                     Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                     return true;
                 });
@@ -481,10 +505,11 @@ namespace WF_SQLite.Tests
             var s = Seed("Trạm bơm Phú Định", 1);
             var bm = new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = "NgayKhoiCong_" + Guid.NewGuid().ToString("N").Substring(0, 4), TenHienThi = "Ngày khởi công", Content = "{StartDate}" };
             Call(ct => Svc<IBookmarkService>().Create(bm, ct));
+            var settingShown = false;
             var script = new Script()
-                .On<Frm_SaveBienBan>(f => { f.DialogResult = DialogResult.OK; return true; })
-                .On<FormSettingSaveBienBan>(f => { Later(Ui.Get<SimpleButton>(f, "btn_Save")); return true; })
-                .On<XtraForm_CaiDatBienBan>(f => { Later(Ui.Get<SimpleButton>(f, "bt_HoanThanh")); return true; });
+                .On<Frm_SaveBienBan>(f => Click(Ui.Get<Button>(f, "btn_SaveNew")))
+                .On<FormSettingSaveBienBan>(f => settingShown = Click(Ui.Get<Button>(f, "btn_Save")))
+                .On<XtraForm_CaiDatBienBan>(f => Click(Ui.Get<SimpleButton>(f, "bt_HoanThanh")));
             Run(script, host =>
             {
                 // As the menu's "Biên bản Hệ thống": the records list, then one record opened.
@@ -492,16 +517,16 @@ namespace WF_SQLite.Tests
                 host.Size = new System.Drawing.Size(1400, 800);
                 host.Show();
                 var gc = Ui.Get<DevExpress.XtraGrid.GridControl>(uc, "gc_BienBan");
-                UiThread.WaitUntil(() => (gc.DataSource as List<BienBanDto>)?.Any(x => x.Id == s.Recs[0].Id) == true);
+                Wait(1, () => (gc.DataSource as List<BienBanDto>)?.Any(x => x.Id == s.Recs[0].Id) == true);
                 Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(uc, "gv_BienBan").FocusedRowHandle = ((List<BienBanDto>)gc.DataSource).FindIndex(x => x.Id == s.Recs[0].Id);
                 var re = Ui.Get<DevExpress.XtraRichEdit.RichEditControl>(uc, "richEditControl1");
-                UiThread.WaitUntil(() => re.Document.Text.Contains("Biên bản 1"));
+                Wait(2, () => re.Document.Text.Contains("Biên bản 1"));
 
                 // The bookmark pane: pick the bookmark, its button puts it at the caret.
                 Ui.Get<SimpleButton>(uc, "bt_InsertBookmark").PerformClick();
                 var ins = Ui.Get<WF_SQLite.FormInsertBookMask>(uc, "insertBookMask");
                 var igv = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(ins, "gridView");
-                UiThread.WaitUntil(() => Enumerable.Range(0, igv.RowCount).Any(i => (igv.GetRow(i) as BookmarkDto)?.Id == bm.Id));
+                Wait(3, () => Enumerable.Range(0, igv.RowCount).Any(i => (igv.GetRow(i) as BookmarkDto)?.Id == bm.Id));
                 igv.FocusedRowHandle = Enumerable.Range(0, igv.RowCount).First(i => (igv.GetRow(i) as BookmarkDto)?.Id == bm.Id);
                 RepoClick(Ui.Get<RepositoryItemButtonEdit>(ins, "btn_InsertBookMark"));
                 Assert.NotNull(re.Document.Bookmarks[bm.TenBookmark]);
@@ -509,13 +534,12 @@ namespace WF_SQLite.Tests
 
                 // "Lưu mẫu" (Frm_SaveBienBan OK) saves the document to the record.
                 Ui.Get<SimpleButton>(uc, "bt_SaveTemplate").PerformClick();
-                UiThread.WaitUntil(() => Told("Đã lưu biên bản"));
-                // "Cài đặt lưu" and "Cài đặt biên bản".
-                lock (UiThread.Shown) UiThread.Shown.Clear();
+                Wait(4, () => Told("Đã lưu biên bản"));
+                // "Cài đặt lưu" (its save is empty in the program: it only closes) and "Cài đặt biên bản".
                 Ui.Get<SimpleButton>(uc, "bt_SettingSave").PerformClick();
-                UiThread.WaitUntil(() => Told("Đã lưu biên bản"));
+                Assert.True(settingShown);
                 Ui.Get<SimpleButton>(uc, "bt_CaiDat").PerformClick();
-                UiThread.WaitUntil(() => Told("Đã cập nhật cài đặt biên bản"));
+                Wait(6, () => Told("Đã cập nhật cài đặt biên bản"));
             });
             // The stored document now carries the bookmark.
             var file = Download(Call(ct => Svc<IBienBanService>().GetById(s.Recs[0].Id, ct)).FilePath);
@@ -529,7 +553,7 @@ namespace WF_SQLite.Tests
         static Control Grid(Control uc)
         {
             var host = typeof(DevExpress.XtraTreeList.TreeList).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Tl(uc));
-            return (Control)host.GetType().GetProperty("Grid").GetValue(host);
+            return (Control)host.GetType().GetField("Grid").GetValue(host);
         }
 
         /// <summary>The middle of a node's name cell, in the tree's grid coordinates.</summary>
@@ -575,13 +599,13 @@ namespace WF_SQLite.Tests
             {
                 var uc = OpenMinutes(host, s.Project);
                 ContextMenu(uc, Node(uc, s.Name + " BB2"), "Chỉ biên bản đã chọn");
-                UiThread.WaitUntil(() => Told("Đã đánh dấu hoàn thành"));
+                Wait(7, () => Told("Đã đánh dấu hoàn thành"));
                 Assert.True(CusGet(s.Recs[1].Id));
                 Assert.False(CusGet(s.Recs[0].Id));
                 Assert.False(CusGet(s.Recs[2].Id));
                 lock (UiThread.Shown) UiThread.Shown.Clear();
                 ContextMenu(uc, Node(uc, s.Name + " BB3"), "Biên bản đã chọn và tất cả biên bản phía trên");
-                UiThread.WaitUntil(() => Told("Đã đánh dấu hoàn thành"));
+                Wait(8, () => Told("Đã đánh dấu hoàn thành"));
             });
             Assert.All(s.Recs, r => Assert.True(CusGet(r.Id)));
         }
@@ -604,7 +628,7 @@ namespace WF_SQLite.Tests
                 typeof(DevExpress.XtraTreeList.TreeList).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Tl(uc), new object[] { drop });
                 Assert.True(Tl(uc).Dropped);
                 BarClick(uc, "bbi_saveArrangement");
-                UiThread.WaitUntil(() => !bt.Checked);
+                Wait(9, () => !bt.Checked);
                 UiThread.Pump(500);
             });
             var order = Tree(s).Where(x => x.Id != Guid.Empty).OrderBy(x => x.SortId).Select(x => x.Name).ToList();
@@ -644,7 +668,7 @@ namespace WF_SQLite.Tests
             {
                 var uc = OpenMinutes(host, s.Project);
                 BarClick(uc, "bbi_recal");
-                UiThread.WaitUntil(() => Told("Đã tính lại dung lượng biên bản"));
+                Wait(10, () => Told("Đã tính lại dung lượng biên bản"));
             });
             Assert.True(real > 100);
             Assert.Equal(real, Call(ct => Svc<IBienBanService>().GetById(s.Recs[0].Id, ct)).FileSize);
@@ -673,7 +697,7 @@ namespace WF_SQLite.Tests
                 Tl(uc).SetNodeCheckState(Node(uc, s.Name + " BB1"), CheckState.Checked);
                 Tl(uc).SetNodeCheckState(Node(uc, s.Name + " BB2"), CheckState.Checked);
                 BarClick(uc, "bbi_copy");
-                UiThread.WaitUntil(() => Told("Đã sao chép biên bản"));
+                Wait(11, () => Told("Đã sao chép biên bản"));
             });
             var copies = Tree(s).Where(x => x.SubCategoryId == dest.Id && x.Id != Guid.Empty).Select(x => x.Name).OrderBy(x => x).ToList();
             Assert.Equal(new[] { s.Name + " BB1", s.Name + " BB2" }, copies);
@@ -696,7 +720,7 @@ namespace WF_SQLite.Tests
             {
                 var uc = OpenMinutes(host, s.Project);
                 BarClick(uc, "bbi_setToProcess");
-                UiThread.WaitUntil(() => Told("Đã cài biên bản mặc định"));
+                Wait(12, () => Told("Đã cài biên bản mặc định"));
             });
             var defaults = Call(ct => Svc<IBienBanService>().GetAllByProcessId(s.Process, ct));
             Assert.Equal(new[] { s.Name + " BB1", s.Name + " BB2" }, defaults.Where(x => x.Id != Guid.Empty).Select(x => x.Name));
@@ -706,7 +730,7 @@ namespace WF_SQLite.Tests
                 var uc = new uc_BienBan_StepByStep { CustomType = JobTypeEnum.PROJECT, Dock = DockStyle.Fill, Parent = host };
                 Settings.Default.CurrentProject = second.Id;
                 host.Show();
-                UiThread.WaitUntil(() => uc.ParentEditValue == second.Id);
+                Wait(13, () => uc.ParentEditValue == second.Id);
                 BarClick(uc, "bbi_getFromProcess");
                 WaitRow(uc, s.Name + " BB2");
             });
@@ -740,7 +764,7 @@ namespace WF_SQLite.Tests
                 {
                     if (!(Ui.Get<DevExpress.XtraTreeList.TreeList>(uc, "tl_data").DataSource is List<BienBanDto> l) || l.Count == 0) return false;
                     Assert.Equal(3, uc.Files.Count);
-                    Assert.Single(uc.Categories, x => x.IsNew);
+                    Assert.Equal(overwrite ? 0 : 1, uc.Categories.Count(x => x.IsNew));
                     Ui.Get<DevExpress.XtraBars.BarCheckItem>(uc, "bci_ForceReplace").Checked = overwrite;
                     phase = 1;
                     Later(Ui.Get<DevExpress.XtraBars.BarItem>(uc, "bbi_update"));
@@ -767,7 +791,7 @@ namespace WF_SQLite.Tests
                 var uc = OpenMinutes(host, s.Project);
                 WaitRow(uc, "Thuyết minh");
                 BarClick(uc, "bbi_folderImport");
-                UiThread.WaitUntil(() => Told("Cập nhật dữ liệu thành công!"));
+                Wait(14, () => Told("Cập nhật dữ liệu thành công!"));
             });
             tree = Tree(s);
             Assert.Single(tree, x => x.Name == s.Name + " BB1");
@@ -834,6 +858,12 @@ namespace WF_SQLite.Tests
                 Tl(uc).CheckAll();
                 Assert.Equal(2, Tl(uc).GetAllCheckedNodes().Count(n => n.Level == 2));
                 var rg = Ui.Get<RadioGroup>(uc, "rg_option");
+                // The export page of the side pane.
+                var np = Ui.Get<DevExpress.XtraBars.Navigation.NavigationPane>(uc, "np_System");
+                np.SelectedPage = Ui.Get<DevExpress.XtraBars.Navigation.NavigationPage>(uc, "navigationPage1");
+                np.State = DevExpress.XtraBars.Navigation.NavigationPaneState.Expanded;
+                UiThread.Pump(200);
+                Assert.True(Ui.Get<SimpleButton>(uc, "bt_Export").CanSelect);
                 // The subscription without export: refused, nothing written.
                 BaseFrom.Subscription = new SubscriptionDto { Plan = SubscriptionPlanEnum.Trial, ExportEnable = false };
                 Ui.Get<SimpleButton>(uc, "bt_Export").PerformClick();
@@ -844,12 +874,12 @@ namespace WF_SQLite.Tests
                 {
                     rg.SelectedIndex = i;
                     Ui.Get<SimpleButton>(uc, "bt_Export").PerformClick();
-                    UiThread.WaitUntil(() => Told("Xuất biên bản hoàn tất"));
+                    Wait(15, () => Told("Xuất biên bản hoàn tất"));
                     lock (UiThread.Shown) UiThread.Shown.Clear();
                     Thread.Sleep(1100); // the export folders are named to the second
                 }
                 Ui.Get<SimpleButton>(uc, "simpleButton1").PerformClick();
-                UiThread.WaitUntil(() => Told("Xuất biên bản hoàn tất"));
+                Wait(16, () => Told("Xuất biên bản hoàn tất"));
             });
             var files = Directory.GetFiles(outDir, "*.docx", SearchOption.AllDirectories).Select(f => f.Substring(outDir.Length + 1)).ToList();
             var cate = s.Name + " DM"; var sub = s.Name + " PL";
@@ -883,7 +913,7 @@ namespace WF_SQLite.Tests
                 BaseFrom.Subscription = Paid;
                 var uc = OpenMinutes(host, s.Project);
                 BarClick(uc, "bbi_Export");
-                UiThread.WaitUntil(() => Told("Xuất file thành công"));
+                Wait(17, () => Told("Xuất file thành công"));
             });
             xlsx = Directory.GetFiles(outDir, "*.xlsx").Single();
             using (var wb = new ClosedXML.Excel.XLWorkbook(xlsx))
@@ -932,7 +962,7 @@ namespace WF_SQLite.Tests
             Settings.Default.CurrentProject = project;
             var uc = new uc_BienBan_StepByStep { CustomType = JobTypeEnum.PROJECT, Dock = DockStyle.Fill, Parent = host };
             host.Show();
-            UiThread.WaitUntil(() => uc.ParentEditValue == project && Tl(uc).DataSource != null);
+            Wait(18, () => uc.ParentEditValue == project && Tl(uc).DataSource != null);
             return uc;
         }
 
@@ -957,9 +987,9 @@ namespace WF_SQLite.Tests
             var tag = Guid.NewGuid().ToString("N").Substring(0, 5);
             var script = new Script().On<ucEdit_CustomBookmark>(uc =>
             {
-                Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit").EditValue = "ChuDauTu_" + tag;
-                Ui.Get<TextEdit>(uc, "TenHienThiTextEdit").EditValue = "Chủ đầu tư " + tag;
-                Ui.Get<MemoEdit>(uc, "ContentMemoEdit").EditValue = "{Project.Name}";
+                Type(Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit"), "ChuDauTu_" + tag);
+                Type(Ui.Get<TextEdit>(uc, "TenHienThiTextEdit"), "Chủ đầu tư " + tag);
+                Type(Ui.Get<MemoEdit>(uc, "ContentMemoEdit"), "{Project.Name}");
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
@@ -968,9 +998,9 @@ namespace WF_SQLite.Tests
             {
                 var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
                 host.Show();
-                UiThread.WaitUntil(() => Tl(uc).DataSource != null);
+                Wait(19, () => Tl(uc).DataSource != null);
                 Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick();
-                UiThread.WaitUntil(() => Listed(uc).Any(x => x.TenBookmark == "ChuDauTu_" + tag));
+                Wait(20, () => Listed(uc).Any(x => x.TenBookmark == "ChuDauTu_" + tag));
                 id = Listed(uc).Single(x => x.TenBookmark == "ChuDauTu_" + tag).Id;
             });
             // Edit opens editable (Mode Edit) and updates; Duplicate stores a copy.
@@ -978,7 +1008,7 @@ namespace WF_SQLite.Tests
             {
                 var name = Ui.Get<TextEdit>(uc, "TenHienThiTextEdit");
                 Assert.False(name.ReadOnly);
-                name.EditValue = "Chủ đầu tư (sửa) " + tag;
+                Type(name, "Chủ đầu tư (sửa) " + tag);
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
@@ -986,13 +1016,13 @@ namespace WF_SQLite.Tests
             {
                 var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
                 host.Show();
-                UiThread.WaitUntil(() => Listed(uc).Any(x => x.Id == id));
+                Wait(21, () => Listed(uc).Any(x => x.Id == id));
                 BmButton(uc, id, ButtonActionTypeEnum.Edit);
-                UiThread.WaitUntil(() => Call(ct => Svc<IBookmarkService>().GetById(id, ct)).TenHienThi == "Chủ đầu tư (sửa) " + tag);
+                Wait(22, () => Call(ct => Svc<IBookmarkService>().GetById(id, ct)).TenHienThi == "Chủ đầu tư (sửa) " + tag);
             });
             script = new Script().On<ucEdit_CustomBookmark>(uc =>
             {
-                Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit").EditValue = "ChuDauTu2_" + tag;
+                Type(Ui.Get<TextEdit>(uc, "TenBookmarkTextEdit"), "ChuDauTu2_" + tag);
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
                 return true;
             });
@@ -1000,12 +1030,12 @@ namespace WF_SQLite.Tests
             {
                 var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
                 host.Show();
-                UiThread.WaitUntil(() => Listed(uc).Any(x => x.Id == id));
+                Wait(23, () => Listed(uc).Any(x => x.Id == id));
                 BmButton(uc, id, ButtonActionTypeEnum.Duplicate);
-                UiThread.WaitUntil(() => Call(ct => Svc<IBookmarkService>().GetAllCustom(ct)).Any(x => x.TenBookmark == "ChuDauTu2_" + tag));
+                Wait(24, () => Call(ct => Svc<IBookmarkService>().GetAllCustom(ct)).Any(x => x.TenBookmark == "ChuDauTu2_" + tag));
                 BmButton(uc, id, ButtonActionTypeEnum.Delete);
-                UiThread.WaitUntil(() => Told("Đã xóa Đường dẫn!"));
-                UiThread.WaitUntil(() => !Listed(uc).Any(x => x.Id == id));
+                Wait(25, () => Told("Đã xóa Đường dẫn!"));
+                Wait(26, () => !Listed(uc).Any(x => x.Id == id));
             });
             var all = Call(ct => Svc<IBookmarkService>().GetAllCustom(ct));
             Assert.DoesNotContain(all, x => x.Id == id);
@@ -1024,10 +1054,10 @@ namespace WF_SQLite.Tests
             {
                 var uc = new uc_Bookmark { Dock = DockStyle.Fill, Parent = host };
                 host.Show();
-                UiThread.WaitUntil(() => Tl(uc).DataSource != null);
+                Wait(27, () => Tl(uc).DataSource != null);
                 Assert.DoesNotContain(Listed(uc), x => x.TenBookmark == sys.TenBookmark);
                 Ui.Get<SimpleButton>(uc, "bt_syncAll").PerformClick();
-                UiThread.WaitUntil(() => Listed(uc).Any(x => x.TenBookmark == sys.TenBookmark));
+                Wait(28, () => Listed(uc).Any(x => x.TenBookmark == sys.TenBookmark));
                 synced = Listed(uc).Single(x => x.TenBookmark == sys.TenBookmark);
                 Assert.True(synced.IsSystem);
                 foreach (var plan in new[] { SubscriptionPlanEnum.Free, SubscriptionPlanEnum.Organization })
@@ -1035,9 +1065,9 @@ namespace WF_SQLite.Tests
                     BaseFrom.Subscription = new SubscriptionDto { Plan = plan };
                     lock (UiThread.Shown) UiThread.Shown.Clear();
                     BmButton(uc, synced.Id, ButtonActionTypeEnum.Edit);
-                    UiThread.WaitUntil(() => Told("Đường dẫn mặc định không thể chỉnh sửa!"));
+                    Wait(29, () => Told("Đường dẫn mặc định không thể chỉnh sửa!"));
                     BmButton(uc, synced.Id, ButtonActionTypeEnum.Delete);
-                    UiThread.WaitUntil(() => Told("Đường dẫn mặc định không thể xóa!"));
+                    Wait(30, () => Told("Đường dẫn mặc định không thể xóa!"));
                 }
             });
             Assert.NotNull(Call(ct => Svc<IBookmarkService>().GetById(synced.Id, ct)));

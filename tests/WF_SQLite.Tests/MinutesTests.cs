@@ -307,8 +307,6 @@ namespace WF_SQLite.Tests
                 Assert.False(Node(uc, s.Name + " BB1").Visible);
                 Assert.True(Node(uc, s.Name + " BB2").Visible);
                 Assert.Equal(s.Project, Settings.Default.CurrentProject);
-                if (Environment.GetEnvironmentVariable("MINUTES_SHOT") is string shot)
-                    using (var bmp = new System.Drawing.Bitmap(host.Width, host.Height)) { host.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, host.Width, host.Height)); bmp.Save(shot); }
             });
         }
 

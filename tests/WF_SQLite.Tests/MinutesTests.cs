@@ -367,11 +367,13 @@ namespace WF_SQLite.Tests
             Assert.Equal(1, storedAfterMistake);
             var added = Call(ct => Svc<IJobCategoryService>().GetAllByProjectId(s.Project, ct)).Single(x => x.Name == "Hồ sơ hoàn công");
 
-            // Edit through the row's Edit button, then delete through its Delete button.
+            // View shows it read-only; Edit through the row's Edit button, then delete through its Delete button.
+            bool viewedReadOnly = false;
             script = new Script().On<ucEdit_JobCategory>(uc =>
             {
                 var name = Ui.Get<TextEdit>(uc, "txtName");
                 if ((name.EditValue as string) != "Hồ sơ hoàn công") return false;
+                if (uc.Mode == ActionTypeEnum.View) { viewedReadOnly = name.ReadOnly; uc.FindForm().Close(); return true; }
                 Assert.False(name.ReadOnly);
                 Type(name, "Hồ sơ quyết toán");
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
@@ -380,6 +382,8 @@ namespace WF_SQLite.Tests
             Run(script, host =>
             {
                 var uc = OpenMinutes(host, s.Project);
+                RowButton(uc, Node(uc, "HỒ SƠ HOÀN CÔNG"), "repoBe_Category", ButtonActionTypeEnum.View);
+                Assert.True(viewedReadOnly);
                 RowButton(uc, Node(uc, "HỒ SƠ HOÀN CÔNG"), "repoBe_Category", ButtonActionTypeEnum.Edit);
                 WaitRow(uc, "HỒ SƠ QUYẾT TOÁN");
                 RowButton(uc, Node(uc, "HỒ SƠ QUYẾT TOÁN"), "repoBe_Category", ButtonActionTypeEnum.Delete);
@@ -493,6 +497,27 @@ namespace WF_SQLite.Tests
             });
             Assert.Contains("Biên bản 1 của dự án", shownText);
             Assert.DoesNotContain(Tree(s), x => x.Id == rec.Id);
+        }
+
+        [Fact]
+        public void Attachments_OpenForTheRecord()
+        {
+            var s = Seed("Kênh Xáng", 1);
+            string title = null;
+            var script = new Script().On<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>(uc =>
+            {
+                if (!Ui.Get<DevExpress.XtraTreeList.TreeList>(uc, "tl_data").Enabled) return false;
+                title = uc.FindForm().Text;
+                uc.FindForm().Close();
+                return true;
+            });
+            Run(script, host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                Tl(uc).FocusedNode = Node(uc, s.Name + " BB1");
+                RepoClick(Ui.Get<RepositoryItemHyperLinkEdit>(uc, "hpl_File"));
+            });
+            Assert.Equal("File đính kèm_" + s.Name + " BB1", title);
         }
 
         // ---------------- the record's document ----------------

@@ -96,15 +96,13 @@ namespace WF_SQLite.Tests
 
         static TreeListNode NodeOf(TreeList tl, Func<object, bool> match) => tl.GetNodeList().First(n => match(tl.GetDataRecordByNode(n)));
 
-        /// <summary>Presses a row's action button (the editor the tree shows in its action column on the focused row).</summary>
-        static void ClickRowButton(TreeList tl, TreeListColumn actionColumn, TreeListNode node, ButtonActionTypeEnum action)
+        /// <summary>Presses a row's action button, as a click on the button in the row's action cell does.</summary>
+        static void ClickRowButton(Control screen, string repoField, TreeList tl, TreeListNode node, ButtonActionTypeEnum action)
         {
             tl.FocusedNode = node;
-            tl.FocusedColumn = actionColumn;
-            Assert.True(tl.ShowEditor(), "no action buttons on the row");
-            var editor = (ButtonEdit)tl.ActiveEditor;
-            var button = editor.Properties.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible);
-            editor.PerformClick(button);
+            var repo = Ui.Get<DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit>(screen, repoField);
+            var editor = (ButtonEdit)repo.CreateEditor();
+            editor.PerformClick(repo.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible));
         }
 
         static T Find<T>(Control root) where T : Control
@@ -120,31 +118,47 @@ namespace WF_SQLite.Tests
 
         /// <summary>
         /// Runs open (which shows a dialog holding a T), drives the T inside the dialog with drive, then
-        /// closes the dialog if the T did not close it itself. Message boxes are answered by answerBox.
+        /// closes the dialog if the T did not close it itself. Other windows (message boxes, an outer
+        /// dialog) are answered by answerBox, by default as before.
         /// </summary>
         static void InDialog<T>(Action open, Action<T, Form> drive, Func<Form, DialogResult?> answerBox = null) where T : Control
         {
-            var driven = false;
+            bool driven = false, finished = false;
             Exception error = null;
-            answerBox = answerBox ?? (f => DialogResult.OK);
+            var previous = UiThread.Answer;
+            answerBox = answerBox ?? previous;
             UiThread.Answer = f =>
             {
                 var uc = Find<T>(f);
                 if (uc == null) return answerBox(f);
-                if (driven) return null;
-                driven = true;
-                try { drive(uc, f); }
-                catch (Exception ex) { error = ex; }
-                return f.IsDisposed || !f.Visible ? (DialogResult?)null : DialogResult.Cancel;
+                if (!driven)
+                {
+                    driven = true;
+                    // Driven from the dialog's own message loop, so the windows it opens get answered.
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        try { drive(uc, f); }
+                        catch (Exception ex) { error = ex; }
+                        finally
+                        {
+                            finished = true;
+                            if (!f.IsDisposed && f.Visible) f.DialogResult = DialogResult.Cancel;
+                        }
+                    }));
+                }
+                return null;
             };
             try
             {
                 open();
-                UiThread.WaitUntil(() => driven && !Application.OpenForms.Cast<Form>().Any(f => f.Modal && Find<T>(f) != null));
+                UiThread.WaitUntil(() => finished && !Application.OpenForms.Cast<Form>().Any(f => f.Modal && Find<T>(f) != null));
             }
-            finally { UiThread.Answer = form => DialogResult.OK; }
+            finally { UiThread.Answer = previous; }
             if (error != null) throw new Exception("driving the dialog failed", error);
         }
+
+        static Button ButtonOf(Control root, string text) =>
+            root is Button b && b.Text == text ? b : root.Controls.Cast<Control>().Select(c => ButtonOf(c, text)).FirstOrDefault(x => x != null);
 
         static void Set(BaseEdit editor, object value)
         {
@@ -181,12 +195,7 @@ namespace WF_SQLite.Tests
                     Assert.Contains(((IEnumerable<ParentDto>)parent.DataSource), p => p.Id == prj.Id);
                     PickProject(screen, prj.Id);
                     var tl = Ui.Get<TreeList>(screen, "tl_data");
-                    var probe = Service<IBudgetService>().GetAllByProjectId(prj.Id, CancellationToken.None);
-                    var probe2 = Task.Delay(100);
-                    try { UiThread.WaitUntil(() => probe2.IsCompleted, 5000); } catch (TimeoutException) { throw new Exception("DEBUG3 delay never completes"); }
-                    try { UiThread.WaitUntil(() => probe.IsCompleted, 5000); } catch (TimeoutException) { throw new Exception("DEBUG3 probe never completes"); }
-                    try { UiThread.WaitUntil(() => tl.AllNodesCount == 4, 5000); }
-                    catch (TimeoutException) { throw new Exception($"DEBUG2 direct={BudgetsOf(prj.Id).Count} nodes={tl.AllNodesCount} ev={parent.EditValue} forms={string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + ":" + x.Text + ":" + x.Visible))} ds={tl.DataSource}"); }
+                    UiThread.WaitUntil(() => tl.AllNodesCount == 4);
                     UiThread.WaitUntil(() => Call(ct => formService.GetByCreatedId(who, ct)).Count(f => f.Name == "Mẫu 01a_1") > 0);
                     UiThread.Pump(500);
                     if (i == 1)
@@ -292,10 +301,9 @@ namespace WF_SQLite.Tests
                 var form = Host(screen);
                 PickProject(screen, prj.Id);
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                var action = Ui.Get<TreeListColumn>(screen, "col_Action");
                 UiThread.WaitUntil(() => tl.AllNodesCount == 2);
 
-                InDialog<ucEdit_Budget>(() => ClickRowButton(tl, action, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
+                InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                     WaitLoaded(uc);
@@ -307,7 +315,7 @@ namespace WF_SQLite.Tests
                 Assert.Equal(15m, BudgetsOf(prj.Id).Single(b => b.Id == keep.Id).Value);
 
                 UiThread.WaitUntil(() => tl.AllNodesCount == 2);
-                InDialog<ucEdit_Budget>(() => ClickRowButton(tl, action, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
+                InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.View, uc.Mode);
                     WaitLoaded(uc);
@@ -316,7 +324,7 @@ namespace WF_SQLite.Tests
                 });
 
                 UiThread.Answer = f => DialogResult.Yes;
-                ClickRowButton(tl, action, NodeOf(tl, r => ((BudgetDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
+                ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
                 UiThread.WaitUntil(() => LastShown().Contains("Đã xóa ngân sách!"));
                 UiThread.WaitUntil(() => tl.AllNodesCount == 1);
                 UiThread.Answer = f => DialogResult.OK;
@@ -420,8 +428,7 @@ namespace WF_SQLite.Tests
                 var dlg = WF_SQLite.App.UcHelper.CustomControlHelper.CreateFormToShowControl(uc, "Thêm ngân sách");
                 InDialog<ucEdit_BudgetDetail>(() => dlg.ShowDialog(), (d, f) =>
                 {
-                    try { UiThread.WaitUntil(() => d.Enabled && Ui.Get<BindingSource>(d, "costDtoBindingSource").DataSource is List<CostDto>, 5000); }
-                    catch (TimeoutException) { throw new Exception($"DEBUG forms={string.Join(",", Application.OpenForms.Cast<Form>().Select(x => x.GetType().Name + ":" + x.Text + ":" + x.InvokeRequired))} loaded={Ui.Get<bool>(d, "_isLoaded")} period={Ui.Get<object>(d, "_period")} bs={Ui.Get<BindingSource>(d, "budgetDetailDtoBindingSource").DataSource} enabled={d.Enabled} ds={Ui.Get<BindingSource>(d, "costDtoBindingSource").DataSource} created={d.IsHandleCreated} vis={d.Visible}"); }
+                    UiThread.WaitUntil(() => d.Enabled && Ui.Get<BindingSource>(d, "costDtoBindingSource").DataSource is List<CostDto>);
                     Set(Ui.Get<BaseEdit>(d, "slke_cost"), cost.Id);
                     // Picking the cost loads its sub-costs.
                     UiThread.WaitUntil(() => (Ui.Get<BindingSource>(d, "subCostDtoBindingSource").DataSource as List<SubCostDto>)?.Any(s => s.Id == sub.Id) == true);
@@ -530,10 +537,9 @@ namespace WF_SQLite.Tests
                 var form = Host(screen);
                 PickProject(screen, prj.Id);
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                var action = Ui.Get<TreeListColumn>(screen, "col_Action");
                 UiThread.WaitUntil(() => tl.AllNodesCount == 2);
 
-                InDialog<ucEdit_Disbursement>(() => ClickRowButton(tl, action, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
+                InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                     var grid = Ui.Get<TreeList>(uc, "tl_data");
@@ -547,14 +553,14 @@ namespace WF_SQLite.Tests
                 Assert.Equal(12m, Call(ct => Service<IDisbursementService>().GetById(keep.Id, ct)).Value);
 
                 UiThread.WaitUntil(() => tl.AllNodesCount == 2);
-                InDialog<ucEdit_Disbursement>(() => ClickRowButton(tl, action, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
+                InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.View, uc.Mode);
                     Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(uc, "lci_Update").Visibility);
                 });
 
                 UiThread.Answer = f => DialogResult.Yes;
-                ClickRowButton(tl, action, NodeOf(tl, r => ((DisbursementDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
+                ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
                 UiThread.WaitUntil(() => tl.AllNodesCount == 1);
                 UiThread.Answer = f => DialogResult.OK;
                 form.Close();
@@ -566,7 +572,7 @@ namespace WF_SQLite.Tests
         public void SummarySheetBuildsFromStoredDataAndExportsItsTotals()
         {
             // The program starts with BaseFrom.m_path at its own folder, where Template/Excel ships.
-            var template = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Template", "Excel", "BudgetExport.xlsx");
+            var template = Path.Combine(Path.GetDirectoryName(typeof(ConfigUnity).Assembly.Location), "Template", "Excel", "BudgetExport.xlsx");
             var target = Path.Combine(BaseFrom.m_path, "Template", "Excel", "BudgetExport.xlsx");
             Directory.CreateDirectory(Path.GetDirectoryName(target));
             File.Copy(template, target, true);
@@ -598,7 +604,14 @@ namespace WF_SQLite.Tests
                 showCost.Checked = true;
                 UiThread.Pump(300);
                 Environment.CurrentDirectory = outDir;
-                UiThread.Answer = f => f.Text == "Lưu File" ? DialogResult.OK : DialogResult.No;
+                var pressed = false;
+                UiThread.Answer = f =>
+                {
+                    if (f.Text != "Lưu File") return DialogResult.No;
+                    // The dialog opens in the current folder with the program's file name: press Save.
+                    if (!pressed) { pressed = true; ButtonOf(f, "Save").PerformClick(); }
+                    return null;
+                };
                 Ui.Get<SimpleButton>(screen, "bt_Export").PerformClick();
                 UiThread.WaitUntil(() => Directory.GetFiles(outDir, "*.xlsx").Any());
                 saved = Directory.GetFiles(outDir, "*.xlsx").Single();

@@ -101,7 +101,22 @@ namespace DevExpress.XtraEditors
             IsModified = true;
             if (refreshDisplay) RefreshDisplay();
             OnEditValueChanged();
+            WriteBoundValue();
             return true;
+        }
+
+        /// <summary>
+        /// A value set in code (the editor not focused) reaches its bound field at once, as .NET's
+        /// BindingSource.EndEdit would pull it; Mono's does not. Typed values still go on validation.
+        /// </summary>
+        void WriteBoundValue()
+        {
+            if (ContainsFocus) return;
+            foreach (Binding b in DataBindings)
+            {
+                if (b.PropertyName != nameof(EditValue) || b.DataSourceUpdateMode == DataSourceUpdateMode.Never) continue;
+                try { b.WriteValue(); } catch (Exception) { }
+            }
         }
 
         static bool ValuesSame(object a, object b)

@@ -495,7 +495,9 @@ namespace DevExpress.XtraTreeList
             }
             if (f == CheckBoxFieldName && value is bool b) node.checkState = b ? CheckState.Checked : CheckState.Unchecked;
             if (updateCount == 0) host.Grid.Invalidate();
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(col, node, GetNodeValue(node, f)) { OldValue = old });
+            // A value set to what it already was raises nothing, so handlers that set values of their own end.
+            var now = GetNodeValue(node, f);
+            if (byUser || !Equals(now, old)) CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(col, node, now) { OldValue = old });
         }
 
         internal string GetNodeDisplayText(TreeListNode node, object columnID)

@@ -94,6 +94,13 @@ namespace WF_SQLite.Tests
             parent.EditValue = projectId;
         }
 
+        /// <summary>How many rows the list shows, once they are all of the given project (else -1).</summary>
+        static int Rows(TreeList tl, Guid projectId)
+        {
+            var rows = tl.GetNodeList().Select(n => tl.GetDataRecordByNode(n)).ToList();
+            return rows.All(r => (r as BudgetDto)?.ProjectId == projectId || (r as DisbursementDto)?.ProjectId == projectId) ? rows.Count : -1;
+        }
+
         static TreeListNode NodeOf(TreeList tl, Func<object, bool> match) => tl.GetNodeList().First(n => match(tl.GetDataRecordByNode(n)));
 
         /// <summary>Presses a row's action button, as a click on the button in the row's action cell does.</summary>
@@ -195,7 +202,7 @@ namespace WF_SQLite.Tests
                     Assert.Contains(((IEnumerable<ParentDto>)parent.DataSource), p => p.Id == prj.Id);
                     PickProject(screen, prj.Id);
                     var tl = Ui.Get<TreeList>(screen, "tl_data");
-                    UiThread.WaitUntil(() => tl.AllNodesCount == 4);
+                    UiThread.WaitUntil(() => Rows(tl, prj.Id) == 4);
                     UiThread.WaitUntil(() => Call(ct => formService.GetByCreatedId(who, ct)).Count(f => f.Name == "Mẫu 01a_1") > 0);
                     UiThread.Pump(500);
                     if (i == 1)
@@ -229,7 +236,7 @@ namespace WF_SQLite.Tests
                 var form = Host(screen);
                 PickProject(screen, prj.Id);
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                UiThread.WaitUntil(() => tl.AllNodesCount == 1);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 1);
                 InDialog<ucEdit_Budget>(() => Ui.Get<SimpleButton>(screen, "bt_Add").PerformClick(), (uc, dlg) =>
                 {
                     Assert.Equal("Thêm ngân sách", dlg.Text);
@@ -246,7 +253,7 @@ namespace WF_SQLite.Tests
                     UiThread.WaitUntil(() => uc.IsDisposed);
                 });
                 // ActionSucceed reloads the list.
-                UiThread.WaitUntil(() => tl.AllNodesCount == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
                 var child = NodeOf(tl, r => ((BudgetDto)r).Name == "BG add child");
                 Assert.Equal("1.1", child.GetValue("STT"));
                 form.Close();
@@ -301,7 +308,7 @@ namespace WF_SQLite.Tests
                 var form = Host(screen);
                 PickProject(screen, prj.Id);
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                UiThread.WaitUntil(() => tl.AllNodesCount == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
 
                 InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
                 {
@@ -314,7 +321,7 @@ namespace WF_SQLite.Tests
                 });
                 Assert.Equal(15m, BudgetsOf(prj.Id).Single(b => b.Id == keep.Id).Value);
 
-                UiThread.WaitUntil(() => tl.AllNodesCount == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
                 InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.View, uc.Mode);
@@ -326,7 +333,7 @@ namespace WF_SQLite.Tests
                 UiThread.Answer = f => DialogResult.Yes;
                 ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
                 UiThread.WaitUntil(() => LastShown().Contains("Đã xóa ngân sách!"));
-                UiThread.WaitUntil(() => tl.AllNodesCount == 1);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 1);
                 UiThread.Answer = f => DialogResult.OK;
                 form.Close();
             });
@@ -347,7 +354,7 @@ namespace WF_SQLite.Tests
                 var form = Host(screen);
                 PickProject(screen, prj.Id);
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                UiThread.WaitUntil(() => tl.AllNodesCount == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
                 // Drag the second row onto the first: it takes the first one's place.
                 var grid = (DataGridView)tl.Controls.Cast<Control>().Concat(tl.Controls.Cast<Control>().SelectMany(c => c.Controls.Cast<Control>())).First(c => c is DataGridView);
                 var target = grid.PointToScreen(Center(grid.GetRowDisplayRectangle(0, false)));
@@ -501,7 +508,7 @@ namespace WF_SQLite.Tests
                 }
                 // Listed by period: the quarter sits under the year.
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                UiThread.WaitUntil(() => tl.AllNodesCount == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
                 var q = NodeOf(tl, r => ((DisbursementDto)r).PeriodId == quarter.Id);
                 Assert.Equal("1.1", q.GetValue("STT"));
                 Assert.Equal("DB add Q1 2029", q.GetValue("PeriodNameWithPeriod"));
@@ -537,7 +544,7 @@ namespace WF_SQLite.Tests
                 var form = Host(screen);
                 PickProject(screen, prj.Id);
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                UiThread.WaitUntil(() => tl.AllNodesCount == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
 
                 InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
                 {
@@ -552,7 +559,7 @@ namespace WF_SQLite.Tests
                 });
                 Assert.Equal(12m, Call(ct => Service<IDisbursementService>().GetById(keep.Id, ct)).Value);
 
-                UiThread.WaitUntil(() => tl.AllNodesCount == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
                 InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.View, uc.Mode);
@@ -561,7 +568,7 @@ namespace WF_SQLite.Tests
 
                 UiThread.Answer = f => DialogResult.Yes;
                 ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
-                UiThread.WaitUntil(() => tl.AllNodesCount == 1);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 1);
                 UiThread.Answer = f => DialogResult.OK;
                 form.Close();
             });

@@ -331,6 +331,10 @@ namespace WF_SQLite.Tests
                 var prj = new uc_Project { Dock = DockStyle.Fill, Parent = host };
                 host.Show();
                 var tl = Ui.Get<DevExpress.XtraTreeList.TreeList>(prj, "tl_data");
+                // The list shows one page; searching for the project's name brings its row up, as a user would.
+                var search = Ui.Get<ButtonEdit>(Ui.Get<WF_SQLite.App.Controls.M_SYVILIOControls.uc_sorting>(prj, "uc_sorting1"), "txt_Search");
+                search.Text = s.Name;
+                search.PerformClick(search.Properties.Buttons[0]);
                 Func<TreeListNode> row = () => tl.GetNodeList().FirstOrDefault(n => (tl.GetDataRecordByNode(n) as ProjectDto)?.Id == s.Project);
                 UiThread.WaitUntil(() => row() != null);
                 tl.FocusedNode = row();

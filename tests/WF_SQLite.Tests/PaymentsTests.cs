@@ -24,7 +24,7 @@ namespace WF_SQLite.Tests
     /// stage form XtraForm_PhuLucHopDong, the appendix import and the daily output.
     /// </summary>
     [Collection("api")]
-    public class PaymentsTests
+    public partial class PaymentsTests
     {
         static readonly CancellationToken None = CancellationToken.None;
         static T Resolve<T>() => ConfigUnity.Container.Resolve<T>();

@@ -243,7 +243,7 @@ namespace WF_SQLite
                                 newHm.BidPackageId = this._bidPackageId;
                                 newHm.ContractId = this._contractId;
                                 newHm.SortId = ++sortIdDVL; sortIdDVN = 0; sortIdJob = 0;
-
+                                continue;
                             }
                         }
                         else if (!MaHieu.HasValue()) continue;

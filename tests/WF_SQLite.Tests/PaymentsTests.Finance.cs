@@ -17,6 +17,10 @@ using WF_SQLite.Controls.M_SYVILIO;
 using WF_SQLite.Controls.Shared;
 using WF_SQLite.Interfaces;
 using WF_SQLite.Interfaces.Contracts;
+using PriviNix.IRepositories.SyncSqlite;
+using QLTN.Application.Dtos.Job;
+using QLTN.Domain.Enums;
+using WF_SQLite.App.Controls.Edit;
 using Xunit;
 
 namespace WF_SQLite.Tests
@@ -161,6 +165,175 @@ namespace WF_SQLite.Tests
                 host.Close();
             });
             Assert.Equal("Hợp đồng thi công cống D600", Assert.Single(FinanceContracts(projectId)).Name);
+        }
+        /// <summary>
+        /// The job workbook a user reads in: columns A..F STT, code, name, unit, contract quantity,
+        /// price; a task (HM), a route (*T), a job, the route's end (HT*T), a task written as a merged
+        /// "Hạng mục: ..." line, and a job under it.
+        /// </summary>
+        static string JobWorkbook()
+        {
+            var path = Path.Combine(Path.GetTempPath(), "i14_jobs_" + Guid.NewGuid().ToString("N") + ".xlsx");
+            using (var wb = new ClosedXML.Excel.XLWorkbook())
+            {
+                var ws = wb.AddWorksheet("CT");
+                object[][] rows =
+                {
+                    new object[] { "STT", "Mã hiệu", "Tên công tác", "Đơn vị", "KL hợp đồng", "Đơn giá" },
+                    new object[] { "", "HM", "Cống D600", "", "", "" },
+                    new object[] { "", "*T", "Tuyến 1", "", "", "" },
+                    new object[] { 1, "AB.111", "Đào đất hố móng", "m3", 50, 90000 },
+                    new object[] { "", "HT*T", "", "", "", "" },
+                    new object[] { "Hạng mục: Hố ga", "", "", "", "", "" },
+                    new object[] { 2, "AF.222", "Bê tông hố ga", "m3", 12, 1500000 },
+                };
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        if (!(rows[r][c] is string t && t == "")) ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
+                ws.Range("A6:F6").Merge();
+                wb.SaveAs(path);
+            }
+            return path;
+        }
+
+        /// <summary>Fills XtraForm_ImportJob as a user does (the file, the column letters, the rows) and reads in.</summary>
+        static void ImportJobs(Form form, string path)
+        {
+            // The window asks for its file while it loads: it is filled once it shows.
+            if (!form.Visible || Application.OpenForms.Cast<Form>().Any(f => f != form && f.Modal && f.Text == "Chọn file Excel"))
+            {
+                var timer = new Timer { Interval = 200 };
+                timer.Tick += (s, e) => { if (form.IsDisposed) timer.Dispose(); else if (form.Visible) { timer.Dispose(); ImportJobs(form, path); } };
+                timer.Start();
+                return;
+            }
+            Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spsheet_XemFile").LoadDocument(path);
+            Ui.Get<LinkLabel>(form, "link_file").Text = path;
+            foreach (var (field, letter) in new[] { ("txt_MaHieu", "B"), ("txt_TenCongTac", "C"), ("txt_DonVi", "D"), ("txt_KLHD", "E"), ("txt_DonGia", "F") })
+                Ui.Get<TextEdit>(form, field).EditValue = letter;
+            Ui.Get<NumericUpDown>(form, "nud_TuDong").Value = 2;
+            Ui.Get<NumericUpDown>(form, "nud_DenDong").Value = 7;
+            Ui.Get<SimpleButton>(form, "bt_Ok").PerformClick();
+        }
+
+        static List<uc_ConstructionGantt.GanttNode> Nodes(uc_ConstructionGantt g) => Ui.Get<List<uc_ConstructionGantt.GanttNode>>(g, "_nodes");
+
+        static string Tree(uc_ConstructionGantt g)
+        {
+            var nodes = Nodes(g);
+            return string.Join("; ", nodes.Select(n => n.Kind + ":" + n.Name + "<" + (nodes.FirstOrDefault(p => p.Id == n.ParentId)?.Name ?? "")));
+        }
+
+        const string ImportedTree = "Hạng mục:Cống D600<; Hạng mục:Hố ga<; Phân tuyến:Tuyến 1<Cống D600; Công việc:Đào đất hố móng<Tuyến 1; Công việc:Bê tông hố ga<Hố ga";
+
+        /// <summary>
+        /// A contract opened for editing from uc_Finance shows its construction tree; "Nhập Excel" in it
+        /// opens XtraForm_ImportJob for the contract, which reads tasks, a route and jobs (the merged
+        /// "Hạng mục:" line a task, not a job) under the contract, and the tree shows them.
+        /// </summary>
+        [Fact]
+        public void ContractJobsAreImportedInTheContractEditor()
+        {
+            var projectId = NewProject("FIN-CV");
+            NewContractor(projectId, "Công ty Xây lắp 2");
+            var hd = new ContractDto { Id = Guid.NewGuid(), ProjectId = projectId, Code = "HĐ-07", Name = "Hợp đồng hố ga", StartDate = new DateTime(2025, 1, 1) };
+            Assert.True(Call(() => Resolve<IContractService>().Create(hd, None)).MESSAGE_TYPECODE);
+            var path = JobWorkbook();
+            string tree = null;
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenFinance(projectId);
+                    UiThread.WaitUntil(() => FinanceRows(uc).Count == 1, 60000);
+                    Drive(DialogResult.Yes,
+                        ("Hợp đồng", form =>
+                        {
+                            try
+                            {
+                                var ed = ContractEditor(form);
+                                var gantt = Find<uc_ConstructionGantt>(form);
+                                Ui.Get<SimpleButton>(gantt, "bt_Import").PerformClick();
+                                UiThread.WaitUntil(() => Nodes(gantt).Count == 5, 60000);
+                                tree = Tree(gantt);
+                                Ui.Get<SimpleButton>(ed, "bt_Cancel").PerformClick();
+                            }
+                            catch (Exception ex) { fault = ex; form.Close(); }
+                        }),
+                        ("Chọn file Excel", form => form.Close()),
+                        ("Đọc mẫu công tác", form => ImportJobs(form, path)));
+                    TreeAction(uc, hd.Id, "Edit");
+                    host.Close();
+                });
+            }
+            finally { File.Delete(path); }
+            Assert.True(fault == null, fault?.ToString() + " // " + string.Join(" // ", UiThread.Shown));
+            Assert.Equal(ImportedTree, tree);
+            var tasks = Call(() => Resolve<IConstructionTaskService>().GetAll(None)).Dto.Where(x => x.ContractId == hd.Id).ToList();
+            Assert.Equal(new[] { "Cống D600", "Hố ga" }, tasks.OrderBy(x => x.SortId).Select(x => x.Name).ToArray());
+            var jobs = Call(() => Resolve<IJobService>().GetAll(None)).Dto.Where(x => tasks.Any(t => t.Id == x.ConstructionTaskId)).ToList();
+            Assert.Equal(new[] { ("AB.111", 50d, 90000m, "m3"), ("AF.222", 12d, 1500000m, "m3") }, jobs.OrderBy(x => x.Code).Select(x => (x.Code, x.ContractVolume, x.Price, x.Unit)).ToArray());
+        }
+
+        /// <summary>
+        /// "QL tiến độ thi công" (uc_ConstructionGantt for the project, as FormMain opens it): jobs are
+        /// imported for the project; "Thêm phân tuyến" without a task picked is refused, with a task it
+        /// opens ucEdit_JobDivisionOfRoute and adds a route under it; a route is edited from its row.
+        /// </summary>
+        [Fact]
+        public void ProjectConstructionTreeIsImportedAndRoutesAddedAndEdited()
+        {
+            var projectId = NewProject("TC-01");
+            var path = JobWorkbook();
+            string tree = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    Properties.Settings.Default.CurrentProject = projectId;
+                    var host = new Form { Width = 1200, Height = 700 };
+                    var gantt = new uc_ConstructionGantt(JobTypeEnum.CONSTRUCTION) { Dock = DockStyle.Fill, Parent = host };
+                    host.Show();
+                    UiThread.WaitUntil(() => Ui.Get<uc_Parent>(gantt, "slke_parent").EditValue == projectId, 60000);
+                    UiThread.Pump(500);
+                    Drive(DialogResult.OK, ("Chọn file Excel", form => form.Close()), ("Đọc mẫu công tác", form => ImportJobs(form, path)));
+                    Ui.Get<SimpleButton>(gantt, "bt_Import").PerformClick();
+                    UiThread.WaitUntil(() => Nodes(gantt).Count == 5, 20000);
+                    tree = Tree(gantt);
+
+                    var tl = Ui.Get<DevExpress.XtraTreeList.TreeList>(gantt, "tl_data");
+                    tl.FocusedNode = tl.FindNodeByKeyID(Nodes(gantt).Single(n => n.Name == "Đào đất hố móng").Id);
+                    Ui.Get<SimpleButton>(gantt, "bt_AddRoute").PerformClick();
+                    Assert.Contains("Vui lòng chọn hạng mục để thêm phân tuyến", LastShown());
+
+                    Drive("Phân tuyến", form =>
+                    {
+                        var ed = Find<ucEdit_JobDivisionOfRoute>(form);
+                        Enter(ed, "textEdit2", "Tuyến 2");
+                        Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    });
+                    tl.FocusedNode = tl.FindNodeByKeyID(Nodes(gantt).Single(n => n.Name == "Hố ga").Id);
+                    Ui.Get<SimpleButton>(gantt, "bt_AddRoute").PerformClick();
+                    UiThread.WaitUntil(() => Nodes(gantt).Any(n => n.Name == "Tuyến 2"), 60000);
+
+                    Drive("Phân tuyến", form =>
+                    {
+                        var ed = Find<ucEdit_JobDivisionOfRoute>(form);
+                        Assert.Equal("Tuyến 1", Ui.Get<TextEdit>(ed, "textEdit2").EditValue);
+                        Enter(ed, "textEdit2", "Tuyến 1 - Km0");
+                        Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    });
+                    TreeAction(gantt, Nodes(gantt).Single(n => n.Name == "Tuyến 1").Id, "Edit");
+                    UiThread.WaitUntil(() => Nodes(gantt).Any(n => n.Name == "Tuyến 1 - Km0"), 60000);
+                    host.Close();
+                });
+            }
+            finally { File.Delete(path); }
+            Assert.Equal(ImportedTree, tree);
+            var tasks = Call(() => Resolve<IConstructionTaskService>().GetAll(None)).Dto.Where(x => x.BidPackageId == projectId).ToList();
+            var routes = Call(() => Resolve<IJobDivisionOfRouteService>().GetAll(None)).Dto.Where(x => tasks.Any(t => t.Id == x.ConstructionTaskId)).ToList();
+            Assert.Equal(new[] { ("Tuyến 1 - Km0", "Cống D600"), ("Tuyến 2", "Hố ga") }, routes.OrderBy(x => x.Name).Select(x => (x.Name, tasks.Single(t => t.Id == x.ConstructionTaskId).Name)).ToArray());
         }
     }
 }

@@ -380,7 +380,7 @@ namespace QuanLyHopDong.Controls.HopDong
         {
 
             // Imports jobs into this contract, then reloads the sheet after the dialog closes.
-            XtraForm_ImportJob frm = new XtraForm_ImportJob(JobTypeEnum.PHT, _item.Id, null, new Dictionary<string, string>());
+            XtraForm_ImportJob frm = new XtraForm_ImportJob(JobTypeEnum.Contract, _item.Id, null, new Dictionary<string, string>());
             frm.ShowDialog();
 
             LoadSheet();

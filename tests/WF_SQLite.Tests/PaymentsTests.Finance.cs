@@ -21,6 +21,8 @@ using PriviNix.IRepositories.SyncSqlite;
 using QLTN.Application.Dtos.Job;
 using QLTN.Domain.Enums;
 using WF_SQLite.App.Controls.Edit;
+using WF_SQLite.Interfaces.ThanhToan;
+using WF_SQLite.Controls.ThanhToan;
 using Xunit;
 
 namespace WF_SQLite.Tests
@@ -334,6 +336,59 @@ namespace WF_SQLite.Tests
             var tasks = Call(() => Resolve<IConstructionTaskService>().GetAll(None)).Dto.Where(x => x.BidPackageId == projectId).ToList();
             var routes = Call(() => Resolve<IJobDivisionOfRouteService>().GetAll(None)).Dto.Where(x => tasks.Any(t => t.Id == x.ConstructionTaskId)).ToList();
             Assert.Equal(new[] { ("Tuyến 1 - Km0", "Cống D600"), ("Tuyến 2", "Hố ga") }, routes.OrderBy(x => x.Name).Select(x => (x.Name, tasks.Single(t => t.Id == x.ConstructionTaskId).Name)).ToArray());
+        }
+        /// <summary>
+        /// "Nhập Excel" on a stage that already has rows asks whether to overwrite: Yes replaces the
+        /// stage's rows with the appendix's, No appends the appendix's rows after the existing ones.
+        /// </summary>
+        [Fact]
+        public void AppendixIsImportedOverAndAfterAnExistingStage()
+        {
+            var projectId = NewProject("PAY-GHI");
+            var hd = NewContract(projectId, "HD3", "Hợp đồng rãnh");
+            var stage = NewFirstStage(hd);
+            var path = AppendixWorkbook();
+            Exception fault = null;
+            Func<List<string>> names = () => Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FIRows.Select(x => x.TenCongTac).ToList();
+            try
+            {
+                foreach (var answer in new[] { DialogResult.Yes, DialogResult.No })
+                {
+                    int before = names().Count;
+                    UiThread.Run(() =>
+                    {
+                        var (host, uc) = OpenContracts(projectId);
+                        UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                        Drive(answer,
+                            ("Phụ lục hợp đồng HD3 - Hợp đồng rãnh", form =>
+                            {
+                                try
+                                {
+                                    UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 1", 60000);
+                                    Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
+                                    UiThread.WaitUntil(() => names().Count != before || fault != null, 60000);
+                                }
+                                catch (Exception ex) { fault = ex; }
+                                finally { form.Close(); }
+                            }),
+                            ("Đọc phụ lục hợp đồng", form =>
+                            {
+                                try { FillImport(form, path); Ui.Get<Button>(form, "btn_Import").PerformClick(); }
+                                catch (Exception ex) { fault = ex; form.Close(); }
+                            }));
+                        RowAction(uc, stage.Id, "Edit");
+                        UiThread.WaitUntil(() => names().Count != before || fault != null, 90000);
+                        UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
+                        host.Close();
+                    });
+                    Assert.True(fault == null, fault?.ToString());
+                    Assert.Contains(UiThread.Shown, x => x.Contains("ghi đè đầu việc hay không"));
+                    var imported = new[] { "Phần móng", "Đào đắp đất", "Đào móng bằng máy", "Đắp đất nền", "Đất cấp II, cự ly 1km" };
+                    if (answer == DialogResult.Yes) Assert.Equal(imported, names().ToArray());
+                    else Assert.Equal(imported.Concat(imported).ToArray(), names().ToArray());
+                }
+            }
+            finally { File.Delete(path); }
         }
     }
 }

@@ -328,6 +328,11 @@ namespace WF_SQLite.Tests
                     });
                     TreeAction(gantt, Nodes(gantt).Single(n => n.Name == "Tuyến 1").Id, "Edit");
                     UiThread.WaitUntil(() => Nodes(gantt).Any(n => n.Name == "Tuyến 1 - Km0"), 60000);
+                    if (Environment.GetEnvironmentVariable("I14_SHOTS") is string dir)
+                    {
+                        UiThread.Pump(500);
+                        System.Diagnostics.Process.Start("import", "-window root " + Path.Combine(dir, "i14_gantt.png")).WaitForExit();
+                    }
                     host.Close();
                 });
             }

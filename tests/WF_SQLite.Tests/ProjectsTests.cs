@@ -119,7 +119,7 @@ namespace WF_SQLite.Tests
             {
                 if (form.IsDisposed || !form.Visible) return null;
                 var screen = form as T ?? All(form).OfType<T>().FirstOrDefault();
-                if (screen == null) return others?.Invoke(form) ?? DialogResult.Yes;
+                if (screen == null) return others != null ? others(form) : DialogResult.Yes;
                 if (!driven.Add(form)) return null;
                 // The tick that runs the script doesn't fire again meanwhile: a timer of its own answers
                 // the windows the script opens.
@@ -306,6 +306,8 @@ namespace WF_SQLite.Tests
                 var tl = Ui.Get<TreeList>(uc, "tl_data");
                 ClickRowButton(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "col_Action"), ButtonActionTypeEnum.Edit);
                 NoScriptError();
+                // The row's Edit path doesn't reload the list (only Add and Copy listen to ActionSucceed): the user refreshes.
+                Ui.Get<BarButtonItem>(uc, "bbi_refresh").PerformClick();
                 UiThread.WaitUntil(() => Rows(uc).Any(p => p.Name == tag + " sửa"));
                 uc.FindForm().Close();
             });
@@ -445,7 +447,7 @@ namespace WF_SQLite.Tests
                 var ws = wb.Worksheets.First();
                 Assert.Equal("DANH SÁCH DỰ ÁN (20/2)", ws.Cell(2, 1).GetString());
                 var header = ws.Row(3);
-                var names = ws.RangeUsed().Rows().Skip(3).Select(r => r.Cells().Select(c => c.GetString()).ToList()).ToList();
+                var names = ws.RowsUsed().Where(r => r.RowNumber() > 3).Select(r => r.Cells().Select(c => c.GetString()).ToList()).ToList();
                 Assert.Contains(Enumerable.Range(1, 40), c => header.Cell(c).GetString() == "Tên dự án");
                 Assert.Contains(names, r => r.Contains(tag + "-1"));
                 foreach (var c in Enumerable.Range(1, 40).Where(c => header.Cell(c).GetString() == "Id"))
@@ -647,10 +649,12 @@ namespace WF_SQLite.Tests
                     Type(Ui.Get<TextEdit>(one, "SurveyLocationTextEdit"), "Hà Nội");
                     var lines = Ui.Get<TreeList>(one, "treeList1");
                     var src = Ui.Get<BindingSource>(one, "surveyTaskDetailDtoBindingSource");
-                    src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m, Quantity = 3 });
-                    src.Add(new SurveyTaskDetailDto { Name = "Đo", Price = 20000m, Quantity = 5 });
-                    foreach (var n in lines.GetNodeList())
-                        n.SetValue(Ui.Get<TreeListColumn>(one, "colQuantity"), n.GetValue(Ui.Get<TreeListColumn>(one, "colQuantity")));
+                    src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m });
+                    src.Add(new SurveyTaskDetailDto { Name = "Đo", Price = 20000m });
+                    // The quantities are typed into the lines' cells.
+                    var qty = new[] { 3, 5 };
+                    var nodes = lines.GetNodeList();
+                    for (int i = 0; i < nodes.Count; i++) nodes[i].SetValue(Ui.Get<TreeListColumn>(one, "colQuantity"), qty[i]);
                     Assert.Equal(550000m, Ui.Get<TextEdit>(one, "PreliminaryCostOfSurveyTextEdit").EditValue);
                     Ui.Get<SimpleButton>(one, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => one.IsDisposed);

@@ -429,7 +429,7 @@ namespace WF_SQLite.Tests
         public void ExportToExcel_WritesTitlesAndHidesTheIdColumn()
         {
             var tag = "Exp" + Tag();
-            NewProject(tag + "-1"); NewProject(tag + "-2");
+            var p1 = NewProject(tag + "-1"); NewProject(tag + "-2");
             var dir = Path.Combine(Path.GetTempPath(), "i8_export_" + tag);
             Directory.CreateDirectory(dir);
             RunUi(() =>
@@ -450,8 +450,11 @@ namespace WF_SQLite.Tests
                 var names = ws.RowsUsed().Where(r => r.RowNumber() > 3).Select(r => r.Cells().Select(c => c.GetString()).ToList()).ToList();
                 Assert.Contains(Enumerable.Range(1, 40), c => header.Cell(c).GetString() == "Tên dự án");
                 Assert.Contains(names, r => r.Contains(tag + "-1"));
-                foreach (var c in Enumerable.Range(1, 40).Where(c => header.Cell(c).GetString() == "Id"))
-                    Assert.True(ws.Column(c).IsHidden);
+                // The Id column is shown for the export so its values reach the file (the update from Excel reads them);
+                // the sheet's last used column (the fixed-right action column) is hidden.
+                int id = Enumerable.Range(1, 40).Single(c => header.Cell(c).GetString() == "Id");
+                Assert.Contains(ws.RowsUsed().Where(r => r.RowNumber() > 3), r => r.Cell(id).GetString() == p1.Id.ToString());
+                Assert.True(ws.Column(ws.LastColumnUsed().ColumnNumber()).IsHidden);
             }
         }
 

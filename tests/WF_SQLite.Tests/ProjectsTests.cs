@@ -106,7 +106,6 @@ namespace WF_SQLite.Tests
         static string Said() { lock (UiThread.Shown) return string.Join(" // ", UiThread.Shown); }
 
         static Exception scriptError;
-        static readonly MethodInfo answerModals = typeof(UiThread).GetMethod("AnswerModals", BindingFlags.Static | BindingFlags.NonPublic);
 
         /// <summary>
         /// Answers modal windows: the first window that holds a T is driven once by the script (it stays
@@ -121,16 +120,15 @@ namespace WF_SQLite.Tests
                 var screen = form as T ?? All(form).OfType<T>().FirstOrDefault();
                 if (screen == null) return others != null ? others(form) : DialogResult.Yes;
                 if (!driven.Add(form)) return null;
-                // The tick that runs the script doesn't fire again meanwhile: a timer of its own answers
-                // the windows the script opens.
-                var helper = new System.Windows.Forms.Timer { Interval = 100 };
-                helper.Tick += (s, e) => answerModals.Invoke(null, null);
-                helper.Start();
-                try { script(screen, form); }
-                catch (Exception ex) { scriptError = ex; }
-                finally { helper.Dispose(); }
-                // A window the script leaves open is closed, so the screen that opened it goes on.
-                if (!form.IsDisposed && form.Visible) form.Close();
+                // Runs after the answering tick (as MinutesTests' Later does): windows the script opens are
+                // then answered by the shared timer, which doesn't fire while a tick runs.
+                form.BeginInvoke(new Action(() =>
+                {
+                    try { script(screen, form); }
+                    catch (Exception ex) { scriptError = ex; }
+                    // A window the script leaves open is closed, so the screen that opened it goes on.
+                    if (!form.IsDisposed && form.Visible) form.Close();
+                }));
                 return null;
             };
         }
@@ -296,10 +294,8 @@ namespace WF_SQLite.Tests
                     method.SelectedIndex = 1;
                     Assert.False(total.ReadOnly);
                     Type(total, 1234567m);
-                    // One state ticked in the lookup's grid.
-                    var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(ed, "multiSelectLookUpEdit1View");
-                    for (int i = 0; i < view.DataRowCount; i++)
-                        if ((view.GetRow(i) as ProjectStateDto)?.Id == done.Id) view.SelectRow(i);
+                    // One state ticked in the state lookup (its popup view's selected rows are what the save reads).
+                    Type(states, done.Id.ToString());
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => ed.IsDisposed);
                 });
@@ -480,6 +476,8 @@ namespace WF_SQLite.Tests
                 UiThread.Answer = Drive<XtraForm_ImportProject>((frm, f) =>
                 {
                     Assert.Equal("Cập nhật dự án từ Excel", frm.Text);
+                    // The form's Load opens the file dialog; the script runs once the picked file is loaded.
+                    UiThread.WaitUntil(() => Ui.Get<Control>(frm, "link_file").Text == file);
                     Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
                     Assert.Equal("B", Ui.Get<TextEdit>(frm, "txtId").Text);
                     Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
@@ -491,6 +489,8 @@ namespace WF_SQLite.Tests
                 // Create mode (bt_import_Click): rows with a name become new projects.
                 UiThread.Answer = Drive<XtraForm_ImportProject>((frm, f) =>
                 {
+                    // The form's Load opens the file dialog; the script runs once the picked file is loaded.
+                    UiThread.WaitUntil(() => Ui.Get<Control>(frm, "link_file").Text == file);
                     Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
                     Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
                     UiThread.WaitUntil(() => frm.IsDisposed || !frm.Visible);

@@ -173,6 +173,13 @@ namespace DevExpress.XtraEditors
         protected override bool SearchInPopup => true;
         protected override bool AcceptOnOuterClose => Properties.IsMultiSelect;
 
+        protected override void OnEditValueChanged()
+        {
+            // Multi-select: the popup view's selected rows are the chosen ones, as ticking them in the popup does.
+            if (Properties.IsMultiSelect) (Properties.View)?.ShowLookUpRows(Properties.GetRows(), GetMultiSelectValue<object>());
+            base.OnEditValueChanged();
+        }
+
         protected override Control CreatePopupControl()
         {
             readChecks = null;

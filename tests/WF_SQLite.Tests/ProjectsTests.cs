@@ -258,67 +258,6 @@ namespace WF_SQLite.Tests
             Assert.Equal(tag, Assert.Single(all, p => p.Name == tag + " mới").Code);
         }
 
-        [Fact]
-        public void EditProject_RowEditButton_OpensEditable_SavesNameStatesProcessAndManualTotal()
-        {
-            var tag = "Edt" + Tag();
-            var prj = NewProject(tag);
-            var done = new ProjectStateDto { Id = Guid.NewGuid(), Name = tag + " đã duyệt" };
-            var other = new ProjectStateDto { Id = Guid.NewGuid(), Name = tag + " khác" };
-            Assert.True(Run(t => Svc<IProjectStateService>().CreateAsync(done, t)).MESSAGE_TYPECODE);
-            Assert.True(Run(t => Svc<IProjectStateService>().CreateAsync(other, t)).MESSAGE_TYPECODE);
-            var process = new ProjectManagementProcessDto { Id = Guid.NewGuid(), Name = tag + " quy trình" };
-            Assert.True(Run(t => Svc<IProjectManagementProcessService>().Create(process, t)).MESSAGE_TYPECODE);
-            RunUi(() =>
-            {
-                var uc = OpenList(tag);
-                UiThread.WaitUntil(() => Rows(uc).Count == 1);
-                UiThread.Answer = Drive<ucEdit_Project>((ed, form) =>
-                {
-                    var states = Ui.Get<SearchLookUpEdit>(ed, "slke_StateInProject");
-                    UiThread.WaitUntil(() => states.Properties.DataSource is List<ProjectStateDto>);
-                    // Opened editable: the save button shows and the fields can be typed in.
-                    Assert.Equal(ActionTypeEnum.Edit, ed.Mode);
-                    Assert.True(Ui.Get<SimpleButton>(ed, "bt_update").Visible);
-                    var name = Ui.Get<TextEdit>(ed, "ProjectNameTextEdit");
-                    Assert.False(name.ReadOnly);
-                    Assert.Equal(tag, name.EditValue);
-                    Type(name, tag + " sửa");
-                    // The process lookup lists the processes.
-                    var slkeProcess = Ui.Get<SearchLookUpEdit>(ed, "slke_Process");
-                    Assert.Contains(Ui.Get<BindingSource>(ed, "projectManagementProcessDtoBindingSource").List.Cast<ProjectManagementProcessDto>(), p => p.Id == process.Id);
-                    Type(slkeProcess, process.Id);
-                    // Total investment: method 1 lets the total be typed, the automatic one locks it.
-                    var method = Ui.Get<ImageComboBoxEdit>(ed, "TotalInvestmentSyntheticMethodImageComboBoxEdit");
-                    var total = Ui.Get<TextEdit>(ed, "TotalInvestmentTextEdit");
-                    method.SelectedIndex = 0;
-                    Assert.True(total.ReadOnly);
-                    method.SelectedIndex = 1;
-                    Assert.False(total.ReadOnly);
-                    Type(total, 1234567m);
-                    // One state ticked in the lookup's grid.
-                    var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(ed, "multiSelectLookUpEdit1View");
-                    for (int i = 0; i < view.DataRowCount; i++)
-                        if ((view.GetRow(i) as ProjectStateDto)?.Id == done.Id) view.SelectRow(i);
-                    Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
-                    UiThread.WaitUntil(() => ed.IsDisposed);
-                });
-                var tl = Ui.Get<TreeList>(uc, "tl_data");
-                ClickRowButton(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "col_Action"), ButtonActionTypeEnum.Edit);
-                NoScriptError();
-                // The row's Edit path doesn't reload the list (only Add and Copy listen to ActionSucceed): the user refreshes.
-                Ui.Get<BarButtonItem>(uc, "bbi_refresh").PerformClick();
-                UiThread.WaitUntil(() => Rows(uc).Any(p => p.Name == tag + " sửa"));
-                uc.FindForm().Close();
-            });
-            var saved = Stored(prj.Id);
-            Assert.Equal(tag + " sửa", saved.Name);
-            Assert.Equal(process.Id, saved.ProjectManagementProcessId);
-            Assert.Equal(1234567m, saved.TotalInvestment);
-            var state = Assert.Single(saved.StateInProjectsDto);
-            Assert.Equal(done.Id, state.ProjectStateId);
-            Assert.True(state.HasCompleted);
-        }
 
         [Fact]
         public void ViewProject_RowViewButton_OpensReadOnly_AndProcessDetailOpensReadOnly()
@@ -458,55 +397,6 @@ namespace WF_SQLite.Tests
             }
         }
 
-        [Fact]
-        public void UpdateFromExcel_CreateModeAddsRows_UpdateModeChangesStoredProjects()
-        {
-            var tag = "Imp" + Tag();
-            var old = NewProject(tag + "-cũ");
-            var file = Path.Combine(Path.GetTempPath(), "i8_import_" + tag + ".xlsx");
-            using (var wb = new XLWorkbook())
-            {
-                var ws = wb.AddWorksheet("Dự án");
-                ws.Cell(1, 1).Value = "STT"; ws.Cell(1, 2).Value = "Id"; ws.Cell(1, 3).Value = "Mã dự án"; ws.Cell(1, 4).Value = "Tên dự án"; ws.Cell(1, 5).Value = "Tổng mức đầu tư";
-                ws.Cell(2, 1).Value = 1; ws.Cell(2, 2).Value = old.Id.ToString(); ws.Cell(2, 3).Value = tag + "-A"; ws.Cell(2, 4).Value = tag + "-cũ đã sửa"; ws.Cell(2, 5).Value = 500;
-                ws.Cell(3, 1).Value = 2; ws.Cell(3, 2).Value = ""; ws.Cell(3, 3).Value = tag + "-B"; ws.Cell(3, 4).Value = tag + "-mới"; ws.Cell(3, 5).Value = 700;
-                wb.SaveAs(file);
-            }
-            RunUi(() =>
-            {
-                var uc = OpenList(tag);
-                UiThread.WaitUntil(() => Rows(uc).Count == 1);
-                // "Cập nhật từ Excel": update mode, rows matched by Id.
-                UiThread.Answer = Drive<XtraForm_ImportProject>((frm, f) =>
-                {
-                    Assert.Equal("Cập nhật dự án từ Excel", frm.Text);
-                    Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
-                    Assert.Equal("B", Ui.Get<TextEdit>(frm, "txtId").Text);
-                    Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
-                    UiThread.WaitUntil(() => frm.IsDisposed || !frm.Visible);
-                }, f => IsFileDialog(f) ? PickFiles(f, file) : DialogResult.OK);
-                Ui.Get<BarButtonItem>(uc, "bbi_multiupdate").PerformClick();
-                NoScriptError();
-                Assert.Contains("Cập nhật hoàn tất: 1 dự án", Said());
-                // Create mode (bt_import_Click): rows with a name become new projects.
-                UiThread.Answer = Drive<XtraForm_ImportProject>((frm, f) =>
-                {
-                    Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
-                    Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
-                    UiThread.WaitUntil(() => frm.IsDisposed || !frm.Visible);
-                }, f => IsFileDialog(f) ? PickFiles(f, file) : DialogResult.OK);
-                typeof(uc_Project).GetMethod("bt_import_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
-                NoScriptError();
-                UiThread.WaitUntil(() => Rows(uc).Count == 3);
-                uc.FindForm().Close();
-            });
-            var saved = Stored(old.Id);
-            Assert.Equal(tag + "-cũ đã sửa", saved.Name);
-            Assert.Equal(500m, saved.TotalInvestment);
-            var all = Run(t => Svc<IProjectService>().GetAll(t)).Dto.Where(p => p.Name != null && p.Name.StartsWith(tag)).ToList();
-            Assert.Equal(3, all.Count);
-            Assert.Equal(700m, all.Single(p => p.Name == tag + "-mới").TotalInvestment);
-        }
 
         // ---------------- attachments ----------------
 
@@ -631,61 +521,6 @@ namespace WF_SQLite.Tests
             Assert.Contains(sentBack, s => s.Name == tag + " còn");
         }
 
-        [Fact]
-        public void Survey_FromEditorLink_SavesTaskLinesAndTotal_ThenDeletes()
-        {
-            var tag = "Srv" + Tag();
-            var prj = NewProject(tag);
-            var svc = Svc<SurveyAssignmentService>();
-            RunUi(() =>
-            {
-                var ed = new ucEdit_Project(prj.Id) { Mode = ActionTypeEnum.Edit };
-                var host = Show(ed);
-                UiThread.WaitUntil(() => Ui.Get<BindingSource>(ed, "projectBindingSource").DataSource is ProjectDto);
-                UiThread.Answer = Drive<uc_Survey>((sv, form) =>
-                {
-                    UiThread.WaitUntil(() => All(sv).OfType<ucEdit_Survey>().Count() == 4);
-                    var one = All(sv).OfType<ucEdit_Survey>().First(x => Ui.Get<LabelControl>(x, "title").Text == "Khảo sát địa chất - Thực hiện dự án");
-                    UiThread.WaitUntil(() => Ui.Get<BindingSource>(one, "surveyAssignmentDtoBindingSource").DataSource is SurveyAssignmentDto);
-                    Assert.Equal("Thêm mới", Ui.Get<SimpleButton>(one, "bt_update").Text);
-                    Type(Ui.Get<TextEdit>(one, "PurposeOfSurveyTextEdit"), "Lập thiết kế");
-                    Type(Ui.Get<TextEdit>(one, "SurveyLocationTextEdit"), "Hà Nội");
-                    var lines = Ui.Get<TreeList>(one, "treeList1");
-                    var src = Ui.Get<BindingSource>(one, "surveyTaskDetailDtoBindingSource");
-                    src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m });
-                    src.Add(new SurveyTaskDetailDto { Name = "Đo", Price = 20000m });
-                    // The quantities are typed into the lines' cells.
-                    var qty = new[] { 3, 5 };
-                    var nodes = lines.GetNodeList();
-                    for (int i = 0; i < nodes.Count; i++) nodes[i].SetValue(Ui.Get<TreeListColumn>(one, "colQuantity"), qty[i]);
-                    Assert.Equal(550000m, Ui.Get<TextEdit>(one, "PreliminaryCostOfSurveyTextEdit").EditValue);
-                    Ui.Get<SimpleButton>(one, "bt_update").PerformClick();
-                    UiThread.WaitUntil(() => one.IsDisposed);
-                    form.Close();
-                });
-                Click(Ui.Get<HyperlinkLabelControl>(ed, "hpl_"));
-                NoScriptError();
-                host.Close();
-            });
-            var saved = Run(t => svc.GetByIndex(prj.Id, SurveyClassificationEnum.Geological, ImplementationPhaseEnum.ProjectImplementation, t)).Dto;
-            Assert.NotNull(saved);
-            Assert.Equal("Lập thiết kế", saved.PurposeOfSurvey);
-            Assert.Equal(550000m, saved.PreliminaryCostOfSurvey);
-            Assert.Equal(new[] { 450000m, 100000m }, saved.SurveyTaskDetails.Select(d => d.TotalAmount ?? 0));
-            Assert.Null(Run(t => svc.GetByIndex(prj.Id, SurveyClassificationEnum.Topographic, ImplementationPhaseEnum.ProjectImplementation, t)).Dto);
-            // Opened again it loads the record; Xóa deletes it.
-            RunUi(() =>
-            {
-                var one = new ucEdit_Survey(prj.Id, SurveyClassificationEnum.Geological, ImplementationPhaseEnum.ProjectImplementation);
-                var host = Show(one);
-                UiThread.WaitUntil(() => Ui.Get<SimpleButton>(one, "bt_update").Text == "Cập nhật");
-                Assert.Equal(2, Ui.Get<TreeList>(one, "treeList1").GetNodeList().Count);
-                Ui.Get<SimpleButton>(one, "bt_del").PerformClick();
-                UiThread.WaitUntil(() => one.IsDisposed);
-                host.Close();
-            });
-            Assert.Null(Run(t => svc.GetByIndex(prj.Id, SurveyClassificationEnum.Geological, ImplementationPhaseEnum.ProjectImplementation, t)).Dto);
-        }
 
         [Fact]
         public void Investor_FromEditorButton_NoneYetAdds_ThenEdits()

@@ -100,6 +100,17 @@ namespace WF_SQLite.Tests
             foreach (Binding b in editor.DataBindings) b.WriteValue();
         }
 
+        /// <summary>Opens a lookup's check-box popup, ticks the rows showing these texts and presses OK.</summary>
+        static void Tick(PopupBaseEdit edit, params string[] texts)
+        {
+            edit.ShowPopup();
+            var drop = (ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit);
+            var box = drop.Items.OfType<ToolStripControlHost>().Select(h => h.Control).SelectMany(c => All(c).Prepend(c)).ToList();
+            var list = box.OfType<CheckedListBox>().Single();
+            for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, texts.Contains(list.Items[i].ToString()));
+            box.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
+        }
+
         /// <summary>Clicks a label link as the mouse does.</summary>
         static void Click(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
 
@@ -294,8 +305,9 @@ namespace WF_SQLite.Tests
                     method.SelectedIndex = 1;
                     Assert.False(total.ReadOnly);
                     Type(total, 1234567m);
-                    // One state ticked in the state lookup (its popup view's selected rows are what the save reads).
-                    Type(states, done.Id.ToString());
+                    // One state ticked in the state lookup's popup (its view's selected rows are what the save reads).
+                    Tick(states, done.Name);
+                    Assert.Equal(done.Name, states.Text);
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => ed.IsDisposed);
                 });

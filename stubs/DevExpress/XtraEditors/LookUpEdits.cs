@@ -173,16 +173,23 @@ namespace DevExpress.XtraEditors
         protected override bool SearchInPopup => true;
         protected override bool AcceptOnOuterClose => Properties.IsMultiSelect;
 
-        protected override void OnEditValueChanged()
-        {
-            // Multi-select: the popup view's selected rows are the chosen ones, as ticking them in the popup does.
-            if (Properties.IsMultiSelect) (Properties.View)?.ShowLookUpRows(Properties.GetRows(), GetMultiSelectValue<object>());
-            base.OnEditValueChanged();
-        }
+        /// <summary>The popup view ticks rows with check boxes (CheckBoxRowSelect): the ticks are its selected rows.</summary>
+        DevExpress.XtraGrid.Views.Grid.GridView CheckBoxView =>
+            !Properties.IsMultiSelect && Properties.View is DevExpress.XtraGrid.Views.Grid.GridView v && v.OptionsSelection.MultiSelect
+            && v.OptionsSelection.MultiSelectMode == DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.CheckBoxRowSelect ? v : null;
 
         protected override Control CreatePopupControl()
         {
             readChecks = null;
+            if (CheckBoxView is DevExpress.XtraGrid.Views.Grid.GridView view)
+            {
+                var handles = Enumerable.Range(0, view.DataRowCount).ToList();
+                var box = PopupLists.MakeCheckedList(handles.Select(h => Properties.RowText(view.GetRow(h))).ToList(), handles.Select(view.IsRowSelected).ToList(),
+                    idx => { SelectInView(view, idx); ClosePopupWith(EditValue, true); }, null);
+                var ticks = (Func<List<int>>)box.Tag;
+                readChecks = () => ticks();
+                return box;
+            }
             if (!Properties.IsMultiSelect) return base.CreatePopupControl();
             var rows = Properties.GetRows().Cast<object>().ToList();
             var keys = Properties.SplitKeys(EditValue);
@@ -195,8 +202,15 @@ namespace DevExpress.XtraEditors
             return c;
         }
 
+        static void SelectInView(DevExpress.XtraGrid.Views.Grid.GridView view, List<int> handles)
+        {
+            view.ClearSelection();
+            foreach (var h in handles) view.SelectRow(h);
+        }
+
         protected override object GetPopupValue()
         {
+            if (CheckBoxView is DevExpress.XtraGrid.Views.Grid.GridView view && readChecks != null) { SelectInView(view, readChecks()); return EditValue; }
             if (!Properties.IsMultiSelect || readChecks == null) return base.GetPopupValue();
             var rows = Properties.GetRows().Cast<object>().ToList();
             return Properties.JoinKeys(readChecks().Where(i => i < rows.Count).Select(i => Properties.GetKeyValue(rows[i])));

@@ -595,14 +595,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void MakeRowVisible(int rowHandle) { }
         public void TopRowIndexChanged() { }
 
-        /// <summary>Popup view of a multi-select lookup (no grid of its own): lists the lookup's rows, the chosen ones selected.</summary>
-        internal void ShowLookUpRows(IList rows, IEnumerable chosen)
+        /// <summary>Popup view of a lookup (no grid of its own): lists the lookup's rows, none selected.</summary>
+        internal void ShowLookUpRows(IList rows)
         {
             if (GridControl != null) return;
             list = rows;
             Rebuild(true);
             selectedRecords.Clear();
-            foreach (var r in chosen) selectedRecords.Add(r);
         }
 
         public int[] GetSelectedRows()

@@ -176,9 +176,10 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowAddNewButton { get; set; }
         public DevExpress.Utils.DefaultBoolean AutoComplete { get; set; }
 
-        /// <summary>Fills the popup view's columns from the data source's fields when it has none.</summary>
+        /// <summary>Gives the popup view the rows, and its columns from the data source's fields when it has none.</summary>
         protected override void OnDataSourceChanged()
         {
+            View?.ShowLookUpRows(GetRows());
             if (popupView == null || DataSource == null || popupView.Columns.Count > 0) return;
             foreach (PropertyDescriptor pd in ListBindingHelper.GetListItemProperties(DataSource))
                 popupView.Columns.AddVisible(pd.Name, pd.DisplayName);

@@ -122,7 +122,7 @@ namespace WF_SQLite.Tests
         /// Answers modal windows: the first window that holds a T is driven once by the script (it stays
         /// open until the script or the screen closes it); every other window gets the default answer.
         /// </summary>
-        static Func<Form, DialogResult?> Drive<T>(Action<T, Form> script, Func<Form, DialogResult?> others = null) where T : Control
+        static Func<Form, DialogResult?> Drive<T>(Action<T, Form> script, Func<Form, DialogResult?> others = null, Func<T, bool> ready = null) where T : Control
         {
             var driven = new HashSet<Form>();
             return form =>
@@ -130,7 +130,8 @@ namespace WF_SQLite.Tests
                 if (form.IsDisposed || !form.Visible) return null;
                 var screen = form as T ?? All(form).OfType<T>().FirstOrDefault();
                 if (screen == null) return others != null ? others(form) : DialogResult.Yes;
-                if (!driven.Add(form)) return null;
+                // A screen that opens a dialog of its own while loading is driven once that is done.
+                if ((ready != null && !ready(screen)) || !driven.Add(form)) return null;
                 // Runs after the answering tick (as MinutesTests' Later does): windows the script opens are
                 // then answered by the shared timer, which doesn't fire while a tick runs.
                 form.BeginInvoke(new Action(() =>
@@ -485,28 +486,26 @@ namespace WF_SQLite.Tests
                 var uc = OpenList(tag);
                 UiThread.WaitUntil(() => Rows(uc).Count == 1);
                 // "Cập nhật từ Excel": update mode, rows matched by Id.
+                // The form's Load opens the file dialog; the script runs once the picked file is loaded.
+                Func<XtraForm_ImportProject, bool> PickedFile = frm => Ui.Get<Control>(frm, "link_file").Text == file;
                 UiThread.Answer = Drive<XtraForm_ImportProject>((frm, f) =>
                 {
                     Assert.Equal("Cập nhật dự án từ Excel", frm.Text);
-                    // The form's Load opens the file dialog; the script runs once the picked file is loaded.
-                    UiThread.WaitUntil(() => Ui.Get<Control>(frm, "link_file").Text == file);
                     Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
                     Assert.Equal("B", Ui.Get<TextEdit>(frm, "txtId").Text);
                     Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
                     UiThread.WaitUntil(() => frm.IsDisposed || !frm.Visible);
-                }, f => IsFileDialog(f) ? PickFiles(f, file) : DialogResult.OK);
+                }, f => IsFileDialog(f) ? PickFiles(f, file) : DialogResult.OK, PickedFile);
                 Ui.Get<BarButtonItem>(uc, "bbi_multiupdate").PerformClick();
                 NoScriptError();
                 Assert.Contains("Cập nhật hoàn tất: 1 dự án", Said());
                 // Create mode (bt_import_Click): rows with a name become new projects.
                 UiThread.Answer = Drive<XtraForm_ImportProject>((frm, f) =>
                 {
-                    // The form's Load opens the file dialog; the script runs once the picked file is loaded.
-                    UiThread.WaitUntil(() => Ui.Get<Control>(frm, "link_file").Text == file);
                     Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
                     Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
                     UiThread.WaitUntil(() => frm.IsDisposed || !frm.Visible);
-                }, f => IsFileDialog(f) ? PickFiles(f, file) : DialogResult.OK);
+                }, f => IsFileDialog(f) ? PickFiles(f, file) : DialogResult.OK, PickedFile);
                 typeof(uc_Project).GetMethod("bt_import_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
                 NoScriptError();
                 UiThread.WaitUntil(() => Rows(uc).Count == 3);

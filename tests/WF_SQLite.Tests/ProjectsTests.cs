@@ -656,6 +656,8 @@ namespace WF_SQLite.Tests
                 UiThread.Answer = Drive<uc_Survey>((sv, form) =>
                 {
                     UiThread.WaitUntil(() => All(sv).OfType<ucEdit_Survey>().Count() == 4);
+                    // The geological survey is the second tab.
+                    Ui.Get<DevExpress.XtraLayout.TabbedControlGroup>(sv, "tabbedControlGroup1").SelectedTabPageIndex = 1;
                     var one = All(sv).OfType<ucEdit_Survey>().First(x => Ui.Get<LabelControl>(x, "title").Text == "Khảo sát địa chất - Thực hiện dự án");
                     UiThread.WaitUntil(() => Ui.Get<BindingSource>(one, "surveyAssignmentDtoBindingSource").DataSource is SurveyAssignmentDto);
                     Assert.Equal("Thêm mới", Ui.Get<SimpleButton>(one, "bt_update").Text);
@@ -691,6 +693,7 @@ namespace WF_SQLite.Tests
                 var host = Show(one);
                 UiThread.WaitUntil(() => Ui.Get<SimpleButton>(one, "bt_update").Text == "Cập nhật");
                 Assert.Equal(2, Ui.Get<TreeList>(one, "treeList1").GetNodeList().Count);
+                UiThread.Answer = f => DialogResult.Yes;
                 Ui.Get<SimpleButton>(one, "bt_del").PerformClick();
                 UiThread.WaitUntil(() => one.IsDisposed);
                 host.Close();

@@ -595,6 +595,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void MakeRowVisible(int rowHandle) { }
         public void TopRowIndexChanged() { }
 
+        /// <summary>Popup view of a lookup (no grid of its own): lists the lookup's rows, none selected.</summary>
+        internal void ShowLookUpRows(IList rows)
+        {
+            if (GridControl != null) return;
+            list = rows;
+            Rebuild(true);
+            selectedRecords.Clear();
+        }
+
         public int[] GetSelectedRows()
         {
             if (!OptionsSelection.MultiSelect) return IsValidRowHandle(focusedRowHandle) ? new[] { focusedRowHandle } : new int[0];

@@ -1,6 +1,6 @@
 namespace WF_SQLite.App.Controls
 {
-    partial class uc_ContractorType
+    partial class uc_CodeNameList<TDto>
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -205,14 +205,14 @@ namespace WF_SQLite.App.Controls
             this.lci_refresh.Size = new System.Drawing.Size(145, 36);
             this.lci_refresh.TextVisible = false;
             // 
-            // uc_ContractorType
+            // uc_CodeNameList
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.layoutControl1);
-            this.Name = "uc_ContractorType";
+            this.Name = GetType().Name;
             this.Size = new System.Drawing.Size(600, 420);
-            this.Load += new System.EventHandler(this.uc_ContractorType_Load);
+            this.Load += new System.EventHandler(this.uc_CodeNameList_Load);
             ((System.ComponentModel.ISupportInitialize)(this.tl_data)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.layoutControl1)).EndInit();
             this.layoutControl1.ResumeLayout(false);

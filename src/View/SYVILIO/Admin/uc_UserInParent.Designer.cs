@@ -1,6 +1,6 @@
 namespace WF_SQLite.View.SYVILIO.Admin
 {
-    partial class uc_UserInProject
+    partial class uc_UserInParent<TDto>
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -79,7 +79,6 @@ namespace WF_SQLite.View.SYVILIO.Admin
             bt_Remove.Name = "bt_Remove";
             bt_Remove.Size = new System.Drawing.Size(130, 26);
             bt_Remove.TabIndex = 4;
-            bt_Remove.Text = "Xóa khỏi dự án";
             bt_Remove.Click += bt_Remove_Click;
             // 
             // gc_User
@@ -118,15 +117,15 @@ namespace WF_SQLite.View.SYVILIO.Admin
             colEmail.VisibleIndex = 1;
             colEmail.Width = 300;
             // 
-            // uc_UserInProject
+            // uc_UserInParent
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             Controls.Add(gc_User);
             Controls.Add(pn_Top);
-            Name = "uc_UserInProject";
+            Name = GetType().Name;
             Size = new System.Drawing.Size(800, 600);
-            Load += uc_UserInProject_Load;
+            Load += uc_UserInParent_Load;
             ((System.ComponentModel.ISupportInitialize)pn_Top).EndInit();
             pn_Top.ResumeLayout(false);
             pn_Top.PerformLayout();

@@ -324,6 +324,7 @@ namespace WF_SQLite
                         newCt.FinishDate = NgayKetThuc;
                         newCt.Price = DonGia;
                         newCt.Unit = DonVi;
+                        newCt.State = TrangThai;
                     }
                     else
                     {
@@ -341,6 +342,7 @@ namespace WF_SQLite
                             FinishDate = NgayKetThuc,
                             Price = DonGia,
                             Unit = DonVi,
+                            State = TrangThai,
                             SortId = ++sortIdJob
                         };
                         Jobs.Add(job);

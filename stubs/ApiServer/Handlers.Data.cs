@@ -397,7 +397,23 @@ public static partial class Handlers
         On("JobCategory/getallbyprojectId", c => R.List(Counted(c, MinutesOf(c, "ProjectId", c.Arg(0)).Cates, "CategoryId")));
         On("JobCategory/getallbyprocessId", c => R.List(Counted(c, MinutesOf(c, "ProcessId", c.Arg(0)).Cates, "CategoryId")));
         On("JobSubCategory/getallbycategoryId", c => R.List(Counted(c, By(c, "JobSubCategory", "CategoryId", c.Arg(0)).OrderBy(r => J.Num(r, "SortId")).ToList(), "SubCategoryId")));
-        On("Job/GetDefaultByProject", c => DefaultsFromProcess(c, new[] { "Job" }, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
+        On("Job/GetDefaultByProject", c =>
+        {
+            // The contract editor sends its contract's id: the contract's construction tasks, route
+            // divisions and jobs are replaced by copies of its project's process defaults.
+            var contract = c.Db.Find("Contract", c.Arg(0));
+            if (contract == null) return DefaultsFromProcess(c, new[] { "Job" }, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình");
+            var project = Project(c, J.Str(contract, "ProjectId"));
+            var proc = ProcessOf(project);
+            if (proc == null) return R.Fail("Dự án chưa có quy trình");
+            var cid = J.Str(contract, "Id");
+            var gantt = new[] { "ConstructionTask", "JobDivisionOfRoute", "Job" };
+            var old = c.Rows("ConstructionTask").Where(r => J.Matches(r, "ContractId", cid)).Select(r => J.Str(r, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
+            foreach (var k in gantt) { c.Rows(k).RemoveAll(r => J.Matches(r, "ContractId", cid) || old.Contains(J.Str(r, "ConstructionTaskId") ?? "")); }
+            var defaults = gantt.Select(k => (k, (IEnumerable<JsonObject>)c.Rows(k).Where(r => J.Matches(r, "ProcessId", proc) && J.IsEmptyId(J.F(r, "ProjectId")) && J.IsEmptyId(J.F(r, "ContractId"))).ToList())).ToList();
+            CloneSet(c, defaults, (k, copy) => { J.Set(copy, "ProjectId", J.Str(project, "Id")); J.Set(copy, "ContractId", cid); });
+            return R.Ok(true);
+        });
         On("BienBan/DuplicateMulti", c => BodyIds(c).All(id => Duplicate(c, "BienBan", "BienBanId", id) != null) ? R.Ok(true) : R.Fail("Không tìm thấy biên bản"));
         On("BienBan/CloneBienBanSystem", c =>
         {

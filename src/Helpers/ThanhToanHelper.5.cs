@@ -576,8 +576,9 @@ namespace WF_SQLite.Helpers
 
                             usedRange = sheetIndex.GetUsedRange();
                             // All {{...}} placeholders are collected again after the inserts, so
-                            // tags are read at their final positions.
-                            anchorRanges = usedRange.Where(c => c.Value.IsText && c.Value.TextValue.StartsWith("{{") && c.Value.TextValue.EndsWith("}}"));
+                            // tags are read at their final positions; they are kept as a list so
+                            // the save below still finds the cells whose formulas replaced the text.
+                            anchorRanges = usedRange.Where(c => c.Value.IsText && c.Value.TextValue.StartsWith("{{") && c.Value.TextValue.EndsWith("}}")).ToList();
                             // Keys in this list keep their stored content and get no formula
                             // rebuilt.
                             var lstNotFunction = new List<long>() { 216, 217, 218, 219, 312, 313, 314, 362 };

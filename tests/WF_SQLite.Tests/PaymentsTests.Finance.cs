@@ -343,6 +343,137 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[] { ("Tuyến 1 - Km0", "Cống D600"), ("Tuyến 2", "Hố ga") }, routes.OrderBy(x => x.Name).Select(x => (x.Name, tasks.Single(t => t.Id == x.ConstructionTaskId).Name)).ToArray());
         }
         /// <summary>
+        /// "Lấy công tác mặc định" in the contract editor, confirmed: the contract's construction tree is
+        /// replaced by its project's process defaults (a task and its job), and the tree shows them.
+        /// </summary>
+        [Fact]
+        public void ContractGetsTheProcessDefaultJobs()
+        {
+            var processId = Guid.NewGuid();
+            var project = new ProjectDto { Id = Guid.NewGuid(), Code = "FIN-MD", Name = "FIN-MD", ProjectManagementProcessId = processId };
+            Assert.True(Resolve<IProjectService>().Create(project, None).Result.MESSAGE_TYPECODE);
+            NewContractor(project.Id, "Công ty Xây lắp 3");
+            // The process's defaults, as SetDefaultToProcess leaves them: records of the process, of no project.
+            var taskId = Guid.NewGuid();
+            Post("ConstructionTask/create", new { Id = taskId, ProcessId = processId, Name = "Cống mặc định", SortId = 1 });
+            Post("Job/create", new { Id = Guid.NewGuid(), ProcessId = processId, ConstructionTaskId = taskId, Code = "AB.1", Name = "Đào đất mặc định", Unit = "m3", SortId = 1 });
+            var hd = new ContractDto { Id = Guid.NewGuid(), ProjectId = project.Id, Code = "HĐ-09", Name = "Hợp đồng mặc định", StartDate = new DateTime(2025, 1, 1) };
+            Assert.True(Call(() => Resolve<IContractService>().Create(hd, None)).MESSAGE_TYPECODE);
+            var old = new ConstructionTaskDto { Id = Guid.NewGuid(), ContractId = hd.Id, Name = "Hạng mục cũ" };
+            Assert.True(Call(() => Resolve<IConstructionTaskService>().Create(old, None)).MESSAGE_TYPECODE);
+            string before = null, after = null;
+            Exception fault = null;
+            UiThread.Run(() =>
+            {
+                var (host, uc) = OpenFinance(project.Id);
+                UiThread.WaitUntil(() => FinanceRows(uc).Count == 1, 60000);
+                Drive("Hợp đồng", form =>
+                {
+                    try
+                    {
+                        var ed = ContractEditor(form);
+                        var gantt = Find<uc_ConstructionGantt>(form);
+                        UiThread.WaitUntil(() => Nodes(gantt).Count == 1, 60000);
+                        before = Tree(gantt);
+                        Ui.Get<SimpleButton>(ed, "bt_LayDauViecMacDinh").PerformClick();
+                        UiThread.WaitUntil(() => Nodes(gantt).Count == 2, 60000);
+                        after = Tree(gantt);
+                    }
+                    catch (Exception ex) { fault = ex; }
+                    finally { form.Close(); }
+                }, DialogResult.Yes);
+                TreeAction(uc, hd.Id, "Edit");
+                host.Close();
+            });
+            UiThread.Answer = form => DialogResult.OK;
+            Assert.True(fault == null, fault?.ToString() + " // " + string.Join(" // ", UiThread.Shown));
+            Assert.Contains(UiThread.Shown, x => x.Contains("Đã khôi phục Công tác mặc định"));
+            Assert.Equal("Hạng mục:Hạng mục cũ<", before);
+            Assert.Equal("Hạng mục:Cống mặc định<; Công việc:Đào đất mặc định<Cống mặc định", after);
+            var tasks = Call(() => Resolve<IConstructionTaskService>().GetAll(None)).Dto;
+            Assert.DoesNotContain(tasks, x => x.Id == old.Id);
+            Assert.Single(tasks, x => x.Id == taskId && x.ContractId == null);
+        }
+
+        static void Post(string route, object record) =>
+            Assert.True(Call(() => WF_SQLite.API.Helpers.CusHttpClient.InstanceCustomer.MPostAsJsonAsync<bool>(route, record)).MESSAGE_TYPECODE);
+
+        /// <summary>
+        /// Attachments of a contract (the editor's "File đính kèm"): a file is uploaded, listed, and
+        /// deleted once ticked.
+        /// </summary>
+        [Fact]
+        public void ContractAttachmentIsAddedListedAndDeleted()
+        {
+            var projectId = NewProject("FIN-TL");
+            var hd = new ContractDto { Id = Guid.NewGuid(), ProjectId = projectId, Code = "HĐ-10", Name = "Hợp đồng đính kèm", StartDate = new DateTime(2025, 1, 1) };
+            Assert.True(Call(() => Resolve<IContractService>().Create(hd, None)).MESSAGE_TYPECODE);
+            var file = Path.Combine(Path.GetTempPath(), "i14_hđ_" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".pdf");
+            File.WriteAllText(file, "bản hợp đồng");
+            Func<List<QLTN.Application.Models.FileViewModel>> stored = () => Call(() => Resolve<WF_SQLite.Interfaces.Attachment.IAttachmentService>().GetFilesByRequest(
+                new QLTN.Application.Dtos.Attachment.AttachmentRequestViewModel { Type = QLTN.Domain.Enums.ChatHub.FileManageTypeEnum.Contract, ParentId = hd.Id }, None)).Dto ?? new List<QLTN.Application.Models.FileViewModel>();
+            string listed = null;
+            int storedWhileListed = -1;
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenFinance(projectId);
+                    UiThread.WaitUntil(() => FinanceRows(uc).Count == 1, 60000);
+                    Drive(DialogResult.Yes,
+                        ("Hợp đồng", form =>
+                        {
+                            try
+                            {
+                                var ed = ContractEditor(form);
+                                typeof(ucEdit_HopDong).GetMethod("hpl_Attachment_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ed, new object[] { null, EventArgs.Empty });
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("File đính kèm_Hợp đồng đính kèm", form =>
+                        {
+                            try
+                            {
+                                var att = Find<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>(form);
+                                var files = Ui.Get<DevExpress.XtraTreeList.TreeList>(att, "tl_data");
+                                Func<DevExpress.XtraTreeList.Nodes.TreeListNode> node = () => files.GetNodeList().FirstOrDefault(n => files.GetDataRecordByNode(n) is QLTN.Application.Models.FileViewModel f && f.FileName == Path.GetFileName(file));
+                                UiThread.WaitUntil(() => files.GetNodeList().Count == 2, 60000);
+                                Ui.Get<SimpleButton>(att, "bt_ThemFile").PerformClick();
+                                UiThread.WaitUntil(() => node() != null, 60000);
+                                listed = ((QLTN.Application.Models.FileViewModel)files.GetDataRecordByNode(node())).FileName;
+                                storedWhileListed = stored().Count;
+                                files.SetNodeCheckState(node(), CheckState.Checked);
+                                Ui.Get<SimpleButton>(att, "bt_Delete").PerformClick();
+                                UiThread.WaitUntil(() => node() == null, 60000);
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("THƯ MỤC FILE ĐÍNH KÈM ", dialog =>
+                        {
+                            var name = AllControls(dialog).OfType<ComboBox>().Where(c => c.GetType() == typeof(ComboBox)).ElementAt(1);
+                            name.Text = file;
+                            AllControls(dialog).OfType<Button>().First(b => b.Text.Replace("&", "") == "Open").PerformClick();
+                        }));
+                    TreeAction(uc, hd.Id, "Edit");
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; File.Delete(file); }
+            Assert.True(fault == null, fault?.ToString() + " // " + string.Join(" // ", UiThread.Shown));
+            Assert.Equal(Path.GetFileName(file), listed);
+            Assert.Equal(1, storedWhileListed);
+            Assert.Empty(stored());
+        }
+
+        static IEnumerable<Control> AllControls(Control c)
+        {
+            foreach (Control x in c.Controls) { yield return x; foreach (var y in AllControls(x)) yield return y; }
+        }
+
+        /// <summary>
         /// "Nhập Excel" on a stage that already has rows asks whether to overwrite: Yes replaces the
         /// stage's rows with the appendix's, No appends the appendix's rows after the existing ones.
         /// </summary>

@@ -384,6 +384,7 @@ namespace WF_SQLite.Tests
             var hd = NewContract(projectId, "HD7", "Hợp đồng cống hộp");
             var first = NewFirstStage(hd);
             string shownStage = null;
+            Guid secondId = Guid.Empty;
             try
             {
                 UiThread.Run(() =>
@@ -399,6 +400,7 @@ namespace WF_SQLite.Tests
                     RowAction(uc, hd.Id, "Add");
                     UiThread.WaitUntil(() => Rows(uc).Count == 3, 60000);
                     var second = Rows(uc).Single(x => x.LanThanhToan == 2);
+                    secondId = second.Id;
 
                     Drive("-", f => { }, DialogResult.Yes);
                     RowAction(uc, first.Id, "delete");
@@ -413,7 +415,7 @@ namespace WF_SQLite.Tests
             var stages = Call(() => Resolve<IFGiaiDoanService>().GetByHopDongId(hd.Id, None)).Dto;
             Assert.Equal(first.Id, Assert.Single(stages).Id);
             Assert.True(stages[0].IsActive);
-            Assert.Empty(Call(() => Resolve<IFIRowService>().GetAll(None)).Dto.Where(r => r.GiaiDoanId != first.Id && r.TenCongTac == "Bê tông cống"));
+            Assert.Empty(Call(() => Resolve<IFIRowService>().GetAll(None)).Dto.Where(r => r.GiaiDoanId == secondId));
         }
 
         /// <summary>

@@ -347,7 +347,7 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[] { "Phần móng", "Đào đắp đất", "Đào móng bằng máy", "Đắp đất nền", "Đất cấp II, cự ly 1km" }, stage.FIRows.Select(x => x.TenCongTac).ToArray());
             var item = stage.FIRows[3];
             Assert.Equal((80.5, 60123m, 80.5, stage.FIRows[1].Id, stage.FIRows[0].Id), (item.KhoiLuongHD.Value, item.DonGia.Value, item.KhoiLuongTT.Value, item.ParentId.Value, item.HangMucId.Value));
-            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng" }, stage.FFormCTs.Select(x => x.Name).ToArray());
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán" }, stage.FFormCTs.Select(x => x.Name).ToArray());
             Assert.All(stage.FFormCTs, f => { Assert.True(f.Id > 2); Assert.Equal(stage.Id, f.GiaiDoanId); Assert.NotEmpty(f.FColumns); Assert.All(f.FCellDatas, c => Assert.Equal(f.Id, c.FormId)); });
             // Shown: the stage, the appendix with its amounts and totals, the acceptance form.
             Assert.Equal("Giai đoạn 1", seen["stage"]);
@@ -384,6 +384,7 @@ namespace WF_SQLite.Tests
             var hd = NewContract(projectId, "HD7", "Hợp đồng cống hộp");
             var first = NewFirstStage(hd);
             string shownStage = null;
+            Guid secondId = Guid.Empty;
             try
             {
                 UiThread.Run(() =>
@@ -399,6 +400,7 @@ namespace WF_SQLite.Tests
                     RowAction(uc, hd.Id, "Add");
                     UiThread.WaitUntil(() => Rows(uc).Count == 3, 60000);
                     var second = Rows(uc).Single(x => x.LanThanhToan == 2);
+                    secondId = second.Id;
 
                     Drive("-", f => { }, DialogResult.Yes);
                     RowAction(uc, first.Id, "delete");
@@ -413,7 +415,7 @@ namespace WF_SQLite.Tests
             var stages = Call(() => Resolve<IFGiaiDoanService>().GetByHopDongId(hd.Id, None)).Dto;
             Assert.Equal(first.Id, Assert.Single(stages).Id);
             Assert.True(stages[0].IsActive);
-            Assert.Empty(Call(() => Resolve<IFIRowService>().GetAll(None)).Dto.Where(r => r.GiaiDoanId != first.Id && r.TenCongTac == "Bê tông cống"));
+            Assert.Empty(Call(() => Resolve<IFIRowService>().GetAll(None)).Dto.Where(r => r.GiaiDoanId == secondId));
         }
 
         /// <summary>
@@ -451,7 +453,7 @@ namespace WF_SQLite.Tests
             var item = second.FIRows.Single(x => x.Type == TypeCongTac.Le);
             Assert.Equal((70d, 30d, 100d), (item.KhoiLuongTT.Value, item.KLLuyKeHetKyTrc.Value, item.KLLuyKeHetKN.Value));
             Assert.Equal(second.FIRows.Single(x => x.Type == TypeCongTac.HangMuc).Id, item.ParentId);
-            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng" }, second.FFormCTs.Select(x => x.Name).ToArray());
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán" }, second.FFormCTs.Select(x => x.Name).ToArray());
         }
         /// <summary>
         /// Daily output of a stage ("Sản lượng ngày" on the stage form): dates are added through the

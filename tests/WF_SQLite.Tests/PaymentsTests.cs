@@ -347,8 +347,10 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[] { "Phần móng", "Đào đắp đất", "Đào móng bằng máy", "Đắp đất nền", "Đất cấp II, cự ly 1km" }, stage.FIRows.Select(x => x.TenCongTac).ToArray());
             var item = stage.FIRows[3];
             Assert.Equal((80.5, 60123m, 80.5, stage.FIRows[1].Id, stage.FIRows[0].Id), (item.KhoiLuongHD.Value, item.DonGia.Value, item.KhoiLuongTT.Value, item.ParentId.Value, item.HangMucId.Value));
-            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán" }, stage.FFormCTs.Select(x => x.Name).ToArray());
-            Assert.All(stage.FFormCTs, f => { Assert.True(f.Id > 2); Assert.Equal(stage.Id, f.GiaiDoanId); Assert.NotEmpty(f.FColumns); Assert.All(f.FCellDatas, c => Assert.Equal(f.Id, c.FormId)); });
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán", "Mẫu 02.aTT", "Mẫu 02.bTT", "Mẫu 02.cTT" }, stage.FFormCTs.Select(x => x.Name).ToArray());
+            // Each copy carries its default form's columns (the 02 forms carry none: their template is their category's).
+            var defaults = Call(() => Resolve<IFFormCTService>().GetAllDefault(None)).Dto;
+            Assert.All(stage.FFormCTs, f => { Assert.True(f.Id > 2); Assert.Equal(stage.Id, f.GiaiDoanId); Assert.Equal(defaults.Single(d => d.Name == f.Name).FColumns.Count, f.FColumns.Count); Assert.All(f.FCellDatas, c => Assert.Equal(f.Id, c.FormId)); });
             // Shown: the stage, the appendix with its amounts and totals, the acceptance form.
             Assert.Equal("Giai đoạn 1", seen["stage"]);
             Assert.Equal("Giai đoạn 1", seen["treeStage"]);
@@ -453,7 +455,7 @@ namespace WF_SQLite.Tests
             var item = second.FIRows.Single(x => x.Type == TypeCongTac.Le);
             Assert.Equal((70d, 30d, 100d), (item.KhoiLuongTT.Value, item.KLLuyKeHetKyTrc.Value, item.KLLuyKeHetKN.Value));
             Assert.Equal(second.FIRows.Single(x => x.Type == TypeCongTac.HangMuc).Id, item.ParentId);
-            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán" }, second.FFormCTs.Select(x => x.Name).ToArray());
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán", "Mẫu 02.aTT", "Mẫu 02.bTT", "Mẫu 02.cTT" }, second.FFormCTs.Select(x => x.Name).ToArray());
         }
         /// <summary>
         /// Daily output of a stage ("Sản lượng ngày" on the stage form): dates are added through the

@@ -266,8 +266,8 @@ namespace WF_SQLite.Helpers
                 #endregion
 
                 var range = worksheet.GetUsedRange();
-                // Limits the visible area to the used range, plus one extra row below it.
-                spreadsheet.WorksheetDisplayArea.SetSize(worksheet.Index, range.RightColumnIndex, range.BottomRowIndex + 1);
+                // Limits the visible area to the used range (SetSize takes counts: last index + 1).
+                spreadsheet.WorksheetDisplayArea.SetSize(worksheet.Index, range.RightColumnIndex + 1, range.BottomRowIndex + 1);
                 // ActiveRowIndex and ActiveColumnIndex are zero-based. They pick the cell that is
                 // selected once the sheet is shown.
                 spreadsheet.Selection = worksheet.Rows[form.ActiveRowIndex][form.ActiveColumnIndex];

@@ -299,7 +299,7 @@ namespace WF_SQLite.Helpers
                 DevExpress.Spreadsheet.CellRange usedRange = sheet.GetUsedRange();
                 // Limits the visible area to the used range so that the empty grid beyond the
                 // content is not shown.
-                spreadsheet.WorksheetDisplayArea.SetSize(sheet.Index, usedRange.RightColumnIndex, usedRange.BottomRowIndex + 1);              
+                spreadsheet.WorksheetDisplayArea.SetSize(sheet.Index, usedRange.RightColumnIndex + 1, usedRange.BottomRowIndex + 1);              
                 // Restores the selection stored with the form; the indexes must fall inside the
                 // sheet or the call throws and the update is cancelled.
                 spreadsheet.Selection = sheet.Rows[form.ActiveRowIndex][form.ActiveColumnIndex];

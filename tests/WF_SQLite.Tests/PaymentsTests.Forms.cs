@@ -49,13 +49,17 @@ namespace WF_SQLite.Tests
                             picker.EditValue = "Mẫu 02.cTT";
                             UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Mẫu 02.cTT"), 60000);
                             var ws = sc.Document.Worksheets["Mẫu 02.cTT"];
-                            seen.Add(Text(ws, "A1") + "|" + Text(ws, "A2") + "|" + Text(ws, "A3") + "|" + Num(ws, "B3") + "|" + sc.Document.Worksheets.ActiveWorksheet.Name);
+                            seen.Add(Text(ws, "A1") + "|" + Text(ws, "A2") + "|" + Num(ws, "B3") + "|" + sc.Document.Worksheets.ActiveWorksheet.Name);
+                            // What the window shows of row 3: every column of the form's used range.
+                            UiThread.Pump(500);
+                            var grid = Find<DataGridView>(sc);
+                            seen.Add(string.Join("|", Enumerable.Range(0, grid.ColumnCount).Select(c => grid[c, 2].Value)));
                         }
                         catch (Exception ex) { fault = ex; }
                         finally { form.Close(); }
                     });
                     RowAction(uc, stage.Id, "Edit");
-                    UiThread.WaitUntil(() => seen.Count == 2 || fault != null, 90000);
+                    UiThread.WaitUntil(() => seen.Count == 3 || fault != null, 90000);
                     UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
                     host.Close();
                 });
@@ -65,7 +69,8 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[]
             {
                 "Mẫu 02.aTT,Mẫu 02.bTT,Mẫu 02.cTT",
-                "BẢNG XÁC ĐỊNH GIÁ TRỊ THANH TOÁN|Thanh toán lần thứ: 1|Giá trị hợp đồng (phụ lục, đã làm tròn)|150012000|Mẫu 02.cTT",
+                "BẢNG XÁC ĐỊNH GIÁ TRỊ THANH TOÁN|Thanh toán lần thứ: 1|150012000|Mẫu 02.cTT",
+                "Giá trị hợp đồng (phụ lục, đã làm tròn)|150,012,000",
             }, seen.ToArray());
         }
     }

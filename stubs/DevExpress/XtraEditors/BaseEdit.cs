@@ -50,9 +50,14 @@ namespace DevExpress.XtraEditors
             Size = DefaultSize;
             // An editor keeps a colour of its own instead of taking its parent's.
             base.BackColor = SystemColors.Window;
-            // An emptied editor writes null back to its bound field, as on .NET; Mono's Binding
-            // would write DBNull, which a string or nullable field refuses.
-            DataBindings.CollectionChanged += (s, e) => { if (e.Element is Binding b) b.DataSourceNullValue = null; };
+            // An emptied editor (null or DBNull) writes null back to its bound field, as on .NET;
+            // Mono's Binding would write DBNull, which a string or nullable field refuses.
+            DataBindings.CollectionChanged += (s, e) =>
+            {
+                if (!(e.Element is Binding b)) return;
+                b.DataSourceNullValue = null;
+                b.Parse += (o, a) => { if (a.Value == DBNull.Value) a.Value = null; };
+            };
         }
 
         protected override Size DefaultSize => new Size(100, 20);

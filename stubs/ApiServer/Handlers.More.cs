@@ -243,10 +243,35 @@ public static partial class Handlers
         var x = J.Clone(g);
         var id = J.Str(g, "Id");
         J.Set(x, "FFormCTs", Arr((forms ?? By(c, "FFormCT", "GiaiDoanId", id)).Select(f => FormFull(c, f))));
-        J.Set(x, "FIRows", Arr(By(c, "FIRow", "GiaiDoanId", id).OrderBy(r => J.Num(r, "SortId"))));
+        J.Set(x, "FIRows", Arr(By(c, "FIRow", "GiaiDoanId", id).OrderBy(r => J.Num(r, "SortId")).Select(WithSource)));
         J.Set(x, "GiaiDoanBefores", new JsonArray());
         J.Set(x, "FCellDataDtoBefores", new JsonArray());
         return x;
+    }
+
+    /// <summary>
+    /// A work row joined with its contract item (RowSource, the ItemHopDong record): the contract's
+    /// items are the rows the appendix brought in, so the item is the row's own code, name,
+    /// quantities and prices, under the item id the row names (its own id when it names none).
+    /// </summary>
+    static JsonObject WithSource(JsonObject r)
+    {
+        var x = J.Clone(r);
+        var itemId = J.Str(r, "ItemHopDongId");
+        J.Set(x, "RowSource", new JsonObject
+        {
+            ["Id"] = Guid.TryParse(itemId, out var g) ? g.ToString() : J.Str(r, "Id"), ["Ma"] = J.Str(r, "MaCongTac"), ["TenCongTac"] = J.Str(r, "TenCongTac"),
+            ["KhoiLuongHD"] = J.F(r, "KhoiLuongHD")?.DeepClone(), ["KhoiLuongPS"] = J.F(r, "KhoiLuongPS")?.DeepClone(),
+            ["DonGia"] = J.F(r, "DonGia")?.DeepClone(), ["ThanhTienHD"] = J.F(r, "ThanhTienHD")?.DeepClone(),
+        });
+        return x;
+    }
+
+    /// <summary>Cells, columns or rows of the default forms (a stage's copies are kept in the same stores).</summary>
+    static IEnumerable<JsonObject> OfDefaultForms(Ctx c, string ctrl)
+    {
+        var forms = Defaults(c, "FFormCT").Select(f => J.Str(f, "Id")).ToHashSet();
+        return Defaults(c, ctrl).Where(r => forms.Contains(J.Str(r, "FormId") ?? ""));
     }
 
     static IEnumerable<JsonObject> StagesOf(Ctx c, string hopDongId) => By(c, "FGiaiDoan", "HopDongId", hopDongId).OrderBy(r => J.Num(r, "LanThanhToan")).ThenBy(r => J.Num(r, "Sort"));
@@ -276,11 +301,11 @@ public static partial class Handlers
     {
         On("FCellData/getAllCellByKey", c => R.List(ByRequest(c, "FCellData")));
         On("FCellData/getCellDataDefaultByFormId", c => R.List(Defaults(c, "FCellData").Where(r => J.Matches(r, "FormId", c.Arg(0)))));
-        On("FCellData/getCellDataDefaultByGiaiDoanId", c => R.List(Defaults(c, "FCellData")));
-        On("FColumn/getColumnDefaultByGiaiDoanId", c => R.List(Defaults(c, "FColumn")));
+        On("FCellData/getCellDataDefaultByGiaiDoanId", c => R.List(OfDefaultForms(c, "FCellData")));
+        On("FColumn/getColumnDefaultByGiaiDoanId", c => R.List(OfDefaultForms(c, "FColumn")));
         On("FColumn/getColumnsDefaultByFormId", c => R.List(Defaults(c, "FColumn").Where(r => J.Matches(r, "FormId", c.Arg(0)))));
         On("FRow/getRowsDefaultByFormCategoryId", c => R.List(Defaults(c, "FRow").Where(r => J.Matches(r, "FormId", c.Arg(0)) || J.Matches(r, "CategoryId", c.Arg(0)))));
-        On("FRow/getRowsDefaultByGiaiDoanId", c => R.List(Defaults(c, "FRow")));
+        On("FRow/getRowsDefaultByGiaiDoanId", c => R.List(OfDefaultForms(c, "FRow")));
         On("FDailyOutput/getAllDateDailyByGiaiDoanId", c => R.Ok(new JsonArray(DailyOf(c)
             .Select(r => DateTime.Parse(J.Str(r, "CurrentDate")).Date).Distinct().OrderBy(d => d).Select(d => (JsonNode)d.ToString("yyyy-MM-ddTHH:mm:ss")).ToArray())));
         On("FDailyOutput/getDataDailyByGiaiDoanId", c => R.List(DailyOf(c)));

@@ -305,7 +305,9 @@ namespace WF_SQLite.Helpers
 
                                     rowInsert = cel1.RowIndex + 1;
                                     //công thức chứa tại dòng copy lần đầu của File mẫu
-                                    var rangeBodyInHD = sheetIndex.Range.FromLTRB(0, rowInsert, dicTitles["GhiChu"], rowInsert + imp);
+                                    // One row past the items, as the B.1 and B.2 blocks below, so the
+                                    // formulas set to BottomRowIndex - 1 reach the last item.
+                                    var rangeBodyInHD = sheetIndex.Range.FromLTRB(0, rowInsert, dicTitles["GhiChu"], rowInsert + rowHD.Count);
                                     rangeBodyInHD.Name = "rangeBodyInHD";
                                     foreach (var item in CommonConstants.lstColumns)
                                     {

@@ -317,11 +317,9 @@ namespace WF_SQLite.Helpers
                     // that line count as header cells.
                     int bodyStartRow = allRows.Max((FRowDto p) => p.RowIndex) + 1;
                     CellRange usedRange = worksheet.GetUsedRange();
-                    // Selects cells whose numeric value prints as exactly 14 characters. Every
-                    // match must carry an InfoKey tag, because the header loop reads
-                    // headerKey.KeyId without a null check.
-                    Func<Cell, bool> cellFilter = (Cell c) => (from p in c.Value.NumericValue.ToString()
-                                                               select p).Count() == 14;
+                    // Selects the keyed cells (those carrying an InfoKey tag): the header loop
+                    // reads headerKey.KeyId and the save matches cells by their tag's key.
+                    Func<Cell, bool> cellFilter = (Cell c) => c.Tag is InfoKey;
                     Cell cellSoTienBangChu = null;
                     Cell cellSoTien = null;
                     Cell cellKey218 = null;
@@ -536,10 +534,10 @@ namespace WF_SQLite.Helpers
                     int lastRow = -1;
                     int insertCount = 0;
                     // The grand-total cell is the tagged cell in the Id column three rows below
-                    // the top of rangeBodyStaFormula in the source sheet. The lookup throws when
-                    // that name or the Id title is missing.
+                    // the top of rangeBodyStaFormula in the source sheet; a source sheet without
+                    // that name has none (it is needed only by the extra-items block below).
                     Cell cellTongCong = (from c in filteredCells
-                                         where c.RowIndex + 1 == sheetPLSoure.Range["rangeBodyStaFormula"].TopRowIndex + 3 && c.ColumnIndex == dicTitleSoures["Id"]
+                                         where sheetPLSoure.DefinedNames.Contains("rangeBodyStaFormula") && c.RowIndex + 1 == sheetPLSoure.Range["rangeBodyStaFormula"].TopRowIndex + 3 && c.ColumnIndex == dicTitleSoures["Id"]
                                          select c).FirstOrDefault();
                     int currentRow = -1;
                     List<FIRowDto> phatSinhRows = gdIndex.FIRows.FindAll((FIRowDto p) => p.KeyId.HasValue && p.FormId == formSoure.Id);
@@ -817,8 +815,8 @@ namespace WF_SQLite.Helpers
                     }
                     usedRange = worksheet.GetUsedRange();
                     // Wraps task names from the last block's start row to the bottom of the used
-                    // range. currentRow is -1 when no block was built.
-                    CellRange tenCongTacRange = worksheet.Range.FromLTRB(dicTitles["TenCongTac"], currentRow, dicTitles["TenCongTac"], usedRange.BottomRowIndex);
+                    // range; from the top when no block was built (currentRow is -1 then).
+                    CellRange tenCongTacRange = worksheet.Range.FromLTRB(dicTitles["TenCongTac"], Math.Max(currentRow, 0), dicTitles["TenCongTac"], usedRange.BottomRowIndex);
                     tenCongTacRange.Alignment.WrapText = true;
                     // The visible area is cut off at the Id column and the last used row.
                     spreadsheet.WorksheetDisplayArea.SetSize(worksheet.Index, dicTitles["Id"], usedRange.BottomRowIndex + 1);

@@ -273,7 +273,7 @@ namespace WF_SQLite.Helpers
                         source_1.Name = "range_1";
 
                         yTop = allCellDatas.FindAll(f => f.TitleName == "TKKT2_TENHANGMUC" || f.TitleName == "TKKT2_TENNHOM").Min(m => m.RowIndex);
-                        yBottom = allCellDatas.FindAll(f => f.FormId == 3 && f.ColumnIndex < 3).Max(m => m.RowIndex);
+                        yBottom = allCellDatas.FindAll(f => f.FormId == form.Id && f.ColumnIndex < 3).Max(m => m.RowIndex);
 
                         var source_2 = sheetIndex.Range.FromLTRB(0, yTop, 7, yBottom);
                         source_2.Name = "range_2";
@@ -284,8 +284,8 @@ namespace WF_SQLite.Helpers
                         var source_3 = sheetIndex.Range.FromLTRB(0, yTop, 7, yBottom);
                         source_3.Name = "range_3";
 
-                        yTop = allCellDatas.FindAll(f => f.FormId == 3).Min(m => m.RowIndex);
-                        yBottom = allCellDatas.FindAll(f => f.FormId == 3).Max(m => m.RowIndex);
+                        yTop = allCellDatas.FindAll(f => f.FormId == form.Id).Min(m => m.RowIndex);
+                        yBottom = allCellDatas.FindAll(f => f.FormId == form.Id).Max(m => m.RowIndex);
 
                         var source_4 = sheetIndex.Range.FromLTRB(0, yTop, 7, yBottom);
                         source_4.Name = "range_4";

@@ -75,5 +75,103 @@ namespace WF_SQLite.Tests
                 "Thanh toán lần thứ: 1|4500000|Số tiền bằng chữ: Bốn triệu năm trăm nghìn đồng",
             }, seen.ToArray());
         }
+
+        /// <summary>
+        /// Opens the stage from the contract list, switches the footer to the "Nghiệm thu" group, picks
+        /// the forms in turn (each shown, as its own active sheet, before the next) and reads the sheets.
+        /// </summary>
+        static void PickForms(Guid projectId, FHopDongDto hd, FGiaiDoanDto stage, string[] forms, Action<DevExpress.XtraSpreadsheet.SpreadsheetControl> read)
+        {
+            Exception fault = null;
+            var done = false;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                    Drive("Phụ lục hợp đồng " + hd.Code + " - " + hd.Name, form =>
+                    {
+                        try
+                        {
+                            var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                            UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
+                            var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+                            ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                            foreach (var name in forms)
+                            {
+                                Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name;
+                                UiThread.WaitUntil(() => sc.Document.Worksheets.ActiveWorksheet?.Name == name, 60000);
+                            }
+                            read(sc);
+                        }
+                        catch (Exception ex) { fault = ex; }
+                        finally { done = true; form.Close(); }
+                    });
+                    RowAction(uc, stage.Id, "Edit");
+                    UiThread.WaitUntil(() => done, 90000);
+                    UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.True(fault == null, fault?.ToString());
+        }
+
+        /// <summary>
+        /// "TT 3A-254.2025", picked after the acceptance form: its amount this period is the acceptance
+        /// form's computed amount (its formula names that sheet and key), the 5 % retention is computed
+        /// from it on its own sheet, the amount is written in words; both amounts are saved into the
+        /// stage's form cells.
+        /// </summary>
+        [Fact]
+        public void PaymentRequestFormTakesTheAcceptedAmountAndSavesIt()
+        {
+            var projectId = NewProject("PAY-3A");
+            var hd = NewContract(projectId, "HD12", "Hợp đồng kè bờ");
+            var stage = NewFirstStage(hd);
+            Func<string, List<FCellDataDto>> cells = name => Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == name).FCellDatas;
+            var inputs = cells("Nghiệm thu thanh toán").Where(c => c.KeyId == 308 || c.KeyId == 309).ToList();
+            inputs.ForEach(c => c.Value = c.ValueText = c.KeyId == 308 ? "15000000" : "0.3");
+            Assert.True(Call(() => Resolve<IFCellDataService>().UpdateMulti(inputs, None)).MESSAGE_TYPECODE);
+            Func<string> stored = () => string.Join("|", cells("TT 3A-254.2025").Where(c => c.KeyId == 326 || c.KeyId == 330).OrderBy(c => c.KeyId).Select(c => c.Value));
+            var seen = "";
+            PickForms(projectId, hd, stage, new[] { "Nghiệm thu thanh toán", "TT 3A-254.2025" }, sc =>
+            {
+                var ws = sc.Document.Worksheets["TT 3A-254.2025"];
+                seen = Text(ws, "A2") + "|" + Num(ws, "C3") + "|" + Num(ws, "C4") + "|" + Text(ws, "A5");
+                UiThread.WaitUntil(() => stored() == "4500000|225000", 60000);
+            });
+            Assert.Equal("Thanh toán lần thứ: 1|4500000|225000|Số tiền bằng chữ: Bốn triệu năm trăm nghìn đồng, trong đó:", seen);
+        }
+
+        /// <summary>
+        /// "Quyết toán 3c-254.2025": the contract items under their heading, linked to the acceptance
+        /// form's item rows (each item's amount there is its contract quantity times its price), and
+        /// their total.
+        /// </summary>
+        [Fact]
+        public void SettlementFormListsTheContractItemsWithTheirAmountsAndTotal()
+        {
+            var projectId = NewProject("PAY-QT");
+            var hd = NewContract(projectId, "HD13", "Hợp đồng cống hộp");
+            var stage = NewFirstStage(hd);
+            var seen = new List<string>();
+            PickForms(projectId, hd, stage, new[] { "Quyết toán 3c-254.2025" }, sc =>
+            {
+                var ws = sc.Document.Worksheets["Quyết toán 3c-254.2025"];
+                ws.Calculate();
+                for (int r = 3; r <= 8; r++) seen.Add(Text(ws, "B" + r) + "|" + Num(ws, "D" + r) + "|" + Num(ws, "E" + r));
+            });
+            Assert.Equal(new[]
+            {
+                "Hạng mục theo hợp đồng|0|0",
+                "Phần thân|0|0",
+                "Bê tông cống|1500000|150000000",
+                "|0|0",
+                "|0|0",
+                "Tổng cộng|0|150000000",
+            }, seen.ToArray());
+        }
     }
 }

@@ -158,9 +158,9 @@ namespace WF_SQLite.Tests
                 copy.GiaiDoanId = stage.Id;
                 stage.FFormCTs.Add(copy);
             }
-            var hm = new FIRowDto { Id = Guid.NewGuid(), GiaiDoanId = stage.Id, Type = TypeCongTac.HangMuc, MaCongTac = "HM", TenCongTac = "Phần thân", SortId = 1 };
+            var hm = new FIRowDto { Id = Guid.NewGuid(), GiaiDoanId = stage.Id, Type = TypeCongTac.HangMuc, MaCongTac = "HM", TenCongTac = "Phần thân", SortId = 1, IsHopDong = true };
             stage.FIRows.Add(hm);
-            stage.FIRows.Add(new FIRowDto { Id = Guid.NewGuid(), GiaiDoanId = stage.Id, Type = TypeCongTac.Le, MaCongTac = "AF.11", TenCongTac = "Bê tông cống", DonVi = "m3", KhoiLuongHD = 100, KhoiLuongTT = 30, KLLuyKeHetKyTrc = 0, DonGia = 1500000, ParentId = hm.Id, HangMucId = hm.Id, SortId = 2, RootId = Guid.NewGuid() });
+            stage.FIRows.Add(new FIRowDto { Id = Guid.NewGuid(), GiaiDoanId = stage.Id, Type = TypeCongTac.Le, MaCongTac = "AF.11", TenCongTac = "Bê tông cống", DonVi = "m3", KhoiLuongHD = 100, KhoiLuongTT = 30, KLLuyKeHetKyTrc = 0, DonGia = 1500000, ParentId = hm.Id, HangMucId = hm.Id, SortId = 2, RootId = Guid.NewGuid(), IsHopDong = true });
             Assert.True(Call(() => Resolve<IFGiaiDoanService>().ImportThanhToan(stage, None)).MESSAGE_TYPECODE);
             return stage;
         }
@@ -347,7 +347,7 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[] { "Phần móng", "Đào đắp đất", "Đào móng bằng máy", "Đắp đất nền", "Đất cấp II, cự ly 1km" }, stage.FIRows.Select(x => x.TenCongTac).ToArray());
             var item = stage.FIRows[3];
             Assert.Equal((80.5, 60123m, 80.5, stage.FIRows[1].Id, stage.FIRows[0].Id), (item.KhoiLuongHD.Value, item.DonGia.Value, item.KhoiLuongTT.Value, item.ParentId.Value, item.HangMucId.Value));
-            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán" }, stage.FFormCTs.Select(x => x.Name).ToArray());
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán", "TT 3A-254.2025", "Quyết toán 3c-254.2025" }, stage.FFormCTs.Select(x => x.Name).ToArray());
             Assert.All(stage.FFormCTs, f => { Assert.True(f.Id > 2); Assert.Equal(stage.Id, f.GiaiDoanId); Assert.NotEmpty(f.FColumns); Assert.All(f.FCellDatas, c => Assert.Equal(f.Id, c.FormId)); });
             // Shown: the stage, the appendix with its amounts and totals, the acceptance form.
             Assert.Equal("Giai đoạn 1", seen["stage"]);
@@ -453,7 +453,7 @@ namespace WF_SQLite.Tests
             var item = second.FIRows.Single(x => x.Type == TypeCongTac.Le);
             Assert.Equal((70d, 30d, 100d), (item.KhoiLuongTT.Value, item.KLLuyKeHetKyTrc.Value, item.KLLuyKeHetKN.Value));
             Assert.Equal(second.FIRows.Single(x => x.Type == TypeCongTac.HangMuc).Id, item.ParentId);
-            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán" }, second.FFormCTs.Select(x => x.Name).ToArray());
+            Assert.Equal(new[] { "Phụ lục HĐ", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán", "TT 3A-254.2025", "Quyết toán 3c-254.2025" }, second.FFormCTs.Select(x => x.Name).ToArray());
         }
         /// <summary>
         /// Daily output of a stage ("Sản lượng ngày" on the stage form): dates are added through the

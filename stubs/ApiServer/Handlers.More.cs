@@ -270,7 +270,8 @@ public static partial class Handlers
     /// <summary>Cells, columns or rows of the default forms (a stage's copies are kept in the same stores).</summary>
     static IEnumerable<JsonObject> OfDefaultForms(Ctx c, string ctrl)
     {
-        var forms = Defaults(c, "FFormCT").Select(f => J.Str(f, "Id")).ToHashSet();
+        // A category's own template (FormId 0) belongs to no form and is a default too.
+        var forms = Defaults(c, "FFormCT").Select(f => J.Str(f, "Id")).Append("0").ToHashSet();
         return Defaults(c, ctrl).Where(r => forms.Contains(J.Str(r, "FormId") ?? ""));
     }
 

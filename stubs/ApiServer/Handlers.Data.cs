@@ -68,13 +68,17 @@ public static partial class Handlers
     }
 
     /// <summary>Process defaults into the project: copies of the process's records (ProjectId unset) with ProjectId set.</summary>
-    static bool DefaultsFromProcess(Ctx c, IEnumerable<string> ctrls, JsonObject project)
+    static bool DefaultsFromProcess(Ctx c, IEnumerable<string> ctrls, JsonObject project, string contractId = null)
     {
         var proc = ProcessOf(project);
         if (proc == null) return false;
         var pid = J.Str(project, "Id");
-        var sets = ctrls.Select(k => (k, c.Rows(k).Where(r => J.Matches(r, "ProcessId", proc) && J.IsEmptyId(J.F(r, "ProjectId"))))).ToList();
-        CloneSet(c, sets.Select(s => (s.k, (IEnumerable<JsonObject>)s.Item2.ToList())), (k, copy) => J.Set(copy, "ProjectId", pid));
+        var sets = ctrls.Select(k => (k, c.Rows(k).Where(r => J.Matches(r, "ProcessId", proc) && J.IsEmptyId(J.F(r, "ProjectId")) && J.IsEmptyId(J.F(r, "ContractId"))))).ToList();
+        CloneSet(c, sets.Select(s => (s.k, (IEnumerable<JsonObject>)s.Item2.ToList())), (k, copy) =>
+        {
+            J.Set(copy, "ProjectId", pid);
+            if (contractId != null) J.Set(copy, "ContractId", contractId);
+        });
         return true;
     }
 
@@ -404,14 +408,12 @@ public static partial class Handlers
             var contract = c.Db.Find("Contract", c.Arg(0));
             if (contract == null) return DefaultsFromProcess(c, new[] { "Job" }, Project(c, c.Arg(0))) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình");
             var project = Project(c, J.Str(contract, "ProjectId"));
-            var proc = ProcessOf(project);
-            if (proc == null) return R.Fail("Dự án chưa có quy trình");
+            if (ProcessOf(project) == null) return R.Fail("Dự án chưa có quy trình");
             var cid = J.Str(contract, "Id");
             var gantt = new[] { "ConstructionTask", "JobDivisionOfRoute", "Job" };
             var old = c.Rows("ConstructionTask").Where(r => J.Matches(r, "ContractId", cid)).Select(r => J.Str(r, "Id")).ToHashSet(StringComparer.OrdinalIgnoreCase);
             foreach (var k in gantt) { c.Rows(k).RemoveAll(r => J.Matches(r, "ContractId", cid) || old.Contains(J.Str(r, "ConstructionTaskId") ?? "")); }
-            var defaults = gantt.Select(k => (k, (IEnumerable<JsonObject>)c.Rows(k).Where(r => J.Matches(r, "ProcessId", proc) && J.IsEmptyId(J.F(r, "ProjectId")) && J.IsEmptyId(J.F(r, "ContractId"))).ToList())).ToList();
-            CloneSet(c, defaults, (k, copy) => { J.Set(copy, "ProjectId", J.Str(project, "Id")); J.Set(copy, "ContractId", cid); });
+            DefaultsFromProcess(c, gantt, project, cid);
             return R.Ok(true);
         });
         On("BienBan/DuplicateMulti", c => BodyIds(c).All(id => Duplicate(c, "BienBan", "BienBanId", id) != null) ? R.Ok(true) : R.Fail("Không tìm thấy biên bản"));

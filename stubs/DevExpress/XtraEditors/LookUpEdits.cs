@@ -186,8 +186,7 @@ namespace DevExpress.XtraEditors
                 var handles = Enumerable.Range(0, view.DataRowCount).ToList();
                 var box = PopupLists.MakeCheckedList(handles.Select(h => Properties.RowText(view.GetRow(h))).ToList(), handles.Select(view.IsRowSelected).ToList(),
                     idx => { SelectInView(view, idx); ClosePopupWith(EditValue, true); }, null);
-                var ticks = (Func<List<int>>)box.Tag;
-                readChecks = () => ticks();
+                readChecks = (Func<List<int>>)box.Tag;
                 return box;
             }
             if (!Properties.IsMultiSelect) return base.CreatePopupControl();

@@ -66,6 +66,15 @@ public static partial class Handlers
         return nid;
     }
 
+    // A folder goes with what is in it: its files and, in turn, its subfolders.
+    static bool DeleteCdeFolder(Ctx c, string id)
+    {
+        foreach (var sub in c.Rows("CDEFolder").Where(f => J.Same(J.F(f, "ParentId"), id)).ToList()) DeleteCdeFolder(c, J.Str(sub, "Id"));
+        c.Rows("CDEFile").RemoveAll(f => J.Same(J.F(f, "FolderId"), id));
+        c.Save("CDEFile");
+        return Generic.Delete(c, "CDEFolder", id);
+    }
+
     static string NullIfEmpty(string id) => id == null || id == Guid.Empty.ToString() ? null : id;
 
     // Records with no Id of their own (a file's attribute value, one permission) are named by these fields.
@@ -191,6 +200,7 @@ public static partial class Handlers
             return R.Ok(nid);
         });
         On("CDEFile/GetPermissionById", c => Commands(c, "CDEUserInFilePermission", "CDERoleInFilePermission", "FileId", c.Arg(0)));
+        On("CDEFolder/deletebyId", c => DeleteCdeFolder(c, c.Arg(0)) ? R.Ok(true) : R.Fail("Không tìm thấy bản ghi", 404));
         On("CDEFolder/GetPermissionById", c => Commands(c, "CDEUserInFolderPermission", "CDERoleInFolderPermission", "FolderId", c.Arg(0)));
         On("CDEFile/GetSharingState", c => { var r = c.Db.Find("CDEFile", c.Arg(0)); return r == null ? R.Fail("Không tìm thấy file", 404) : R.Ok(J.Bool(r, "IsShared")); });
         On("CDEFile/UpdateSharingState", c =>
@@ -209,7 +219,8 @@ public static partial class Handlers
             c.Save("CDEAttribute");
             return R.Ok(true);
         });
-        On("CDEAttribute/GetAllDisplay", c => R.List(c.Rows("CDEAttribute").Where(r => J.Bool(r, "IsDisplay"))));
+        On("CDEAttribute/getall", c => R.List(c.Rows("CDEAttribute").OrderBy(r => J.Num(r, "SortId"))));
+        On("CDEAttribute/GetAllDisplay", c => R.List(c.Rows("CDEAttribute").Where(r => J.Bool(r, "IsDisplay")).OrderBy(r => J.Num(r, "SortId"))));
         On("CDEAttributeValue/GetByAttributeValue", c => R.List(c.Rows("CDEAttributeValue").Where(r => J.Matches(r, "AttributeId", c.Arg(0)) || J.Same(J.F(r, "Id"), c.Arg(0)))));
         On("CDEFileMetadata/GetMultiCDEFileMetadata", c => { var ids = BodyIds(c); return R.List(c.Rows("CDEFileMetadata").Where(r => ids.Any(id => J.Matches(r, "FileId", id)))); });
         On("CDEPackageFile/createanddelete", c =>

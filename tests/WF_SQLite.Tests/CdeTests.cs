@@ -458,19 +458,21 @@ namespace WF_SQLite.Tests
             });
         }
 
-        /// <summary>Deleting the selected file and folder removes them from the stand-in and the tree.</summary>
+        /// <summary>Deleting the selected file and folder removes them, and what the folder holds, from the stand-in and the tree.</summary>
         [Fact]
         public void DeleteSelectedFileAndFolder()
         {
             var prj = NewProject("CDE delete");
             NewFolder(prj, "Giữ");
-            NewFolder(prj, "Bỏ");
+            NewFolder(prj, "Trong", NewFolder(prj, "Bỏ"));
             var a = LocalFile("bo.txt", "x");
             UiThread.Run(() =>
             {
                 var uc = OpenCde(prj);
                 var tl = Tree(uc);
                 Upload(uc, "Giữ", a);
+                Upload(uc, "Bỏ", LocalFile("trong-bo.txt", "y"));
+                Upload(uc, "Trong", LocalFile("sau.txt", "z"));
                 Answer(new User { Question = DialogResult.Yes });
                 tl.FocusedNode = Node(tl, "bo.txt");
                 tl.SelectNode(Node(tl, "bo.txt"));
@@ -519,9 +521,9 @@ namespace WF_SQLite.Tests
             });
         }
 
-        /// <summary>"Sao chép" copies a folder with its file into the folder chosen in the picker.</summary>
+        /// <summary>"Sao chép" copies a folder with its file, then the file, into the folder chosen in the picker; each copy shows in its folder.</summary>
         [Fact]
-        public void CopyFolderThroughFolderPicker()
+        public void CopyFolderAndFileThroughFolderPicker()
         {
             var prj = NewProject("CDE copy");
             NewFolder(prj, "Mẫu");
@@ -544,6 +546,17 @@ namespace WF_SQLite.Tests
                 Assert.NotEqual(stored.Files.Single(f => f.FolderId != copy.Id).FilePath, copiedFile.FilePath);
                 Reloads(uc, () => Click(uc, "bt_Refresh"));
                 Assert.Equal(2, tl.GetNodeList().Count(n => (string)n.GetValue("FileName") == "mau.txt"));
+
+                user = new User();
+                PickFolder(user, "Kho");
+                Answer(user);
+                ContextMenu(tl, Node(tl, "mau.txt"), "Sao chép");
+                UiThread.WaitUntil(() => Stored(prj).Files.Any(f => f.FolderId == target));
+                Reloads(uc, () => Click(uc, "bt_Refresh"));
+                var shown = tl.GetNodeList().Where(n => (string)n.GetValue("FileName") == "mau.txt").ToList();
+                Assert.Equal(3, shown.Count);
+                Assert.Contains(shown, n => n.ParentNode == Node(tl, "Kho"));
+                Assert.All(shown, n => Assert.True((bool)n.ParentNode.GetValue("IsFolder")));
                 CloseAll(uc);
             });
         }
@@ -654,7 +667,7 @@ namespace WF_SQLite.Tests
             });
         }
 
-        /// <summary>Downloading a folder tree as a ZIP packs every file at its tree path with the uploaded bytes.</summary>
+        /// <summary>Downloading a folder tree as a ZIP packs every file at its tree path with the uploaded bytes (of a file's newest version).</summary>
         [Fact]
         public void DownloadFolderTreeAsZip()
         {
@@ -670,13 +683,15 @@ namespace WF_SQLite.Tests
                 var tl = Tree(uc);
                 Upload(uc, "Gói", a);
                 Upload(uc, "Con", b);
+                System.Threading.Thread.Sleep(20);
+                Upload(uc, "Gói", LocalFile("z1.txt", "zip one v2"));
                 Reloads(uc, () => Click(uc, "bt_Refresh"));
                 Answer(new User { SaveAs = zip, Question = DialogResult.No });
                 tl.FocusedNode = Node(tl, "Gói");
                 Click(uc, "simpleButton3");
                 UiThread.WaitUntil(() => WasShown("Đã đóng gói thành công 2 file"));
                 var entries = ZipEntries(zip);
-                Assert.Equal("zip one", entries["DỮ LIỆU CHUNG CDE/Gói/z1.txt"]);
+                Assert.Equal("zip one v2", entries["DỮ LIỆU CHUNG CDE/Gói/z1.txt"]);
                 Assert.Equal("zip two", entries["DỮ LIỆU CHUNG CDE/Gói/Con/z2.txt"]);
                 Assert.Equal(2, entries.Count);
                 CloseAll(uc);
@@ -905,33 +920,44 @@ namespace WF_SQLite.Tests
             });
         }
 
-        /// <summary>In the arrange mode a dragged order is saved with "Lưu xắp xếp" as new SortIds.</summary>
+        /// <summary>In the arrange mode a dragged order is saved with "Lưu xắp xếp" as new SortIds; the list and uc_CDE's name columns then follow it.</summary>
         [Fact]
         public void AttributesReorderAndSave()
         {
-            foreach (var n in new[] { "Thứ nhất", "Thứ hai", "Thứ ba" })
-                Call(t => S<ICDEAttributeService>().Create(new CDEAttributeDto { Id = Guid.NewGuid(), Name = n, SortId = 100, cDEAttributeValueDtos = new List<CDEAttributeValueDto>() }, t));
+            var ids = new[] { "Thứ nhất", "Thứ hai", "Thứ ba" }.Select(n =>
+            {
+                var id = Guid.NewGuid();
+                Call(t => S<ICDEAttributeService>().Create(new CDEAttributeDto { Id = id, Name = n, IsDisplay = true, SortId = 100, cDEAttributeValueDtos = new List<CDEAttributeValueDto>() }, t));
+                return id;
+            }).ToList();
             UiThread.Run(() =>
             {
                 var uc = OpenAttributes();
                 var tl = (QLTN.Infrastructure.CustomHandler.CustomTreeList)Tree(uc);
                 Ui.Get<CheckEdit>(uc, "ce_ReArrange").Checked = true;
                 Assert.False(tl.OptionsBehavior.Editable);
-                var first = tl.Nodes[0];
-                var last = tl.Nodes[tl.Nodes.Count - 1];
-                var movedId = ((CDEAttributeDto)tl.GetDataRecordByNode(last)).Id;
-                // The last row dragged and dropped onto the first takes its place.
+                var first = AttributeNode(uc, ids[0]);
+                var last = AttributeNode(uc, ids[2]);
+                var movedId = ids[2];
+                var at = tl.Nodes.IndexOf(first);
+                // "Thứ ba" dragged and dropped onto "Thứ nhất" takes its place.
                 var drop = Grid(tl).PointToScreen(CellPoint(tl, first, tl.VisibleColumns.First()));
                 typeof(TreeList).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(tl, new object[] { new DragEventArgs(new DataObject(last), 0, drop.X, drop.Y, DragDropEffects.Move, DragDropEffects.Move) });
                 Assert.True(tl.Dropped);
-                Assert.Equal(movedId, ((CDEAttributeDto)tl.GetDataRecordByNode(tl.Nodes[0])).Id);
+                Assert.Equal(movedId, ((CDEAttributeDto)tl.GetDataRecordByNode(tl.Nodes[at])).Id);
                 var order = tl.GetNodeList().Select(n => ((CDEAttributeDto)tl.GetDataRecordByNode(n)).Id).ToList();
                 Reloads2(uc, () => Ui.Get<SimpleButton>(uc, "bt_rearrange").PerformClick());
                 Assert.False(Ui.Get<CheckEdit>(uc, "ce_ReArrange").Checked);
                 var stored = Call(t => S<ICDEAttributeService>().GetAll(t)).ToDictionary(a => a.Id, a => a.SortId);
                 for (int i = 0; i < order.Count; i++) Assert.Equal(i + 1, stored[order[i]]);
+                Assert.Equal(order, tl.GetNodeList().Select(n => ((CDEAttributeDto)tl.GetDataRecordByNode(n)).Id));
                 CloseAll(uc);
+
+                var cde = OpenCde(NewProject("CDE attribute order"));
+                var cols = Tree(cde).Columns.Select(c => c.FieldName).Where(f => ids.Any(id => id.ToString() == f));
+                Assert.Equal(new[] { ids[2], ids[0], ids[1] }.Select(id => id.ToString()), cols);
+                CloseAll(cde);
             });
         }
 

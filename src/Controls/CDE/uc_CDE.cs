@@ -298,11 +298,12 @@ namespace WF_SQLite.Controls.CDE
                         StateName = _states.SingleOrDefault(s => s.Id == x.StateId)?.Name,
                         LastModifiedOn = x.LastModifiedOn,
                     }).ToList();
-                    // Files that share a name are treated as versions of one document. The newest
-                    // by CreatedOn stays under the folder and the older copies are re-parented
-                    // under it. Example: three "A.pdf" rows created at t1 < t2 < t3 give the t3
-                    // row as the visible node, with the t1 and t2 rows as its children.
-                    var grFiles = newFiles.GroupBy(x => x.FileName).Where(x => x.Count() >= 2);
+                    // Files that share a name in the same folder are treated as versions of one
+                    // document. The newest by CreatedOn stays under the folder and the older copies
+                    // are re-parented under it. Example: three "A.pdf" rows of one folder created at
+                    // t1 < t2 < t3 give the t3 row as the visible node, with the t1 and t2 rows as
+                    // its children.
+                    var grFiles = newFiles.GroupBy(x => new { x.FileName, x.ParentId }).Where(x => x.Count() >= 2);
                     foreach (var gr in grFiles)
                     {
                         // Only CreatedOn decides which copy is the group head. If two copies have
@@ -1252,6 +1253,8 @@ namespace WF_SQLite.Controls.CDE
                         // Folder nodes were collected as descendants too. They are skipped because
                         // zip folders come from the entry paths.
                         if ((bool)fd["IsFolder"]) continue;
+                        // Older versions hang under their newest file; only the newest is packed, at its folder path.
+                        if (node.ParentNode != null && !(bool)node.ParentNode.GetValue("IsFolder")) continue;
 
                             //Kiểm tra quyền
                             if (!BaseFrom.allPermission.IsFullAccess)

@@ -550,7 +550,9 @@ namespace WF_SQLite.Tests
                 user = new User();
                 PickFolder(user, "Kho");
                 Answer(user);
-                ContextMenu(tl, Node(tl, "mau.txt"), "Sao chép");
+                var file = Node(tl, "mau.txt");
+                file.ParentNode.Expanded = true;
+                ContextMenu(tl, file, "Sao chép");
                 UiThread.WaitUntil(() => Stored(prj).Files.Any(f => f.FolderId == target));
                 Reloads(uc, () => Click(uc, "bt_Refresh"));
                 var shown = tl.GetNodeList().Where(n => (string)n.GetValue("FileName") == "mau.txt").ToList();

@@ -176,6 +176,8 @@ namespace WF_SQLite
                         var cost = _costs?.FirstOrDefault(x => x.Id == id);
                         if (cost != null)
                         {
+                            // The stored cost is the base, so what the file doesn't hold (Note, ProcessId, ProjectName) stays.
+                            cost = data.Costs.FirstOrDefault(x => x.Id == id) ?? (await _costService.GetById(id, _cts.Token)).Dto ?? cost;
                             foreach (var col in cols) SetCostField(cost, col.Key, crRow[col.Value].Value);
                             if (isProject) cost.ProjectId = _parentId; else cost.ProcessId = _parentId;
                             if (!data.Costs.Contains(cost)) data.Costs.Add(cost);

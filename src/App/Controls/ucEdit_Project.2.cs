@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.Utils;
@@ -125,8 +126,11 @@ namespace WF_SQLite.App.Controls
         private async void ResendChangeData(List<ProjectStateDto> projectStateDtos)
         {
             // Replacing the DataSource rebinds the state lookup to the list received from the
-            // dialog.
+            // dialog: copies, flagged from EditValue as Load flags its list, so QueryPopUp keeps the
+            // ticks and the dialog's own rows are not marked.
             projectStateDtoBindingSource.DataSource = projectStateDtos;
+            var ticked = Convert.ToString(slke_StateInProject.EditValue);
+            slke_StateInProject.Properties.DataSource = projectStateDtos.Select(x => new ProjectStateDto { Id = x.Id, Name = x.Name, HasCompleted = ticked.Contains(x.Id.ToString()) }).ToList();
 
         }
 

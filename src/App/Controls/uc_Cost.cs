@@ -219,6 +219,7 @@ namespace WF_SQLite.App.Controls
                             BudgetPreliminaryEstimate = grCate.BudgetPreliminaryEstimate,
                             ProposedSettlementValue = grCate.ProposedSettlementValue,
                             CausesOfFluctuation = grCate.CausesOfFluctuation,
+                            Note = grCate.Note,
                             Code = grCate.Code,
                             SortId = grCate.SortId,
                         });

@@ -755,7 +755,7 @@ namespace WF_SQLite.App.Controls
             this.bbi_Import.ItemAppearance.Normal.Options.UseFont = true;
             this.bbi_Import.Name = "bbi_Import";
             this.bbi_Import.PaintStyle = DevExpress.XtraBars.BarItemPaintStyle.CaptionInMenu;
-            this.bbi_Import.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_Import_ItemClick);
+            this.bbi_Import.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bt_import_Click);
             // 
             // bbi_export
             // 

@@ -455,7 +455,7 @@ namespace WF_SQLite.App.Controls.Edit
                 if (bt.Caption == "Quản lý danh sách")
                 {
                     var uc = new uc_BiddingType();
-                    var form = CustomControlHelper.CreateFormToShowControl(uc, "Quản lý phân loại đơn vị thực hiện", true);
+                    var form = CustomControlHelper.CreateFormToShowControl(uc, "Quản lý hình thức lựa chọn nhà thầu", true);
                     form.ShowDialog();
 
                     var resSource = await _biddingTypeService.GetAll(_cts.Token);

@@ -6,6 +6,7 @@ namespace QLTN.Application.Dtos.Projects
     {
         public Guid Id { get; set; }
         public Guid SurveyAssignmentId { get; set; }
+        public string Code { get; set; }
         public string Name { get; set; }
         public string Unit { get; set; }
         public decimal? Price { get; set; }

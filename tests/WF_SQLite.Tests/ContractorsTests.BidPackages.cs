@@ -177,6 +177,7 @@ namespace WF_SQLite.Tests
                     await Until(() => Ui.Get<BindingSource>(ed, "BidPackageBindingSource").DataSource is BidPackageDto);
                     ClickLater(ed, () => PressButton(Ui.Get<SearchLookUpEdit>(ed, "comboBoxEdit1"), "Quản lý danh sách"));
                     var types = await DialogOpened<uc_BiddingType>();
+                    Assert.Equal("Quản lý hình thức lựa chọn nhà thầu", types.FindForm().Text);
                     var tl = Ui.Get<TreeList>(types, "tl_data");
                     Func<string, TreeListNode> node = name => tl.GetNodeList().FirstOrDefault(n => ((BiddingTypeDto)tl.GetDataRecordByNode(n)).Name == name);
                     await Until(() => node("Hình thức xóa GT") != null);

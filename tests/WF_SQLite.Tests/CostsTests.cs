@@ -674,8 +674,10 @@ namespace WF_SQLite.Tests
         [Fact]
         public void UpdateCostsFromExcelByTheirId()
         {
-            var project = NewProject("DA cập nhật từ Excel");
-            var cost = NewCost("Tên cũ", project);
+            var process = NewProcess("QT cập nhật từ Excel");
+            var project = NewProject("DA cập nhật từ Excel", process);
+            var cost = new CostDto { Id = Guid.NewGuid(), Name = "Tên cũ", ProjectId = project, ProcessId = process, ProjectName = "DA cập nhật từ Excel", Note = "Ghi chú giữ", SortId = 1, TotalInvestmentCost = 1000m };
+            Assert.True(Call(t => CostService.Create(cost, t)).MESSAGE_TYPECODE);
             var sub = NewSubCost("Con tên cũ", cost);
             var path = Sheet(
                 new object[] { "STT", "Id", "Tên", "Dự toán" },
@@ -691,6 +693,7 @@ namespace WF_SQLite.Tests
                 UiThread.Run(() =>
                 {
                     var uc = Open(JobTypeEnum.PROJECT, project, 2);
+                    Assert.Equal("Ghi chú giữ", Tree(uc).FindNodeByKeyID(cost.Id).GetValue("Note"));
                     Click(Ui.Get<SimpleButton>(uc, "bt_Reimport"));
                     UiThread.WaitUntil(() => Shown(uc).SequenceEqual(new[] { "1 Tên mới", "  1.1 Con tên mới" }));
                     Close(uc);
@@ -700,6 +703,8 @@ namespace WF_SQLite.Tests
             var stored = StoredOfProject(project);
             var c = Assert.Single(stored.Costs);
             Assert.Equal(("Tên mới", 900m, (Guid?)project, 1000m), (c.Name, c.BudgetEstimate.Value, c.ProjectId, c.TotalInvestmentCost.Value));
+            // What the file doesn't hold stays as stored.
+            Assert.Equal(("Ghi chú giữ", (Guid?)process, "DA cập nhật từ Excel"), (c.Note, c.ProcessId, c.ProjectName));
             var s = Assert.Single(stored.SubCosts);
             Assert.Equal(("Con tên mới", 300m, (Guid?)cost.Id), (s.Name, s.BudgetEstimate.Value, s.CostId));
         }

@@ -101,12 +101,16 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>Opens a lookup's check-box popup, ticks the rows showing these texts and presses OK.</summary>
-        static void Tick(PopupBaseEdit edit, params string[] texts)
+        static void Tick(PopupBaseEdit edit, params string[] texts) => Tick(edit, texts, null);
+
+        /// <summary>As Tick; seen(items, ticked) first reads the texts the popup offers and those it shows ticked.</summary>
+        static void Tick(PopupBaseEdit edit, string[] texts, Action<string[], string[]> seen)
         {
             edit.ShowPopup();
             var drop = (ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit);
             var box = drop.Items.OfType<ToolStripControlHost>().Select(h => h.Control).SelectMany(c => All(c).Prepend(c)).ToList();
             var list = box.OfType<CheckedListBox>().Single();
+            seen?.Invoke(list.Items.Cast<object>().Select(x => x.ToString()).ToArray(), list.CheckedItems.Cast<object>().Select(x => x.ToString()).ToArray());
             for (int i = 0; i < list.Items.Count; i++) list.SetItemChecked(i, texts.Contains(list.Items[i].ToString()));
             box.OfType<Button>().Single(b => b.Text == "OK").PerformClick();
         }
@@ -499,14 +503,15 @@ namespace WF_SQLite.Tests
                 Ui.Get<BarButtonItem>(uc, "bbi_multiupdate").PerformClick();
                 NoScriptError();
                 Assert.Contains("Cập nhật hoàn tất: 1 dự án", Said());
-                // Create mode (bt_import_Click): rows with a name become new projects.
+                // "Đọc Excel": create mode, rows with a name become new projects.
                 UiThread.Answer = Drive<XtraForm_ImportProject>((frm, f) =>
                 {
+                    Assert.Equal("Đọc dự án từ Excel", frm.Text);
                     Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
                     Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
                     UiThread.WaitUntil(() => frm.IsDisposed || !frm.Visible);
                 }, f => IsFileDialog(f) ? PickFiles(f, file) : DialogResult.OK, PickedFile);
-                typeof(uc_Project).GetMethod("bt_import_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+                Ui.Get<BarButtonItem>(uc, "bbi_Import").PerformClick();
                 NoScriptError();
                 UiThread.WaitUntil(() => Rows(uc).Count == 3);
                 uc.FindForm().Close();
@@ -605,6 +610,8 @@ namespace WF_SQLite.Tests
         {
             var tag = "Sta" + Tag();
             var prj = NewProject(tag);
+            var before = new ProjectStateDto { Id = Guid.NewGuid(), Name = "Trước " + tag };
+            Assert.True(Run(t => Svc<IProjectStateService>().CreateAsync(before, t)).MESSAGE_TYPECODE);
             List<ProjectStateDto> sentBack = null;
             RunUi(() =>
             {
@@ -612,6 +619,7 @@ namespace WF_SQLite.Tests
                 var host = Show(ed);
                 var slke = Ui.Get<SearchLookUpEdit>(ed, "slke_StateInProject");
                 UiThread.WaitUntil(() => slke.Properties.DataSource is List<ProjectStateDto>);
+                Tick(slke, before.Name);
                 UiThread.Answer = Drive<uc_ProjectState>((ps, form) =>
                 {
                     var list = Ui.Get<TreeList>(ps, "tl_data");
@@ -635,11 +643,20 @@ namespace WF_SQLite.Tests
                 slke.PerformClick(slke.Properties.Buttons.Cast<EditorButton>().First(b => b.Caption == "Detail"));
                 NoScriptError();
                 sentBack = Ui.Get<BindingSource>(ed, "projectStateDtoBindingSource").DataSource as List<ProjectStateDto>;
+                // Without reopening the editor, its lookup offers the state just added and keeps the earlier tick.
+                Tick(slke, new[] { before.Name, tag + " còn" }, (items, ticked) =>
+                {
+                    Assert.Contains(tag + " còn", items);
+                    Assert.Equal(new[] { before.Name }, ticked);
+                });
+                Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                UiThread.WaitUntil(() => ed.IsDisposed);
                 host.Close();
             });
             var stored = Run(t => Svc<IProjectStateService>().GetAllAsync(t)).Dto.Where(s => s.Name.StartsWith(tag)).ToList();
             Assert.Equal(tag + " còn", Assert.Single(stored).Name);
             Assert.Contains(sentBack, s => s.Name == tag + " còn");
+            Assert.Equal(new[] { before.Id, stored[0].Id }.OrderBy(x => x), Stored(prj.Id).StateInProjectsDto.Select(s => s.ProjectStateId).OrderBy(x => x));
         }
 
         [Fact]
@@ -667,10 +684,11 @@ namespace WF_SQLite.Tests
                     var src = Ui.Get<BindingSource>(one, "surveyTaskDetailDtoBindingSource");
                     src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m });
                     src.Add(new SurveyTaskDetailDto { Name = "Đo", Price = 20000m });
-                    // The quantities are typed into the lines' cells.
+                    // The quantities and codes (Mã hiệu) are typed into the lines' cells.
                     var qty = new[] { 3, 5 };
                     var nodes = lines.GetNodeList();
                     for (int i = 0; i < nodes.Count; i++) nodes[i].SetValue(Ui.Get<TreeListColumn>(one, "colQuantity"), qty[i]);
+                    for (int i = 0; i < nodes.Count; i++) nodes[i].SetValue(Ui.Get<TreeListColumn>(one, "colCode"), "KS" + i);
                     Assert.Equal(550000m, Ui.Get<TextEdit>(one, "PreliminaryCostOfSurveyTextEdit").EditValue);
                     Ui.Get<SimpleButton>(one, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => one.IsDisposed);
@@ -685,6 +703,7 @@ namespace WF_SQLite.Tests
             Assert.Equal("Lập thiết kế", saved.PurposeOfSurvey);
             Assert.Equal(550000m, saved.PreliminaryCostOfSurvey);
             Assert.Equal(new[] { 450000m, 100000m }, saved.SurveyTaskDetails.Select(d => d.TotalAmount ?? 0));
+            Assert.Equal(new[] { "KS0", "KS1" }, saved.SurveyTaskDetails.Select(d => d.Code));
             Assert.Null(Run(t => svc.GetByIndex(prj.Id, SurveyClassificationEnum.Topographic, ImplementationPhaseEnum.ProjectImplementation, t)).Dto);
             // Opened again it loads the record; Xóa deletes it.
             RunUi(() =>
@@ -692,7 +711,7 @@ namespace WF_SQLite.Tests
                 var one = new ucEdit_Survey(prj.Id, SurveyClassificationEnum.Geological, ImplementationPhaseEnum.ProjectImplementation);
                 var host = Show(one);
                 UiThread.WaitUntil(() => Ui.Get<SimpleButton>(one, "bt_update").Text == "Cập nhật");
-                Assert.Equal(2, Ui.Get<TreeList>(one, "treeList1").GetNodeList().Count);
+                Assert.Equal(new object[] { "KS0", "KS1" }, Ui.Get<TreeList>(one, "treeList1").GetNodeList().Select(n => n.GetValue(Ui.Get<TreeListColumn>(one, "colCode"))));
                 UiThread.Answer = f => DialogResult.Yes;
                 Ui.Get<SimpleButton>(one, "bt_del").PerformClick();
                 UiThread.WaitUntil(() => one.IsDisposed);

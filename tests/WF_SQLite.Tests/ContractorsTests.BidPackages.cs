@@ -75,15 +75,12 @@ namespace WF_SQLite.Tests
                     Type(Ui.Get<TextEdit>(ed, "textEdit1"), "Gói thầu xây lắp số 1");
                     Type(Ui.Get<SearchLookUpEdit>(ed, "comboBoxEdit1"), type);
 
-                    // .NET's BindingSource.EndEdit (called first by the date handlers) pulls the editors'
-                    // values into the DTO; Mono's does not, so the editors post on change, as they would there.
-                    foreach (var name in new[] { "BidOpeningDateDateEdit", "BidClosingDateDateEdit", "ExecutionTimeTextEdit", "ContractStartDateDateEdit", "ContractEndDateDateEdit", "ContractExecutionTimeTextEdit" })
-                        foreach (Binding b in Ui.Get<BaseEdit>(ed, name).DataBindings) b.DataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
-                    Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit").EditValue = new DateTime(2024, 3, 1);
-                    Ui.Get<TextEdit>(ed, "ExecutionTimeTextEdit").EditValue = 30;
+                    // Dates and the day count typed into the boxes: the handlers read the bound DTO.
+                    TypeText(Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit"), new DateTime(2024, 3, 1).ToString("d"));
+                    TypeText(Ui.Get<TextEdit>(ed, "ExecutionTimeTextEdit"), "30");
                     Assert.Equal(new DateTime(2024, 3, 31), Ui.Get<DateEdit>(ed, "BidClosingDateDateEdit").EditValue);
-                    Ui.Get<DateEdit>(ed, "ContractStartDateDateEdit").EditValue = new DateTime(2024, 4, 1);
-                    Ui.Get<DateEdit>(ed, "ContractEndDateDateEdit").EditValue = new DateTime(2024, 6, 30);
+                    TypeText(Ui.Get<DateEdit>(ed, "ContractStartDateDateEdit"), new DateTime(2024, 4, 1).ToString("d"));
+                    TypeText(Ui.Get<DateEdit>(ed, "ContractEndDateDateEdit"), new DateTime(2024, 6, 30).ToString("d"));
                     Assert.Equal(90, Convert.ToInt32(Ui.Get<TextEdit>(ed, "ContractExecutionTimeTextEdit").EditValue));
 
                     ClickLater(ed, () => Ui.Get<SimpleButton>(ed, "bt_AddContractor").PerformClick());

@@ -130,6 +130,13 @@ namespace WF_SQLite.Tests
             foreach (Binding b in editor.DataBindings) b.WriteValue();
         }
 
+        /// <summary>Types text into an editor's box, the box focused.</summary>
+        static void TypeText(TextEdit editor, string text)
+        {
+            editor.MaskBox.Focus();
+            editor.MaskBox.Text = text;
+        }
+
         /// <summary>Types a value into a cell of the tree list's new item row.</summary>
         static void TypeInNewRow(TreeList tl, string field, object value)
         {

@@ -532,6 +532,8 @@ namespace WF_SQLite.Tests
             var s = Seed("Trạm bơm Phú Định", 1);
             var bm = new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = "NgayKhoiCong_" + Guid.NewGuid().ToString("N").Substring(0, 4), TenHienThi = "Ngày khởi công", Content = "{StartDate}" };
             Call(ct => Svc<IBookmarkService>().Create(bm, ct));
+            var sys = new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = "SYS_NgayIn_" + Guid.NewGuid().ToString("N").Substring(0, 4), TenHienThi = "Ngày in", Content = "{PrintDate}" };
+            Call(ct => Svc<IBookmarkService>().Create(sys, ct));
             var settingShown = false;
             var script = new Script()
                 .On<Frm_SaveBienBan>(f => Click(Ui.Get<Button>(f, "btn_SaveNew")))
@@ -558,6 +560,12 @@ namespace WF_SQLite.Tests
                 RepoClick(Ui.Get<RepositoryItemButtonEdit>(ins, "btn_InsertBookMark"));
                 Assert.NotNull(re.Document.Bookmarks[bm.TenBookmark]);
                 Assert.Contains("[Ngày khởi công]", re.Document.Text);
+                // The "Hệ thống" group, chosen by a click on its item, lists and inserts the system bookmark.
+                Ui.Get<RadioGroup>(ins, "radioGroup1").Controls[0].Controls.OfType<RadioButton>().Single(r => r.Text == "Hệ thống").PerformClick();
+                Wait(31, () => Enumerable.Range(0, igv.RowCount).Any(i => (igv.GetRow(i) as BookmarkDto)?.Id == sys.Id));
+                igv.FocusedRowHandle = Enumerable.Range(0, igv.RowCount).First(i => (igv.GetRow(i) as BookmarkDto)?.Id == sys.Id);
+                RepoClick(Ui.Get<RepositoryItemButtonEdit>(ins, "btn_InsertBookMark"));
+                Assert.NotNull(re.Document.Bookmarks[sys.TenBookmark]);
 
                 // "Lưu mẫu" (Frm_SaveBienBan OK) saves the document to the record.
                 Ui.Get<SimpleButton>(uc, "bt_SaveTemplate").PerformClick();

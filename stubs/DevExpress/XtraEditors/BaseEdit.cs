@@ -52,11 +52,18 @@ namespace DevExpress.XtraEditors
             base.BackColor = SystemColors.Window;
             // An emptied editor (null or DBNull) writes null back to its bound field, as on .NET;
             // Mono's Binding would write DBNull, which a string or nullable field refuses.
+            // A value of another type (a typed decimal for an int? field) is converted to the
+            // field's type, as .NET's Binding does; Mono's cannot convert to a nullable type.
             DataBindings.CollectionChanged += (s, e) =>
             {
                 if (!(e.Element is Binding b)) return;
                 b.DataSourceNullValue = null;
-                b.Parse += (o, a) => { if (a.Value == DBNull.Value) a.Value = null; };
+                b.Parse += (o, a) =>
+                {
+                    if (a.Value == DBNull.Value) a.Value = null;
+                    else if (a.Value is IConvertible && a.DesiredType != null && !a.DesiredType.IsInstanceOfType(a.Value) && Nullable.GetUnderlyingType(a.DesiredType) is Type t)
+                        a.Value = Convert.ChangeType(a.Value, t, System.Globalization.CultureInfo.CurrentCulture);
+                };
             };
         }
 
@@ -105,18 +112,17 @@ namespace DevExpress.XtraEditors
             editValue = e.NewValue;
             IsModified = true;
             if (refreshDisplay) RefreshDisplay();
-            OnEditValueChanged();
             WriteBoundValue();
+            OnEditValueChanged();
             return true;
         }
 
         /// <summary>
-        /// A value set in code (the editor not focused) reaches its bound field at once, as .NET's
-        /// BindingSource.EndEdit would pull it; Mono's does not. Typed values still go on validation.
+        /// A new value, typed or set in code, reaches its bound field before EditValueChanged is
+        /// raised, as on the real editor, so a handler reading the bound object sees it.
         /// </summary>
         void WriteBoundValue()
         {
-            if (ContainsFocus) return;
             foreach (Binding b in DataBindings)
             {
                 if (b.PropertyName != nameof(EditValue) || b.DataSourceUpdateMode == DataSourceUpdateMode.Never) continue;

@@ -323,10 +323,20 @@ namespace DevExpress.XtraEditors
         public new RepositoryItemRadioGroup Properties => (RepositoryItemRadioGroup)base.Properties;
         public event EventHandler SelectedIndexChanged { add => Properties.SelectedIndexChanged += value; remove => Properties.SelectedIndexChanged -= value; }
 
+        /// <summary>The item chosen last: items may share a value (null), so the index is kept, not found from the value.</summary>
+        int selectedIndex = -1;
+
         public int SelectedIndex
         {
-            get => Properties.Items.GetItemIndexByValue(EditValue);
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+            get => selectedIndex >= 0 && selectedIndex < Properties.Items.Count && ImageComboBoxItemCollection.ValuesEqual(Properties.Items[selectedIndex].Value, EditValue)
+                ? selectedIndex : Properties.Items.GetItemIndexByValue(EditValue);
+            set
+            {
+                int old = SelectedIndex;
+                selectedIndex = value;
+                if (!SetEditValue(value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null, true) && SelectedIndex != old)
+                    Properties.RaiseSelectedIndexChanged(this);
+            }
         }
 
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); Properties.RaiseSelectedIndexChanged(this); }
@@ -352,7 +362,7 @@ namespace DevExpress.XtraEditors
                     var r = (RadioButton)s;
                     if (syncing || !r.Checked) return;
                     if (ReadOnly) { RefreshDisplay(); return; }
-                    SetEditValue(Properties.Items[(int)r.Tag].Value, true);
+                    SelectedIndex = (int)r.Tag;
                 };
                 rb.Click += (s, e) => OnClick(e);
                 panel.Controls.Add(rb);

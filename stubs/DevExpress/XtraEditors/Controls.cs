@@ -72,6 +72,18 @@ namespace DevExpress.XtraEditors
         public SuperToolTip SuperTip { get; set; }
         public bool AutoWidthInLayoutControl { get; set; }
         public new Image Image { get => ImageOptions.Image ?? base.Image; set { ImageOptions.Image = value; base.Image = value; } }
+
+        /// <summary>
+        /// Mono's Button drops a caption whose line is taller than the button less 4 px a side (a bold
+        /// 10 pt caption in a 22 px button); the real button draws it centred, so it is drawn here.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (!string.IsNullOrEmpty(Text) && TextRenderer.MeasureText(Text, Font).Height > ClientSize.Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText,
+                    TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine | TextFormatFlags.HidePrefix);
+        }
     }
 
     public class LabelControlAppearanceObject : AppearanceObject

@@ -166,8 +166,14 @@ namespace WF_SQLite.Tests
             int row = tl.GetVisibleIndexByNode(node);
             var item = (RepositoryItemButtonEdit)host.GetType().GetMethod("GetEdit").Invoke(host, new object[] { row, col });
             Assert.NotNull(item);
-            var button = item.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible);
-            host.GetType().GetMethod("ClickButton").Invoke(host, new object[] { row, col, button });
+            ClickRowButton(tl, node, col, item.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible));
+        }
+
+        static void ClickRowButton(TreeList tl, TreeListNode node, TreeListColumn col, EditorButton button)
+        {
+            tl.FocusedNode = node;
+            var host = typeof(TreeList).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tl);
+            host.GetType().GetMethod("ClickButton").Invoke(host, new object[] { tl.GetVisibleIndexByNode(node), col, button });
         }
 
         /// <summary>Right-clicks a row's cell and returns the context menu the screen offered.</summary>
@@ -667,6 +673,11 @@ namespace WF_SQLite.Tests
                     var src = Ui.Get<BindingSource>(one, "surveyTaskDetailDtoBindingSource");
                     src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m });
                     src.Add(new SurveyTaskDetailDto { Name = "Đo", Price = 20000m });
+                    src.Add(new SurveyTaskDetailDto { Name = "Thừa", Price = 1m });
+                    // The extra line goes by its trash button.
+                    var trash = Ui.Get<TreeListColumn>(one, "coltreeListColumn6");
+                    ClickRowButton(lines, lines.GetNodeList()[2], trash, ((RepositoryItemButtonEdit)trash.ColumnEdit).Buttons[0]);
+                    Assert.Equal(2, lines.GetNodeList().Count);
                     // The quantities are typed into the lines' cells.
                     var qty = new[] { 3, 5 };
                     var nodes = lines.GetNodeList();

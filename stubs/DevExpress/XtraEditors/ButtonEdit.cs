@@ -46,6 +46,9 @@ namespace DevExpress.XtraEditors
             var p = Properties;
             p.RaiseButtonPressed(this, button);
             p.RaiseButtonClick(this, button);
+            // A click on a button is a click on the editor too: Click handlers (the survey lines'
+            // trash button) run for it, not only for a click beside the button.
+            if (!IsDisposed) OnClick(EventArgs.Empty);
         }
 
         protected override void OnPropertiesChanged()

@@ -17,6 +17,7 @@ namespace DevExpress.XtraGrid.Internal
         string FieldName { get; }
         string Caption { get; }
         int Width { get; }
+        int MinWidth { get; }
     }
 
     internal class CellGridView : DataGridView
@@ -120,13 +121,17 @@ namespace DevExpress.XtraGrid.Internal
                     var gc = new DataGridViewTextBoxColumn
                     {
                         HeaderText = c.Caption ?? c.FieldName,
-                        Width = Math.Max(20, c.Width > 0 ? c.Width : 100),
+                        Width = Math.Max(Math.Max(20, c.MinWidth), c.Width > 0 ? c.Width : 100),
                         SortMode = DataGridViewColumnSortMode.NotSortable,
                     };
                     Grid.Columns.Add(gc);
                 }
                 if (Cols.Count > 0)
+                {
+                    // The last column fills what is left, but never gets narrower than its own width.
+                    Grid.Columns[Cols.Count - 1].MinimumWidth = Grid.Columns[Cols.Count - 1].Width;
                     Grid.Columns[Cols.Count - 1].AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                }
             }
             finally { syncing = false; }
             SyncRows();
@@ -216,9 +221,11 @@ namespace DevExpress.XtraGrid.Internal
             var res = new List<KeyValuePair<EditorButton, Rectangle>>();
             var btns = VisibleButtons(be);
             int x = cell.Right - 1;
+            // Buttons wider together than the cell share its width, so each is drawn and clicked inside it.
+            bool squeeze = btns.Sum(ButtonW) > cell.Width - 1;
             for (int i = btns.Count - 1; i >= 0; i--)
             {
-                int w = ButtonW(btns[i]);
+                int w = squeeze ? (cell.Width - 1) / btns.Count : ButtonW(btns[i]);
                 x -= w;
                 res.Insert(0, new KeyValuePair<EditorButton, Rectangle>(btns[i], new Rectangle(x, cell.Top + 1, w, cell.Height - 3)));
             }
@@ -264,20 +271,25 @@ namespace DevExpress.XtraGrid.Internal
             string text = e.FormattedValue?.ToString() ?? "";
             var g = e.Graphics;
             var bounds = e.CellBounds;
-            if (CustomDraw(g, bounds, row, col, text, ref back, ref fore, ref font)) { e.Handled = true; return; }
+            int lead = LeadingWidth(row, col);
+            var content = lead > 0 ? new Rectangle(bounds.X + lead, bounds.Y, Math.Max(0, bounds.Width - lead), bounds.Height) : bounds;
+            // The owner draws the cell's content; the tree's indent and expand box stay outside its bounds.
+            if (CustomDraw(g, content, row, col, text, ref back, ref fore, ref font))
+            {
+                if (lead > 0)
+                {
+                    using (var b = new SolidBrush(back)) g.FillRectangle(b, bounds.X, bounds.Y, lead, bounds.Height);
+                    PaintLeading(g, new Rectangle(bounds.X, bounds.Y, lead, bounds.Height), row, col);
+                }
+                e.Handled = true; return;
+            }
             using (var b = new SolidBrush(back)) g.FillRectangle(b, bounds);
             using (var p = new Pen(Grid.GridColor))
             {
                 g.DrawLine(p, bounds.Left, bounds.Bottom - 1, bounds.Right - 1, bounds.Bottom - 1);
                 g.DrawLine(p, bounds.Right - 1, bounds.Top, bounds.Right - 1, bounds.Bottom - 1);
             }
-            var content = bounds;
-            int lead = LeadingWidth(row, col);
-            if (lead > 0)
-            {
-                PaintLeading(g, new Rectangle(bounds.X, bounds.Y, lead, bounds.Height), row, col);
-                content = new Rectangle(bounds.X + lead, bounds.Y, Math.Max(0, bounds.Width - lead), bounds.Height);
-            }
+            if (lead > 0) PaintLeading(g, new Rectangle(bounds.X, bounds.Y, lead, bounds.Height), row, col);
             var item = GetEdit(row, col);
             if (item is RepositoryItemCheckEdit || (item == null && GetValue(row, col) is bool))
             {
@@ -332,8 +344,11 @@ namespace DevExpress.XtraGrid.Internal
             {
                 var content = new Rectangle(cellRect.X + lead, cellRect.Y, cellRect.Width - lead, cellRect.Height);
                 var btn = ButtonAt(be, content, p);
-                if (btn != null) { ClickButton(row, col, btn); return; }
+                // The button's handler runs after the mouse event: it may reload the list under the grid's own click handling.
+                if (btn != null) { Owner.BeginInvoke(new Action(() => ClickButton(row, col, btn))); return; }
             }
+            // A click on a link cell clicks its in-place link, in a read-only list too.
+            if (item is RepositoryItemHyperLinkEdit) { Owner.BeginInvoke(new Action(() => item.RaiseClick(Owner, EventArgs.Empty))); return; }
             if (item is RepositoryItemCheckEdit || (item == null && GetValue(row, col) is bool))
             {
                 if (CanEdit(row, col) && OnShowingEditor())

@@ -585,6 +585,8 @@ namespace DevExpress.XtraTreeList
             (node.expanded ? AfterExpand : AfterCollapse)?.Invoke(this, new NodeEventArgs(node));
         }
 
+        internal void OnVisibleChanged() => InvalidateRows(false);
+
         void ToggleExpand(TreeListNode node)
         {
             if (!node.HasChildren) return;
@@ -927,7 +929,8 @@ namespace DevExpress.XtraTreeList
             {
                 var node = N(row);
                 int indent = node.Level * tl.TreeLevelWidth;
-                if (p.X >= indent && p.X < indent + IndentWidth) { tl.ToggleExpand(node); return true; }
+                // Expanding or collapsing rebuilds the rows: it runs after the grid's own mouse handling.
+                if (p.X >= indent && p.X < indent + IndentWidth) { tl.BeginInvoke(new Action(() => tl.ToggleExpand(node))); return true; }
                 if (ShowChecks && p.X >= indent + IndentWidth)
                 {
                     if (tl.OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Radio && node.owner_ != null)

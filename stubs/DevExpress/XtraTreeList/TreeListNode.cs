@@ -30,7 +30,8 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode => owner_?.ParentNode;
         public TreeListNodes Owner => owner_;
         public object Tag { get; set; }
-        public bool Visible { get; set; } = true;
+        bool visible = true;
+        public bool Visible { get => visible; set { if (visible != value) { visible = value; TreeList?.OnVisibleChanged(); } } }
         public int ImageIndex { get; set; } = -1;
         public int SelectImageIndex { get; set; } = -1;
         public int StateImageIndex { get; set; } = -1;

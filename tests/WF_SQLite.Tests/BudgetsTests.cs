@@ -103,14 +103,9 @@ namespace WF_SQLite.Tests
 
         static TreeListNode NodeOf(TreeList tl, Func<object, bool> match) => tl.GetNodeList().First(n => match(tl.GetDataRecordByNode(n)));
 
-        /// <summary>Presses a row's action button, as a click on the button in the row's action cell does.</summary>
-        static void ClickRowButton(Control screen, string repoField, TreeList tl, TreeListNode node, ButtonActionTypeEnum action)
-        {
-            tl.FocusedNode = node;
-            var repo = Ui.Get<DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit>(screen, repoField);
-            var editor = (ButtonEdit)repo.CreateEditor();
-            editor.PerformClick(repo.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible));
-        }
+        /// <summary>Clicks a row's action button where the row's action cell shows it.</summary>
+        static void ClickRowButton(Control screen, string columnField, TreeList tl, TreeListNode node, ButtonActionTypeEnum action) =>
+            Ui.ClickRowButton(tl, node, Ui.Get<TreeListColumn>(screen, columnField), b => Equals(b.Tag, action));
 
         static T Find<T>(Control root) where T : Control
         {
@@ -310,7 +305,7 @@ namespace WF_SQLite.Tests
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
 
-                InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
+                InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                     WaitLoaded(uc);
@@ -322,7 +317,7 @@ namespace WF_SQLite.Tests
                 Assert.Equal(15m, BudgetsOf(prj.Id).Single(b => b.Id == keep.Id).Value);
 
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
-                InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
+                InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.View, uc.Mode);
                     WaitLoaded(uc);
@@ -331,7 +326,7 @@ namespace WF_SQLite.Tests
                 });
 
                 UiThread.Answer = f => DialogResult.Yes;
-                ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((BudgetDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
+                ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((BudgetDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
                 UiThread.WaitUntil(() => LastShown().Contains("Đã xóa ngân sách!"));
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 1);
                 UiThread.Answer = f => DialogResult.OK;
@@ -546,7 +541,7 @@ namespace WF_SQLite.Tests
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
 
-                InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
+                InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.Edit), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                     var grid = Ui.Get<TreeList>(uc, "tl_data");
@@ -560,14 +555,14 @@ namespace WF_SQLite.Tests
                 Assert.Equal(12m, Call(ct => Service<IDisbursementService>().GetById(keep.Id, ct)).Value);
 
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
-                InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
+                InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>
                 {
                     Assert.Equal(ActionTypeEnum.View, uc.Mode);
                     Assert.Equal(DevExpress.XtraLayout.Utils.LayoutVisibility.Never, Ui.Get<DevExpress.XtraLayout.LayoutControlItem>(uc, "lci_Update").Visibility);
                 });
 
                 UiThread.Answer = f => DialogResult.Yes;
-                ClickRowButton(screen, "repo", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
+                ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == gone.Id), ButtonActionTypeEnum.Delete);
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 1);
                 UiThread.Answer = f => DialogResult.OK;
                 form.Close();

@@ -272,11 +272,11 @@ namespace WF_SQLite.Tests
             tl.CloseEditor();
         }
 
-        /// <summary>Presses a row's action button (Xóa, Chỉnh sửa, Xem chi tiết) on the focused row.</summary>
-        private static void RowButton(RepositoryItemurp_ActionButtonEditRepository repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum action)
+        /// <summary>Clicks a button (Xóa, Chỉnh sửa, Xem chi tiết) of the focused row's action cell (the column showing repo), where the cell shows it.</summary>
+        private static void RowButton(TreeList tl, RepositoryItemurp_ActionButtonEditRepository repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum action)
         {
-            var editor = (ButtonEdit)repo.CreateEditor();
-            editor.PerformClick(repo.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().First(b => Equals(b.Tag, action)));
+            var col = tl.VisibleColumns.First(c => c.ColumnEdit == repo || typeof(TreeList).GetMethod("EditFor", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tl, new object[] { tl.FocusedNode, c }) == repo);
+            Ui.ClickRowButton(tl, tl.FocusedNode, col, b => Equals(b.Tag, action));
         }
 
         private static void Upload(uc_CDE uc, string folder, params string[] files)
@@ -863,7 +863,7 @@ namespace WF_SQLite.Tests
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                 });
                 Answer(user);
-                RowButton(Ui.Get<RepositoryItemurp_ActionButtonEditRepository>(uc, "repo"), QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Edit);
+                RowButton(Tree(uc), Ui.Get<RepositoryItemurp_ActionButtonEditRepository>(uc, "repo"), QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Edit);
                 var edited = StoredAttribute(added.Id);
                 Assert.Equal(new[] { "KV2", "KV3" }, edited.cDEAttributeValueDtos.Select(v => v.DisplayName));
                 Assert.Equal(added.cDEAttributeValueDtos[1].Id, edited.cDEAttributeValueDtos[0].Id);
@@ -892,12 +892,12 @@ namespace WF_SQLite.Tests
                 var repo = Ui.Get<RepositoryItemurp_ActionButtonEditRepository>(uc, "repo");
                 Answer(new User { Question = DialogResult.Yes });
                 Tree(uc).FocusedNode = AttributeNode(uc, sys);
-                RowButton(repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
+                RowButton(Tree(uc), repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
                 UiThread.WaitUntil(() => WasShown("Không thể xóa tham số hệ thống"));
                 Assert.NotNull(StoredAttribute(sys));
 
                 Tree(uc).FocusedNode = AttributeNode(uc, own);
-                RowButton(repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
+                RowButton(Tree(uc), repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
                 UiThread.WaitUntil(() => WasShown("Đã xóa tham số!"));
                 Assert.Null(StoredAttribute(own));
                 UiThread.WaitUntil(() => AttributeNode(uc, own) == null);
@@ -1135,12 +1135,12 @@ namespace WF_SQLite.Tests
                 });
                 Answer(user);
                 tl.FocusedNode = tl.Nodes[0];
-                Reloads2(uc, () => RowButton(repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Edit));
+                Reloads2(uc, () => RowButton(Tree(uc), repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Edit));
                 Assert.Equal("Đã giải quyết", Call(t => S<ICDEIssueService>().GetById(issue.Id, t)).Status);
 
                 Answer(new User { Question = DialogResult.Yes });
                 tl.FocusedNode = tl.Nodes[0];
-                Reloads2(uc, () => RowButton(repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete));
+                Reloads2(uc, () => RowButton(Tree(uc), repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete));
                 Assert.Empty(Call(t => S<ICDEIssueService>().GetByProjectId(prj, t)));
                 Assert.Equal(0, tl.Nodes.Count);
                 CloseAll(uc);
@@ -1202,7 +1202,7 @@ namespace WF_SQLite.Tests
                     etl.FocusedNode = etl.GetNodeList().Single(n => ((CDEFileDto)etl.GetDataRecordByNode(n)).Name == "p2.txt");
                     var removeAnswer = UiThread.Answer;
                     Answer(new User { Question = DialogResult.Yes }.Inside());
-                    RowButton((RepositoryItemurp_ActionButtonEditRepository)Field(ed, "repoBe_SubCategory"), QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
+                    RowButton(etl, (RepositoryItemurp_ActionButtonEditRepository)Field(ed, "repoBe_SubCategory"), QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
                     UiThread.Answer = removeAnswer;
                     Assert.Equal(2, etl.Nodes.Count);
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
@@ -1226,12 +1226,12 @@ namespace WF_SQLite.Tests
                 });
                 Answer(viewer);
                 tl.FocusedNode = tl.Nodes[0];
-                RowButton(repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.View);
+                RowButton(Tree(uc), repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.View);
                 Assert.Equal(new[] { "p1.txt", "p3.txt" }, shown);
 
                 Answer(new User { Question = DialogResult.Yes });
                 tl.FocusedNode = tl.Nodes[0];
-                Reloads2(uc, () => RowButton(repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete));
+                Reloads2(uc, () => RowButton(Tree(uc), repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete));
                 Assert.Empty(Call(t => S<ICDEPackageService>().GetByProjectId(prj, t)));
                 Assert.Empty(Call(t => S<ICDEPackageFileService>().GetByPackageId(pkg.Id, t)));
                 CloseAll(uc);

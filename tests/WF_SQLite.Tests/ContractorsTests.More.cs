@@ -44,8 +44,6 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>Clicks a control as the mouse does (hyperlinks, cell editors).</summary>
-        static void MouseClick(Control c) => typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
-
         /// <summary>Presses an editor's button by its caption (e.g. "Quản lý danh sách").</summary>
         static void PressButton(ButtonEdit edit, string caption) =>
             edit.PerformClick(edit.Properties.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Caption == caption));
@@ -117,10 +115,7 @@ namespace WF_SQLite.Tests
                     var uc = await OpenContractors(window, prj);
                     var tl = Ui.Get<TreeList>(uc, "tl_data");
                     await Until(() => tl.AllNodesCount == 1);
-                    tl.FocusedNode = tl.GetNodeList().Single();
-                    tl.FocusedColumn = Ui.Get<TreeListColumn>(uc, "coltreeListColumn13");
-                    var link = tl.ShowEditor() ? tl.ActiveEditor : Ui.Get<DevExpress.XtraEditors.Repository.RepositoryItemHyperLinkEdit>(uc, "hpl_File").CreateEditor();
-                    ClickLater(uc, () => MouseClick(link));
+                    ClickLater(uc, () => Ui.ClickCell(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "coltreeListColumn13"), c => new System.Drawing.Point(c.X + c.Width / 2, c.Y + c.Height / 2)));
                     var att = await DialogOpened<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>();
                     var files = Ui.Get<TreeList>(att, "tl_data");
                     await Until(() => files.GetNodeList().Any(n => (files.GetDataRecordByNode(n) as FileViewModel)?.FileName == "hoso_nhathau.txt"));

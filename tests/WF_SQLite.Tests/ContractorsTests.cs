@@ -151,17 +151,9 @@ namespace WF_SQLite.Tests
             tl.CloseEditor();
         }
 
-        /// <summary>Presses a row's action button (by caption) in a column, as a click on it does.</summary>
-        static void ClickRowButton(TreeList tl, object record, TreeListColumn column, string caption)
-        {
-            var node = tl.GetNodeList().First(n => ReferenceEquals(tl.GetDataRecordByNode(n), record) || Equals(n.GetValue("Id"), record));
-            tl.FocusedNode = node;
-            var host = typeof(TreeList).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tl);
-            var row = tl.GetVisibleIndexByNode(node);
-            var item = (DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit)host.GetType().GetMethod("GetEdit").Invoke(host, new object[] { row, column });
-            var button = item.Buttons.Cast<DevExpress.XtraEditors.Controls.EditorButton>().Single(b => b.Caption == caption);
-            host.GetType().GetMethod("ClickButton").Invoke(host, new object[] { row, column, button });
-        }
+        /// <summary>Clicks a row's action button (by caption) in a column, where its cell shows it.</summary>
+        static void ClickRowButton(TreeList tl, object record, TreeListColumn column, string caption) =>
+            Ui.ClickRowButton(tl, tl.GetNodeList().First(n => ReferenceEquals(tl.GetDataRecordByNode(n), record) || Equals(n.GetValue("Id"), record)), column, b => b.Caption == caption);
 
         /// <summary>uc_Contractor as FormMain shows it for ace_Contractor, with a project picked.</summary>
         static async Task<uc_Contractor> OpenContractors(Form window, Guid projectId)

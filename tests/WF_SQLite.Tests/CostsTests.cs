@@ -107,13 +107,7 @@ namespace WF_SQLite.Tests
             var tl = Tree(uc);
             var node = tl.FindNodeByKeyID(id);
             Assert.NotNull(node);
-            tl.FocusedNode = node;
-            var col = Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "tlcol_Action");
-            var repo = (RepositoryItemButtonEdit)typeof(DevExpress.XtraTreeList.TreeList)
-                .GetMethod("EditFor", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tl, new object[] { node, col });
-            var button = repo.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible);
-            typeof(RepositoryItemButtonEdit).GetMethod("RaiseButtonClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(repo, new object[] { tl, button });
+            Ui.ClickRowButton(tl, node, Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "tlcol_Action"), b => Equals(b.Tag, action));
         }
 
         static IEnumerable<Control> All(Control c)

@@ -158,17 +158,9 @@ namespace WF_SQLite.Tests
 
         static bool IsFileDialog(Form f) => f.GetType().FullName.StartsWith("System.Windows.Forms.CommonDialog");
 
-        /// <summary>Presses a row's action button (Edit, View, Delete, ...) as a click on it in the cell does.</summary>
-        static void ClickRowButton(TreeList tl, TreeListNode node, TreeListColumn col, ButtonActionTypeEnum action)
-        {
-            tl.FocusedNode = node;
-            var host = typeof(TreeList).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tl);
-            int row = tl.GetVisibleIndexByNode(node);
-            var item = (RepositoryItemButtonEdit)host.GetType().GetMethod("GetEdit").Invoke(host, new object[] { row, col });
-            Assert.NotNull(item);
-            var button = item.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible);
-            host.GetType().GetMethod("ClickButton").Invoke(host, new object[] { row, col, button });
-        }
+        /// <summary>Clicks a row's action button (Edit, View, Delete, ...) where its cell shows it.</summary>
+        static void ClickRowButton(TreeList tl, TreeListNode node, TreeListColumn col, ButtonActionTypeEnum action) =>
+            Ui.ClickRowButton(tl, node, col, b => Equals(b.Tag, action));
 
         /// <summary>Right-clicks a row's cell and returns the context menu the screen offered.</summary>
         static DevExpress.XtraTreeList.Menu.TreeListMenu RightClick(TreeList tl, TreeListNode node, TreeListColumn col)
@@ -586,7 +578,7 @@ namespace WF_SQLite.Tests
                         UiThread.WaitUntil(() => NodeOf<FileViewModel>(files, x => x.Link != null) == null);
                         form.Close();
                     });
-                    typeof(uc_Project).GetMethod("hpl_File_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+                    Ui.ClickCell(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "coltreeListColumn16"), c => new Point(c.X + c.Width / 2, c.Y + c.Height / 2));   // "File đính kèm"
                     NoScriptError();
                     uc.FindForm().Close();
                 });

@@ -1,5 +1,14 @@
 using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
 
 namespace WF_SQLite.Tests
 {
@@ -14,6 +23,34 @@ namespace WF_SQLite.Tests
                 if (info != null) return (T)info.GetValue(screen);
             }
             throw new MissingFieldException(screen.GetType().Name, field);
+        }
+
+        /// <summary>A left click (mouse down and up) on a tree list's cell, at a point of the cell as shown, through the grid's own
+        /// mouse handling; what the click starts afterwards has run when this returns.</summary>
+        public static void ClickCell(TreeList tl, TreeListNode node, TreeListColumn col, Func<Rectangle, Point> at)
+        {
+            var grid = tl.Controls.OfType<DataGridView>().First();
+            int c = tl.VisibleColumns.IndexOf(col), r = tl.GetVisibleIndexByNode(node);
+            tl.MakeNodeVisible(node);
+            if (grid.GetColumnDisplayRectangle(c, true).Width < grid.Columns[c].Width) grid.FirstDisplayedScrollingColumnIndex = c;   // the user scrolls to it
+            var p = at(grid.GetCellDisplayRectangle(c, r, false));
+            foreach (var m in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
+            Application.DoEvents();
+        }
+
+        /// <summary>Selects the row, then clicks a button of its cell (the first that matches) in the middle of where the cell draws it.</summary>
+        public static void ClickRowButton(TreeList tl, TreeListNode node, TreeListColumn col, Func<EditorButton, bool> which)
+        {
+            tl.FocusedNode = node;
+            var host = typeof(TreeList).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tl);
+            var item = (RepositoryItemButtonEdit)host.GetType().GetMethod("GetEdit").Invoke(host, new object[] { tl.GetVisibleIndexByNode(node), col });
+            var rects = host.GetType().BaseType.GetMethod("ButtonRects", BindingFlags.Static | BindingFlags.NonPublic);
+            ClickCell(tl, node, col, cell =>
+            {
+                var r = ((List<KeyValuePair<EditorButton, Rectangle>>)rects.Invoke(null, new object[] { item, cell })).First(kv => which(kv.Key)).Value;
+                return new Point(r.X + r.Width / 2, r.Y + r.Height / 2);
+            });
         }
     }
 }

@@ -162,17 +162,9 @@ namespace WF_SQLite.Tests
 
         static bool IsFileDialog(Form f) => f.GetType().FullName.StartsWith("System.Windows.Forms.CommonDialog");
 
-        /// <summary>Presses a row's action button (Edit, View, Delete, ...) as a click on it in the cell does.</summary>
-        static void ClickRowButton(TreeList tl, TreeListNode node, TreeListColumn col, ButtonActionTypeEnum action)
-        {
-            tl.FocusedNode = node;
-            var host = typeof(TreeList).GetField("host", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tl);
-            int row = tl.GetVisibleIndexByNode(node);
-            var item = (RepositoryItemButtonEdit)host.GetType().GetMethod("GetEdit").Invoke(host, new object[] { row, col });
-            Assert.NotNull(item);
-            var button = item.Buttons.Cast<EditorButton>().First(b => Equals(b.Tag, action) && b.Visible);
-            host.GetType().GetMethod("ClickButton").Invoke(host, new object[] { row, col, button });
-        }
+        /// <summary>Clicks a row's action button (Edit, View, Delete, ...) where its cell shows it.</summary>
+        static void ClickRowButton(TreeList tl, TreeListNode node, TreeListColumn col, ButtonActionTypeEnum action) =>
+            Ui.ClickRowButton(tl, node, col, b => Equals(b.Tag, action));
 
         /// <summary>Right-clicks a row's cell and returns the context menu the screen offered.</summary>
         static DevExpress.XtraTreeList.Menu.TreeListMenu RightClick(TreeList tl, TreeListNode node, TreeListColumn col)
@@ -591,7 +583,7 @@ namespace WF_SQLite.Tests
                         UiThread.WaitUntil(() => NodeOf<FileViewModel>(files, x => x.Link != null) == null);
                         form.Close();
                     });
-                    typeof(uc_Project).GetMethod("hpl_File_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(uc, new object[] { null, EventArgs.Empty });
+                    Ui.ClickCell(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "coltreeListColumn16"), c => new Point(c.X + c.Width / 2, c.Y + c.Height / 2));   // "File đính kèm"
                     NoScriptError();
                     uc.FindForm().Close();
                 });
@@ -684,6 +676,11 @@ namespace WF_SQLite.Tests
                     var src = Ui.Get<BindingSource>(one, "surveyTaskDetailDtoBindingSource");
                     src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m });
                     src.Add(new SurveyTaskDetailDto { Name = "Đo", Price = 20000m });
+                    src.Add(new SurveyTaskDetailDto { Name = "Thừa", Price = 1m });
+                    // The extra line goes by its trash button.
+                    var trash = Ui.Get<TreeListColumn>(one, "coltreeListColumn6");
+                    Ui.ClickRowButton(lines, lines.GetNodeList()[2], trash, b => true);
+                    UiThread.WaitUntil(() => lines.GetNodeList().Count == 2);
                     // The quantities and codes (Mã hiệu) are typed into the lines' cells.
                     var qty = new[] { 3, 5 };
                     var nodes = lines.GetNodeList();

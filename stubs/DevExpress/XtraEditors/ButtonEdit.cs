@@ -46,6 +46,9 @@ namespace DevExpress.XtraEditors
             var p = Properties;
             p.RaiseButtonPressed(this, button);
             p.RaiseButtonClick(this, button);
+            // A click on a button is a click on the editor too: Click handlers (the survey lines'
+            // trash button) run for it, not only for a click beside the button.
+            if (!IsDisposed) OnClick(EventArgs.Empty);
         }
 
         protected override void OnPropertiesChanged()
@@ -193,6 +196,9 @@ namespace DevExpress.XtraEditors
             if (disposing && dropDown != null)
             {
                 foreach (ToolStripItem old in dropDown.Items) if (old is ToolStripControlHost h && h.Control is PopupContainerControl pc) dropDown.Controls.Remove(pc);
+                // Mono keeps the drop-down shown last as its keyboard capture (ToolStrip.KeyboardActive)
+                // until a later click, and that click would reach it disposed: it lets go first.
+                typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(dropDown, false);
                 dropDown.Dispose();
             }
             base.Dispose(disposing);

@@ -267,8 +267,13 @@ namespace WF_SQLite
                             var newFIRow = new FIRowDto() { RowIndexImport = 0, GiaiDoanId = newGiaiDoan.Id, TenCongTac = tenValue, Id = Guid.NewGuid(), DonVi = donViValue, STTGoc = sttValue, 
                                 IsHopDong = valueType == null || valueType.Value == 0 ? true : false};
 
+                            // An extra item is found on the appendix sheet by its Id (TitleName),
+                            // which the acceptance form links its own rows to.
                             if (!newFIRow.IsHopDong)
+                            {
                                 newFIRow.TypeHopDong = TypeThanhToan.PhatSinh;
+                                newFIRow.TitleName = newFIRow.Id.ToString();
+                            }
                             TypeCongTac type = TypeCongTac.CongTacThuongMai;
 
                             // A row with code, name and unit is a priced item only if at least one

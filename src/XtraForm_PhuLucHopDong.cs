@@ -193,14 +193,15 @@ namespace WF_SQLite
                     }
                     newGiaiDoan.FIRows.Add(item);
                 }
-                // Rows point at their section and group by Id, so the copies are re-pointed at
-                // the copies of their parents.
+                // Rows point at their section and group by Id (an extra item at itself, by
+                // TitleName), so the copies are re-pointed at the copies.
                 Dictionary<Guid, Guid> newIds = new Dictionary<Guid, Guid>();
                 for (int i = 0; i < newGiaiDoan.FIRows.Count; i++) newIds[lastGiaiDoan.FIRows[i].Id] = newGiaiDoan.FIRows[i].Id;
                 foreach (FIRowDto item in newGiaiDoan.FIRows)
                 {
                     if (item.ParentId.HasValue && newIds.TryGetValue(item.ParentId.Value, out Guid p)) item.ParentId = p;
                     if (item.HangMucId.HasValue && newIds.TryGetValue(item.HangMucId.Value, out Guid h)) item.HangMucId = h;
+                    if (Guid.TryParse(item.TitleName, out Guid t) && newIds.TryGetValue(t, out t)) item.TitleName = t.ToString();
                 }
 
                 ResultMessage<bool> res = await _giaiDoanService.ImportThanhToan(newGiaiDoan, _cts.Token);

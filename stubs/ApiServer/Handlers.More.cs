@@ -408,7 +408,7 @@ public static partial class Handlers
             return x;
         })));
         On("FGroupMenu/GetAllByType", c => R.List(c.Rows("FGroupMenu").Where(r => J.Same(J.F(r, "Type"), c.Arg(0))).OrderBy(r => J.Num(r, "Sort"))));
-        On("FIRow/GetDataByGiaiDoanId", c => R.List(By(c, "FIRow", "GiaiDoanId", c.Arg(0)).OrderBy(r => J.Num(r, "SortId"))));
+        On("FIRow/GetDataByGiaiDoanId", c => R.List(By(c, "FIRow", "GiaiDoanId", c.Arg(0)).OrderBy(r => J.Num(r, "SortId")).Select(WithSource)));
         On("FSettingView/getSettingDefault", c => R.One(Defaults(c, "FSettingView").FirstOrDefault(), "cài đặt mặc định"));
     }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -77,6 +78,70 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>
+        /// An appendix with an extra item ("PS" column) read into a new stage: "Nghiệm thu thanh toán"
+        /// lists the contract items and, under "Đơn giá có trong hợp đồng", the extra item linked to its
+        /// appendix row; "Quyết toán 3c-254.2025" is shown with the contract items. Each is read off the
+        /// sheet the screen shows.
+        /// </summary>
+        [Fact]
+        public void ImportedExtraItemIsListedOnTheAcceptanceAndSettlementForms()
+        {
+            var projectId = NewProject("PAY-PS");
+            var hd = NewContract(projectId, "HD14", "Hợp đồng đê bao");
+            var path = AppendixWorkbook(new object[] { 3, "AB.13", "Đắp cát nền", "m3", 10, 200000, 2000000, 4, 1 });
+            var seen = new List<string>();
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 1, 60000);
+                    Drive(DialogResult.OK,
+                        ("Phụ lục hợp đồng HD14 - Hợp đồng đê bao", form =>
+                        {
+                            try
+                            {
+                                var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                                UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"), 60000);
+                                Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
+                                UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
+                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                // Acceptance: the contract block's total, an item, the extra block's heading and item
+                                // (name, contract and this period's quantity, amounts); settlement: the contract items.
+                                foreach (var (name, cells) in new[] { ("Nghiệm thu thanh toán", "A7 B7 I7 L7 B10 D10 H10 I10 L10 A14 B14 I14 L14 A15 B15 D15 H15 I15 L15"), ("Quyết toán 3c-254.2025", "B3 B6 D6 E6 B7 D7 E7") })
+                                {
+                                    Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name;
+                                    UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == name, 60000);
+                                    var ws = sc.ActiveWorksheet;
+                                    ws.Calculate();
+                                    seen.Add(string.Join("|", cells.Split(' ').Select(a => Text(ws, a))));
+                                }
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("Đọc phụ lục hợp đồng", form =>
+                        {
+                            try { FillImport(form, path); Ui.Get<Button>(form, "btn_Import").PerformClick(); }
+                            catch (Exception ex) { fault = ex; form.Close(); }
+                        }));
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2 || fault != null, 90000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; File.Delete(path); }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal(new[]
+            {
+                "A|Khối lượng theo hợp đồng|15039000|7389000|Đào móng bằng máy|120|30|10200000|2550000|B.1|Đơn giá có trong hợp đồng|2000000|800000|3|Đắp cát nền|10|4|2000000|800000",
+                "Hạng mục theo hợp đồng|Đào móng bằng máy|85000|10200000|Đắp đất nền|60123|4839902",
+            }, seen.ToArray());
+        }
+
+        /// <summary>
         /// Opens the stage from the contract list, switches the footer to the "Nghiệm thu" group, picks
         /// the forms in turn (each shown, as its own active sheet, before the next) and reads the sheets.
         /// </summary>
@@ -138,7 +203,7 @@ namespace WF_SQLite.Tests
             var seen = "";
             PickForms(projectId, hd, stage, new[] { "Nghiệm thu thanh toán", "TT 3A-254.2025" }, sc =>
             {
-                var ws = sc.Document.Worksheets["TT 3A-254.2025"];
+                var ws = sc.ActiveWorksheet;
                 seen = Text(ws, "A2") + "|" + Num(ws, "C3") + "|" + Num(ws, "C4") + "|" + Text(ws, "A5");
                 UiThread.WaitUntil(() => stored() == "4500000|225000", 60000);
             });
@@ -159,7 +224,7 @@ namespace WF_SQLite.Tests
             var seen = new List<string>();
             PickForms(projectId, hd, stage, new[] { "Quyết toán 3c-254.2025" }, sc =>
             {
-                var ws = sc.Document.Worksheets["Quyết toán 3c-254.2025"];
+                var ws = sc.ActiveWorksheet;
                 ws.Calculate();
                 for (int r = 3; r <= 8; r++) seen.Add(Text(ws, "B" + r) + "|" + Num(ws, "D" + r) + "|" + Num(ws, "E" + r));
             });

@@ -107,7 +107,7 @@ namespace WF_SQLite.Tests
         /// description line and the total line the import skips. Columns A..H: STT, code, name, unit,
         /// contract quantity, unit price, amount, quantity this period.
         /// </summary>
-        static string AppendixWorkbook()
+        static string AppendixWorkbook(params object[][] extras)
         {
             var path = Path.Combine(Path.GetTempPath(), "i14_phuluc_" + Guid.NewGuid().ToString("N") + ".xlsx");
             using (var wb = new ClosedXML.Excel.XLWorkbook())
@@ -123,6 +123,8 @@ namespace WF_SQLite.Tests
                     new object[] { "", "", "Đất cấp II, cự ly 1km", "", "", "", "", "" },
                     new object[] { "", "", "Tổng cộng", "", "", "", 15039902, "" },
                 };
+                // Extra items (column I, "PS" = 1) go before the total line.
+                rows = rows.Take(6).Concat(extras).Concat(rows.Skip(6)).ToArray();
                 for (int r = 0; r < rows.Length; r++)
                     for (int c = 0; c < rows[r].Length; c++)
                         if (!(rows[r][c] is string t && t == "")) ws.Cell(r + 1, c + 1).Value = ClosedXML.Excel.XLCellValue.FromObject(rows[r][c]);
@@ -135,13 +137,13 @@ namespace WF_SQLite.Tests
         static void FillImport(Form form, string path)
         {
             var f = (XtraForm_ImportPLHopDong)form;
-            foreach (var (field, letter) in new[] { ("txt_STT", "A"), ("txt_MaHieu", "B"), ("txt_TenCongTac", "C"), ("txt_DonVi", "D"), ("txt_KLHD", "E"), ("txt_DonGia", "F"), ("txt_ThanhTien", "G"), ("txt_KLKH", "H") })
+            foreach (var (field, letter) in new[] { ("txt_STT", "A"), ("txt_MaHieu", "B"), ("txt_TenCongTac", "C"), ("txt_DonVi", "D"), ("txt_KLHD", "E"), ("txt_DonGia", "F"), ("txt_ThanhTien", "G"), ("txt_KLKH", "H"), ("txt_IsHopDong", "I") })
                 Ui.Get<TextEdit>(f, field).EditValue = letter;
             // What the file link does after its dialog: the path, the workbook, the rows it holds.
             Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spsheet_XemFile").LoadDocument(path);
             Ui.Get<LinkLabel>(f, "link_file").Text = path;
             Ui.Get<SpinEdit>(f, "spin_Start").EditValue = 1m;
-            Ui.Get<SpinEdit>(f, "spin_End").EditValue = 7m;
+            Ui.Get<SpinEdit>(f, "spin_End").EditValue = (decimal)Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(f, "spsheet_XemFile").ActiveWorksheet.GetUsedRange().RowCount;
         }
 
         static double Num(DevExpress.Spreadsheet.Worksheet ws, string a1) => ws.Cells[a1].Value.NumericValue;

@@ -396,7 +396,7 @@ namespace WF_SQLite
             frm.ShowDialog();
         }
 
-        private void btn_SanLuongNgay_Click(object sender, EventArgs e)
+        private async void btn_SanLuongNgay_Click(object sender, EventArgs e)
         {
             if (_giaiDoanDto == null)
             {
@@ -405,6 +405,19 @@ namespace WF_SQLite
             }
             XtraForm_PLHopDongDetail frm = new XtraForm_PLHopDongDetail(_hopDongDto, _giaiDoanDto, TypeDailyOutput.SanLuongKeHoach);
             frm.ShowDialog();
+            try
+            {
+                // The saved daily output is each row's output (SanLuong; the stage is then counted
+                // by it): the acceptance sheets already built take it.
+                ResultMessage<FGiaiDoanDto> res = await _giaiDoanService.GetById(_giaiDoanDto.Id, _cts.Token);
+                _cts.Token.ThrowIfCancellationRequested();
+                if (!res.MESSAGE_TYPECODE) return;
+                _giaiDoanDto.IsSanLuong = res.Dto.IsSanLuong;
+                _giaiDoanDto.FIRows.ForEach(x => x.SanLuong = res.Dto.FIRows.Find(r => r.Id == x.Id)?.SanLuong);
+                ThanhToanHelper.handerUpdateSanLuong(spreadsheetControl1, _giaiDoanDto);
+            }
+            catch (ObjectDisposedException) { }
+            catch (OperationCanceledException) { }
         }
 
         private void btn_Close_Click(object sender, EventArgs e)

@@ -237,16 +237,31 @@ public static partial class Handlers
         return x;
     }
 
-    /// <summary>A stage with its forms (in full) and its work rows (in import order).</summary>
+    /// <summary>A stage with its forms (in full) and its work rows.</summary>
     static JsonObject StageFull(Ctx c, JsonObject g, IEnumerable<JsonObject> forms = null)
     {
         var x = J.Clone(g);
         var id = J.Str(g, "Id");
         J.Set(x, "FFormCTs", Arr((forms ?? By(c, "FFormCT", "GiaiDoanId", id)).Select(f => FormFull(c, f))));
-        J.Set(x, "FIRows", Arr(By(c, "FIRow", "GiaiDoanId", id).OrderBy(r => J.Num(r, "SortId")).Select(WithSource)));
+        var rows = RowsOf(c, id).ToList();
+        J.Set(x, "FIRows", Arr(rows));
+        // A stage whose rows have daily output is counted by it.
+        if (rows.Any(r => J.F(r, "SanLuong") != null)) J.Set(x, "IsSanLuong", true);
         J.Set(x, "GiaiDoanBefores", new JsonArray());
         J.Set(x, "FCellDataDtoBefores", new JsonArray());
         return x;
+    }
+
+    /// <summary>A stage's work rows (in import order), each with its contract item and its output (SanLuong): the sum of its own daily outputs, none when it has none.</summary>
+    static IEnumerable<JsonObject> RowsOf(Ctx c, string gid)
+    {
+        var outputs = c.Rows("FDailyOutput").GroupBy(d => J.Str(d, "FIRowId") ?? "", StringComparer.OrdinalIgnoreCase).ToDictionary(g => g.Key, g => g.Sum(d => J.Num(d, "SanLuong")), StringComparer.OrdinalIgnoreCase);
+        return By(c, "FIRow", "GiaiDoanId", gid).OrderBy(r => J.Num(r, "SortId")).Select(r =>
+        {
+            var x = WithSource(r);
+            J.Set(x, "SanLuong", outputs.TryGetValue(J.Str(r, "Id") ?? "", out var sum) ? sum : null);
+            return x;
+        });
     }
 
     /// <summary>
@@ -408,7 +423,7 @@ public static partial class Handlers
             return x;
         })));
         On("FGroupMenu/GetAllByType", c => R.List(c.Rows("FGroupMenu").Where(r => J.Same(J.F(r, "Type"), c.Arg(0))).OrderBy(r => J.Num(r, "Sort"))));
-        On("FIRow/GetDataByGiaiDoanId", c => R.List(By(c, "FIRow", "GiaiDoanId", c.Arg(0)).OrderBy(r => J.Num(r, "SortId")).Select(WithSource)));
+        On("FIRow/GetDataByGiaiDoanId", c => R.List(RowsOf(c, c.Arg(0))));
         On("FSettingView/getSettingDefault", c => R.One(Defaults(c, "FSettingView").FirstOrDefault(), "cài đặt mặc định"));
     }
 

@@ -142,6 +142,79 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>
+        /// Daily output typed in "Sản lượng ngày" from the stage form is the item's quantity this period
+        /// on the acceptance form already shown ("Nghiệm thu khối lượng", its cumulative quantity after
+        /// it), and the stage is stored as counted by its output.
+        /// </summary>
+        [Fact]
+        public void DailyOutputIsTheAcceptedQuantityThisPeriod()
+        {
+            var projectId = NewProject("PAY-SLNT");
+            var hd = NewContract(projectId, "HD15", "Hợp đồng kênh tiêu");
+            var stage = NewFirstStage(hd);
+            var seen = new List<string>();
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                    Drive(DialogResult.Yes,
+                        ("Phụ lục hợp đồng HD15 - Hợp đồng kênh tiêu", form =>
+                        {
+                            try
+                            {
+                                var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                                UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
+                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == "Nghiệm thu khối lượng", 60000);
+                                Func<string> item = () => { var ws = sc.ActiveWorksheet; ws.Calculate(); return ws.Name + "|" + Text(ws, "C5") + "|" + Text(ws, "H5") + "|" + Text(ws, "J5"); };
+                                seen.Add(item());
+                                Ui.Get<SimpleButton>(form, "btn_SanLuongNgay").PerformClick();
+                                UiThread.WaitUntil(() => Text(sc.ActiveWorksheet, "H5") != "30", 60000);
+                                seen.Add(item());
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("XtraForm_PLHopDongDetail", form =>
+                        {
+                            try
+                            {
+                                var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+                                UiThread.Pump(1000);
+                                Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_AddSanLuong").PerformClick();
+                                UiThread.WaitUntil(() => view.Columns.ColumnByFieldName("D_20250401") != null, 60000);
+                                Type(view, 1, "D_20250401", 12.5d);
+                                Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_SaveData").PerformClick();
+                                UiThread.WaitUntil(() => Call(() => Resolve<IFDailyOutputService>().GetDataDailyByGiaiDoanId(new RequestDto { GiaiDoanId = stage.Id }, None)).Dto.Any(), 60000);
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("Thêm sản lượng ngày", form =>
+                        {
+                            var option = Find<Uc_OptionHDDetail>(form);
+                            Ui.Get<DateEdit>(option, "de_StartDate").EditValue = new DateTime(2025, 4, 1);
+                            Ui.Get<DateEdit>(option, "de_EndDate").EditValue = new DateTime(2025, 4, 1);
+                            Ui.Get<SimpleButton>(option, "btn_OK").PerformClick();
+                        }));
+                    RowAction(uc, stage.Id, "Edit");
+                    UiThread.WaitUntil(() => seen.Count == 2 || fault != null, 90000);
+                    UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal(new[] { "Nghiệm thu khối lượng|Bê tông cống|30|30", "Nghiệm thu khối lượng|Bê tông cống|12.5|12.5" }, seen.ToArray());
+            var stored = Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto;
+            Assert.Equal((true, 12.5), (stored.IsSanLuong, stored.FIRows.Single(x => x.MaCongTac == "AF.11").SanLuong.Value));
+        }
+
+        /// <summary>
         /// Opens the stage from the contract list, switches the footer to the "Nghiệm thu" group, picks
         /// the forms in turn (each shown, as its own active sheet, before the next) and reads the sheets.
         /// </summary>

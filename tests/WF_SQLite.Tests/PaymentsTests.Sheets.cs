@@ -169,12 +169,17 @@ namespace WF_SQLite.Tests
                                 UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
                                 var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
                                 ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
-                                UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == "Nghiệm thu khối lượng", 60000);
+                                Action<string> pick = name => { Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name; UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == name, 60000); };
+                                pick("Nghiệm thu thanh toán");
+                                pick("Nghiệm thu khối lượng");
                                 Func<string> item = () => { var ws = sc.ActiveWorksheet; ws.Calculate(); return ws.Name + "|" + Text(ws, "C5") + "|" + Text(ws, "H5") + "|" + Text(ws, "J5"); };
                                 seen.Add(item());
                                 Ui.Get<SimpleButton>(form, "btn_SanLuongNgay").PerformClick();
                                 UiThread.WaitUntil(() => Text(sc.ActiveWorksheet, "H5") != "30", 60000);
                                 seen.Add(item());
+                                // The payment acceptance form lays its rows out at its anchors: nothing is written below them.
+                                pick("Nghiệm thu thanh toán");
+                                seen.Add(string.Join("|", new[] { "B9", "B11", "H11", "B12", "H12" }.Select(a => Text(sc.ActiveWorksheet, a))));
                             }
                             catch (Exception ex) { fault = ex; }
                             finally { form.Close(); }
@@ -202,14 +207,14 @@ namespace WF_SQLite.Tests
                             Ui.Get<SimpleButton>(option, "btn_OK").PerformClick();
                         }));
                     RowAction(uc, stage.Id, "Edit");
-                    UiThread.WaitUntil(() => seen.Count == 2 || fault != null, 90000);
+                    UiThread.WaitUntil(() => seen.Count == 3 || fault != null, 90000);
                     UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
                     host.Close();
                 });
             }
             finally { UiThread.Answer = form => DialogResult.OK; }
             Assert.True(fault == null, fault?.ToString());
-            Assert.Equal(new[] { "Nghiệm thu khối lượng|Bê tông cống|30|30", "Nghiệm thu khối lượng|Bê tông cống|12.5|12.5" }, seen.ToArray());
+            Assert.Equal(new[] { "Nghiệm thu khối lượng|Bê tông cống|30|30", "Nghiệm thu khối lượng|Bê tông cống|12.5|12.5", "Bê tông cống||||" }, seen.ToArray());
             var stored = Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto;
             Assert.Equal((true, 12.5), (stored.IsSanLuong, stored.FIRows.Single(x => x.MaCongTac == "AF.11").SanLuong.Value));
         }

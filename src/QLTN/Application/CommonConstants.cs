@@ -14,11 +14,13 @@ namespace QLTN.Application
         };
 
         /// <summary>
-        /// Các biểu (tên sheet) nhận khối lượng nghiệm thu khi cập nhật sản lượng
+        /// Các biểu (tên sheet) nhận khối lượng nghiệm thu khi cập nhật sản lượng: handerUpdateSanLuong
+        /// writes the rows right below the form's template rows, so only forms whose work rows sit
+        /// there are listed ("Nghiệm thu thanh toán" places its rows at its own anchors)
         /// </summary>
         public static readonly List<string> lstSheetUpdateSanLuongs = new List<string>
         {
-            "Nghiệm thu khối lượng", "Nghiệm thu thanh toán", "TT 3A-254.2025", "Quyết toán 3c-254.2025"
+            "Nghiệm thu khối lượng", "TT 3A-254.2025", "Quyết toán 3c-254.2025"
         };
 
         /// <summary>

@@ -191,6 +191,8 @@ namespace WF_SQLite
                         item.KLLuyKeHetKyTrc = tong;
                         item.KLLuyKeHetKN = tong + item.KhoiLuongTT.Value;
                     }
+                    // The new stage has no daily output of its own yet.
+                    item.SanLuong = null;
                     newGiaiDoan.FIRows.Add(item);
                 }
                 // Rows point at their section and group by Id (an extra item at itself, by

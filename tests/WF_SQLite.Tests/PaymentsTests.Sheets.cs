@@ -220,6 +220,53 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>
+        /// The next stage of a stage counted by its daily output: the output so far is what was accepted
+        /// before, and the new stage shows no output of its own yet on its acceptance form.
+        /// </summary>
+        [Fact]
+        public void NextStageAfterDailyOutputStartsWithoutOutput()
+        {
+            var projectId = NewProject("PAY-SLGD");
+            var hd = NewContract(projectId, "HD16", "Hợp đồng cống tròn");
+            var first = NewFirstStage(hd);
+            var daily = new FDailyResultDto();
+            daily.Inserts.Add(new FDailyOutputDto { Id = Guid.NewGuid(), FIRowId = first.FIRows.Single(x => x.MaCongTac == "AF.11").Id, CurrentDate = new DateTime(2025, 4, 1), SanLuong = 12.5 });
+            Assert.True(Call(() => Resolve<IFDailyOutputService>().SysData(daily, None)).MESSAGE_TYPECODE);
+            var seen = "";
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                    Drive("Phụ lục hợp đồng HD16 - Hợp đồng cống tròn", form =>
+                    {
+                        try
+                        {
+                            var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                            UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 2" && sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
+                            var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+                            ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                            UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == "Nghiệm thu khối lượng", 60000);
+                            var ws = sc.ActiveWorksheet;
+                            ws.Calculate();
+                            seen = string.Join("|", new[] { "C5", "G5", "H5", "J5" }.Select(a => Text(ws, a)));
+                        }
+                        catch (Exception ex) { fault = ex; }
+                        finally { form.Close(); }
+                    });
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 3 || fault != null, 60000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal("Bê tông cống|12.5||12.5", seen);
+        }
+
+        /// <summary>
         /// Opens the stage from the contract list, switches the footer to the "Nghiệm thu" group, picks
         /// the forms in turn (each shown, as its own active sheet, before the next) and reads the sheets.
         /// </summary>

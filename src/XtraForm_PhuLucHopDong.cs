@@ -191,16 +191,19 @@ namespace WF_SQLite
                         item.KLLuyKeHetKyTrc = tong;
                         item.KLLuyKeHetKN = tong + item.KhoiLuongTT.Value;
                     }
+                    // The new stage has no daily output of its own yet.
+                    item.SanLuong = null;
                     newGiaiDoan.FIRows.Add(item);
                 }
-                // Rows point at their section and group by Id, so the copies are re-pointed at
-                // the copies of their parents.
+                // Rows point at their section and group by Id (an extra item at itself, by
+                // TitleName), so the copies are re-pointed at the copies.
                 Dictionary<Guid, Guid> newIds = new Dictionary<Guid, Guid>();
                 for (int i = 0; i < newGiaiDoan.FIRows.Count; i++) newIds[lastGiaiDoan.FIRows[i].Id] = newGiaiDoan.FIRows[i].Id;
                 foreach (FIRowDto item in newGiaiDoan.FIRows)
                 {
                     if (item.ParentId.HasValue && newIds.TryGetValue(item.ParentId.Value, out Guid p)) item.ParentId = p;
                     if (item.HangMucId.HasValue && newIds.TryGetValue(item.HangMucId.Value, out Guid h)) item.HangMucId = h;
+                    if (Guid.TryParse(item.TitleName, out Guid t) && newIds.TryGetValue(t, out t)) item.TitleName = t.ToString();
                 }
 
                 ResultMessage<bool> res = await _giaiDoanService.ImportThanhToan(newGiaiDoan, _cts.Token);
@@ -395,7 +398,7 @@ namespace WF_SQLite
             frm.ShowDialog();
         }
 
-        private void btn_SanLuongNgay_Click(object sender, EventArgs e)
+        private async void btn_SanLuongNgay_Click(object sender, EventArgs e)
         {
             if (_giaiDoanDto == null)
             {
@@ -404,6 +407,19 @@ namespace WF_SQLite
             }
             XtraForm_PLHopDongDetail frm = new XtraForm_PLHopDongDetail(_hopDongDto, _giaiDoanDto, TypeDailyOutput.SanLuongKeHoach);
             frm.ShowDialog();
+            try
+            {
+                // The saved daily output is each row's output (SanLuong; the stage is then counted
+                // by it): the acceptance sheets already built take it.
+                ResultMessage<FGiaiDoanDto> res = await _giaiDoanService.GetById(_giaiDoanDto.Id, _cts.Token);
+                _cts.Token.ThrowIfCancellationRequested();
+                if (!res.MESSAGE_TYPECODE) return;
+                _giaiDoanDto.IsSanLuong = res.Dto.IsSanLuong;
+                _giaiDoanDto.FIRows.ForEach(x => x.SanLuong = res.Dto.FIRows.Find(r => r.Id == x.Id)?.SanLuong);
+                ThanhToanHelper.handerUpdateSanLuong(spreadsheetControl1, _giaiDoanDto);
+            }
+            catch (ObjectDisposedException) { }
+            catch (OperationCanceledException) { }
         }
 
         private void btn_Close_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -77,6 +78,195 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>
+        /// An appendix with an extra item ("PS" column) read into a new stage: "Nghiệm thu thanh toán"
+        /// lists the contract items and, under "Đơn giá có trong hợp đồng", the extra item linked to its
+        /// appendix row; "Quyết toán 3c-254.2025" is shown with the contract items. Each is read off the
+        /// sheet the screen shows.
+        /// </summary>
+        [Fact]
+        public void ImportedExtraItemIsListedOnTheAcceptanceAndSettlementForms()
+        {
+            var projectId = NewProject("PAY-PS");
+            var hd = NewContract(projectId, "HD14", "Hợp đồng đê bao");
+            var path = AppendixWorkbook(new object[] { 3, "AB.13", "Đắp cát nền", "m3", 10, 200000, 2000000, 4, 1 });
+            var seen = new List<string>();
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 1, 60000);
+                    Drive(DialogResult.OK,
+                        ("Phụ lục hợp đồng HD14 - Hợp đồng đê bao", form =>
+                        {
+                            try
+                            {
+                                var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                                UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"), 60000);
+                                Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
+                                UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
+                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                // Acceptance: the contract block's total, an item, the extra block's heading and item
+                                // (name, contract and this period's quantity, amounts); settlement: the contract items.
+                                foreach (var (name, cells) in new[] { ("Nghiệm thu thanh toán", "A7 B7 I7 L7 B10 D10 H10 I10 L10 A14 B14 I14 L14 A15 B15 D15 H15 I15 L15"), ("Quyết toán 3c-254.2025", "B3 B6 D6 E6 B7 D7 E7") })
+                                {
+                                    Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name;
+                                    UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == name, 60000);
+                                    var ws = sc.ActiveWorksheet;
+                                    ws.Calculate();
+                                    seen.Add(string.Join("|", cells.Split(' ').Select(a => Text(ws, a))));
+                                }
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("Đọc phụ lục hợp đồng", form =>
+                        {
+                            try { FillImport(form, path); Ui.Get<Button>(form, "btn_Import").PerformClick(); }
+                            catch (Exception ex) { fault = ex; form.Close(); }
+                        }));
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2 || fault != null, 90000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; File.Delete(path); }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal(new[]
+            {
+                "A|Khối lượng theo hợp đồng|15039000|7389000|Đào móng bằng máy|120|30|10200000|2550000|B.1|Đơn giá có trong hợp đồng|2000000|800000|3|Đắp cát nền|10|4|2000000|800000",
+                "Hạng mục theo hợp đồng|Đào móng bằng máy|85000|10200000|Đắp đất nền|60123|4839902",
+            }, seen.ToArray());
+        }
+
+        /// <summary>
+        /// Daily output typed in "Sản lượng ngày" from the stage form is the item's quantity this period
+        /// on the acceptance form already shown ("Nghiệm thu khối lượng", its cumulative quantity after
+        /// it), and the stage is stored as counted by its output.
+        /// </summary>
+        [Fact]
+        public void DailyOutputIsTheAcceptedQuantityThisPeriod()
+        {
+            var projectId = NewProject("PAY-SLNT");
+            var hd = NewContract(projectId, "HD15", "Hợp đồng kênh tiêu");
+            var stage = NewFirstStage(hd);
+            var seen = new List<string>();
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                    Drive(DialogResult.Yes,
+                        ("Phụ lục hợp đồng HD15 - Hợp đồng kênh tiêu", form =>
+                        {
+                            try
+                            {
+                                var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                                UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
+                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                Action<string> pick = name => { Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name; UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == name, 60000); };
+                                pick("Nghiệm thu thanh toán");
+                                pick("Nghiệm thu khối lượng");
+                                Func<string> item = () => { var ws = sc.ActiveWorksheet; ws.Calculate(); return ws.Name + "|" + Text(ws, "C5") + "|" + Text(ws, "H5") + "|" + Text(ws, "J5"); };
+                                seen.Add(item());
+                                Ui.Get<SimpleButton>(form, "btn_SanLuongNgay").PerformClick();
+                                UiThread.WaitUntil(() => Text(sc.ActiveWorksheet, "H5") != "30", 60000);
+                                seen.Add(item());
+                                // The payment acceptance form lays its rows out at its anchors: nothing is written below them.
+                                pick("Nghiệm thu thanh toán");
+                                seen.Add(string.Join("|", new[] { "B9", "B11", "H11", "B12", "H12" }.Select(a => Text(sc.ActiveWorksheet, a))));
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("XtraForm_PLHopDongDetail", form =>
+                        {
+                            try
+                            {
+                                var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+                                UiThread.Pump(1000);
+                                Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_AddSanLuong").PerformClick();
+                                UiThread.WaitUntil(() => view.Columns.ColumnByFieldName("D_20250401") != null, 60000);
+                                Type(view, 1, "D_20250401", 12.5d);
+                                Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_SaveData").PerformClick();
+                                UiThread.WaitUntil(() => Call(() => Resolve<IFDailyOutputService>().GetDataDailyByGiaiDoanId(new RequestDto { GiaiDoanId = stage.Id }, None)).Dto.Any(), 60000);
+                            }
+                            catch (Exception ex) { fault = ex; }
+                            finally { form.Close(); }
+                        }),
+                        ("Thêm sản lượng ngày", form =>
+                        {
+                            var option = Find<Uc_OptionHDDetail>(form);
+                            Ui.Get<DateEdit>(option, "de_StartDate").EditValue = new DateTime(2025, 4, 1);
+                            Ui.Get<DateEdit>(option, "de_EndDate").EditValue = new DateTime(2025, 4, 1);
+                            Ui.Get<SimpleButton>(option, "btn_OK").PerformClick();
+                        }));
+                    RowAction(uc, stage.Id, "Edit");
+                    UiThread.WaitUntil(() => seen.Count == 3 || fault != null, 90000);
+                    UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal(new[] { "Nghiệm thu khối lượng|Bê tông cống|30|30", "Nghiệm thu khối lượng|Bê tông cống|12.5|12.5", "Bê tông cống||||" }, seen.ToArray());
+            var stored = Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto;
+            Assert.Equal((true, 12.5), (stored.IsSanLuong, stored.FIRows.Single(x => x.MaCongTac == "AF.11").SanLuong.Value));
+        }
+
+        /// <summary>
+        /// The next stage of a stage counted by its daily output: the output so far is what was accepted
+        /// before, and the new stage shows no output of its own yet on its acceptance form.
+        /// </summary>
+        [Fact]
+        public void NextStageAfterDailyOutputStartsWithoutOutput()
+        {
+            var projectId = NewProject("PAY-SLGD");
+            var hd = NewContract(projectId, "HD16", "Hợp đồng cống tròn");
+            var first = NewFirstStage(hd);
+            var daily = new FDailyResultDto();
+            daily.Inserts.Add(new FDailyOutputDto { Id = Guid.NewGuid(), FIRowId = first.FIRows.Single(x => x.MaCongTac == "AF.11").Id, CurrentDate = new DateTime(2025, 4, 1), SanLuong = 12.5 });
+            Assert.True(Call(() => Resolve<IFDailyOutputService>().SysData(daily, None)).MESSAGE_TYPECODE);
+            var seen = "";
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                    Drive("Phụ lục hợp đồng HD16 - Hợp đồng cống tròn", form =>
+                    {
+                        try
+                        {
+                            var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                            UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 2" && sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
+                            var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+                            ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                            UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == "Nghiệm thu khối lượng", 60000);
+                            var ws = sc.ActiveWorksheet;
+                            ws.Calculate();
+                            seen = string.Join("|", new[] { "C5", "G5", "H5", "J5" }.Select(a => Text(ws, a)));
+                        }
+                        catch (Exception ex) { fault = ex; }
+                        finally { form.Close(); }
+                    });
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 3 || fault != null, 60000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal("Bê tông cống|12.5||12.5", seen);
+        }
+
+        /// <summary>
         /// Opens the stage from the contract list, switches the footer to the "Nghiệm thu" group, picks
         /// the forms in turn (each shown, as its own active sheet, before the next) and reads the sheets.
         /// </summary>
@@ -138,7 +328,7 @@ namespace WF_SQLite.Tests
             var seen = "";
             PickForms(projectId, hd, stage, new[] { "Nghiệm thu thanh toán", "TT 3A-254.2025" }, sc =>
             {
-                var ws = sc.Document.Worksheets["TT 3A-254.2025"];
+                var ws = sc.ActiveWorksheet;
                 seen = Text(ws, "A2") + "|" + Num(ws, "C3") + "|" + Num(ws, "C4") + "|" + Text(ws, "A5");
                 UiThread.WaitUntil(() => stored() == "4500000|225000", 60000);
             });
@@ -159,7 +349,7 @@ namespace WF_SQLite.Tests
             var seen = new List<string>();
             PickForms(projectId, hd, stage, new[] { "Quyết toán 3c-254.2025" }, sc =>
             {
-                var ws = sc.Document.Worksheets["Quyết toán 3c-254.2025"];
+                var ws = sc.ActiveWorksheet;
                 ws.Calculate();
                 for (int r = 3; r <= 8; r++) seen.Add(Text(ws, "B" + r) + "|" + Num(ws, "D" + r) + "|" + Num(ws, "E" + r));
             });

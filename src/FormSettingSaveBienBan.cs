@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using QLTN.Domain.Enums;
+using QLTN.Infrastructure.Helpers;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -35,6 +36,7 @@ namespace WF_SQLite
         private void method_handerSetting()
         {
             rg_PhamVi.SelectedIndex = 0;
+            nhomMaus = BienBanHelper.GetAllNhomMau(-1).Select(x => new BienBan_NhomMauDto() { Id = x.Id, NhomMau = x.NhomMau }).ToList();
             // The Id-to-name dictionary matches the designer's ValueMember "Key" and DisplayMember
             // "Value". ToDictionary throws on a duplicate or null Id.
             cbNhomMau.Properties.DataSource = nhomMaus
@@ -79,8 +81,10 @@ namespace WF_SQLite
                     method_EditCreateReplaceBienBan();
                     break;
                 case TypeActionBienBan.Modified:
+                    method_EditCreateReplaceBienBan();
                     break;
                 case TypeActionBienBan.Replace:
+                    method_EditCreateReplaceBienBan();
                     break;
                 case TypeActionBienBan.None:
                     break;
@@ -90,6 +94,10 @@ namespace WF_SQLite
 
         private void method_EditCreateReplaceBienBan()
         {
+            BienBanDto = new BienBanDto() { Name = txt_Name.Text };
+            // The chosen groups count only under the scope that shows their list (index 2).
+            List<object> checkedIds = rg_PhamVi.SelectedIndex == 2 ? cbNhomMau.Properties.Items.GetCheckedValues() : new List<object>();
+            eventBienBanHander?.Invoke(BienBanDto, nhomMaus.Where(x => checkedIds.Contains(x.Id)).Select(x => x.NhomMau).ToList());
         }
 
         private void rg_PhamVi_SelectedIndexChanged(object sender, EventArgs e)

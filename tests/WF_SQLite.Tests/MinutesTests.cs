@@ -532,10 +532,18 @@ namespace WF_SQLite.Tests
             var s = Seed("Trạm bơm Phú Định", 1);
             var bm = new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = "NgayKhoiCong_" + Guid.NewGuid().ToString("N").Substring(0, 4), TenHienThi = "Ngày khởi công", Content = "{StartDate}" };
             Call(ct => Svc<IBookmarkService>().Create(bm, ct));
-            var settingShown = false;
+            var nhom = new BienBan_NhomMauDto { Id = Guid.NewGuid(), NhomMau = "Nhóm mẫu " + Guid.NewGuid().ToString("N").Substring(0, 4) };
+            Call(ct => Svc<IBienBan_NhomMauService>().Create(nhom, ct));
             var script = new Script()
                 .On<Frm_SaveBienBan>(f => Click(Ui.Get<Button>(f, "btn_SaveNew")))
-                .On<FormSettingSaveBienBan>(f => settingShown = Click(Ui.Get<Button>(f, "btn_Save")))
+                .On<FormSettingSaveBienBan>(f =>
+                {
+                    // The template's name, the third scope (its group list shows), only our group checked.
+                    Ui.Get<TextEdit>(f, "txt_Name").EditValue = "Mẫu nghiệm thu bơm";
+                    Ui.Get<RadioGroup>(f, "rg_PhamVi").SelectedIndex = 2;
+                    Ui.Get<CheckedComboBoxEdit>(f, "cbNhomMau").EditValue = nhom.Id;
+                    return Click(Ui.Get<Button>(f, "btn_Save"));
+                })
                 .On<XtraForm_CaiDatBienBan>(f => Click(Ui.Get<SimpleButton>(f, "bt_HoanThanh")));
             Run(script, host =>
             {
@@ -562,9 +570,10 @@ namespace WF_SQLite.Tests
                 // "Lưu mẫu" (Frm_SaveBienBan OK) saves the document to the record.
                 Ui.Get<SimpleButton>(uc, "bt_SaveTemplate").PerformClick();
                 Wait(4, () => Told("Đã lưu biên bản"));
-                // "Cài đặt lưu" (its save is empty in the program: it only closes) and "Cài đặt biên bản".
+                // "Cài đặt lưu": the record joins the chosen group under the template's name; then "Cài đặt biên bản".
                 Ui.Get<SimpleButton>(uc, "bt_SettingSave").PerformClick();
-                Assert.True(settingShown);
+                Wait(5, () => QLTN.Infrastructure.Helpers.BienBanHelper.GetAllBienBanCaiDatByLoaiBienBan(null)
+                    .Any(x => x.BienBanId == s.Recs[0].Id && x.NhomMauId == nhom.Id && x.Name == "Mẫu nghiệm thu bơm"));
                 Ui.Get<SimpleButton>(uc, "bt_CaiDat").PerformClick();
                 Wait(6, () => Told("Đã cập nhật cài đặt biên bản"));
             });

@@ -254,15 +254,23 @@ namespace WF_SQLite.App.Controls
                 .Where(x => x.BienBanId == bienBanId && x.NhomMauId != null).Select(x => x.NhomMauId.Value).Distinct();
 
         /// <summary>
-        /// "Cài đặt lưu": FormSettingSaveBienBan reports the record and the chosen groups; the document
-        /// is then saved.
+        /// "Cài đặt lưu": FormSettingSaveBienBan reports the template name and the chosen groups; the
+        /// document is then saved and the record joins each chosen group under that name.
         /// </summary>
         private void bt_SettingSave_Click(object sender, EventArgs e)
         {
             if (_bienBan == null) return;
             using (var frm = new FormSettingSaveBienBan(TypeActionBienBan.Modified))
             {
-                frm.eventBienBanHander = async (bb, nhomMaus) => await SaveDocument(true);
+                frm.eventBienBanHander = async (bb, nhomMaus) =>
+                {
+                    if (!await SaveDocument(true)) return;
+                    var mau = QLTN.Infrastructure.Helpers.BienBanHelper.GetMauBienBanActiveToDbCongTrinh();
+                    foreach (var nhom in QLTN.Infrastructure.Helpers.BienBanHelper.GetAllNhomMau(-1).Where(x => nhomMaus.Contains(x.NhomMau)))
+                        QLTN.Infrastructure.Helpers.BienBanHelper.CapNhatBienBanChoNhom_NhomMau(nhom.Id, new List<Guid> { _bienBan.Id }, new List<BienBanWithCaiDatDto> {
+                            new BienBanWithCaiDatDto() { Id = Guid.NewGuid(), NhomMauId = nhom.Id, BienBanId = _bienBan.Id, MauBienBanId = mau?.Id,
+                                Name = string.IsNullOrEmpty(bb.Name) ? _bienBan.Name : bb.Name } });
+                };
                 frm.ShowDialog(this);
             }
         }

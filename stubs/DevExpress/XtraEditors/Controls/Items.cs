@@ -129,7 +129,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public class CheckedListBoxItemCollection : ItemCollectionBase<CheckedListBoxItem>
     {
-        public int Add(object value) => Add(value is CheckedListBoxItem c ? c : new CheckedListBoxItem(value));
+        public int Add(object value) => base.Add(value is CheckedListBoxItem c ? c : new CheckedListBoxItem(value));
         public int Add(object value, bool isChecked) => Add(new CheckedListBoxItem(value, isChecked));
         public int Add(object value, string description) => Add(new CheckedListBoxItem(value, description));
         public int Add(object value, string description, CheckState state, bool enabled) => Add(new CheckedListBoxItem(value, description, state, enabled));

@@ -4,10 +4,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -20,6 +22,7 @@ using Unity;
 using PriviNix.IRepositories.SyncSqlite;
 using PriviNix.ViewModels.SyncSqlite;
 using WF_SQLite.App.UcHelper;
+using WF_SQLite.Properties;
 
 namespace WF_SQLite
 {
@@ -37,6 +40,7 @@ namespace WF_SQLite
             ConfigUnity.Container.Resolve<IBookmarkService>();
         private readonly CancellationTokenSource _cts = new CancellationTokenSource();
         MauBienBanDto mauActive;
+        List<BienBanDto> bienBanCongTrinhs = new List<BienBanDto>();
         public XtraForm_CaiDatBienBan(IWorkbook wbThietLap, TypeCaiDatBienBan type)
         {
             InitializeComponent();
@@ -144,6 +148,28 @@ namespace WF_SQLite
                     gv_CaiDatBienBan.Columns.RemoveAt(i);
                 }
 
+                DataTable table = new DataTable();
+                table.Columns.Add("NhomMau");
+                if (_type == TypeCaiDatBienBan.BienBanChoNhom)
+                {
+                    // Cột "Biên bản": các biên bản của công trình thuộc loại đang chọn; mỗi nhóm mẫu tích các biên bản nó dùng.
+                    var retBB = await _BienBanServices.GetAllByProjectId(Settings.Default.CurrentProject, _cts.Token);
+                    bienBanCongTrinhs = (retBB.Dto ?? new List<BienBanDto>()).Where(x => x.LoaiBienBanName == cbb_LoaiBB.SelectedItem.ToString()).ToList();
+                    table.Columns.Add("BienBan");
+                    nhomMaus.ForEach(m => table.Rows.Add(m.NhomMau, string.Join(", ", bienBanWithCaiDats
+                        .Where(x => x.NhomMauId == m.Id && bienBanCongTrinhs.Any(b => b.Id == x.BienBanId)).Select(x => x.BienBanId))));
+                    gv_CaiDatBienBan.Columns.Add(new GridColumn() { FieldName = "BienBan", Caption = "Biên bản", VisibleIndex = 1,
+                        ColumnEdit = new RepositoryItemCheckedComboBoxEdit() { DataSource = bienBanCongTrinhs, ValueMember = "Id", DisplayMember = "Name" } });
+                }
+                else
+                {
+                    // Mỗi nhóm biên bản một cột; ô là tên đã lưu cho nhóm mẫu của dòng.
+                    var cols = nhomBienBans.Select(x => x.NhomBienBan).Distinct().ToList();
+                    cols.ForEach(c => { table.Columns.Add(c); gv_CaiDatBienBan.Columns.AddVisible(c); });
+                    nhomMaus.ForEach(m => table.Rows.Add(new object[] { m.NhomMau }.Concat(cols.Select(c =>
+                        (object)nhomBienBans.FirstOrDefault(x => x.NhomMau == m.NhomMau && x.NhomBienBan == c)?.Name)).ToArray()));
+                }
+                gc_CaiDatBienBan.DataSource = table;
             }
             catch (ObjectDisposedException) { }
             catch (OperationCanceledException) { }
@@ -168,10 +194,22 @@ namespace WF_SQLite
                 return;
             if (_type == TypeCaiDatBienBan.BienBanChoNhom)
             {
+                List<NhomMauDto> nhomMaus = BienBanHelper.GetAllNhomMau(-1);
+                foreach (DataRow row in dataSource.Rows)
+                {
+                    var nhomMauId = nhomMaus.Find(m => m.NhomMau == row[0].ToString()).Id;
+                    var bbWithCaiDats = row["BienBan"].ToString().Split(',').Select(x => x.Trim()).Where(x => x != "")
+                        .Select(x => new BienBanWithCaiDatDto { Id = Guid.NewGuid(), NhomMauId = nhomMauId, BienBanId = Guid.Parse(x), MauBienBanId = mauActive.Id }).ToList();
+                    BienBanHelper.CapNhatBienBanChoNhom_NhomMau(nhomMauId, bienBanCongTrinhs.Select(x => x.Id).ToList(), bbWithCaiDats);
+                }
             }
             else
             {
                 DataTable nhomBienBanData = DatatableHelper.fcn_2Demension2Datatable(dataSource, "NhomBienBan", "NhomMau", "Name", new[] { "", "x" });
+                var old = Task.Run(() => _NhomBienBanServices.GetAll(_cts.Token)).Result.Dto ?? new List<BienBan_NhomBienBanDto>();
+                Task.Run(() => _NhomBienBanServices.DeleteMulti(old.Select(x => x.Id).ToList(), _cts.Token)).Wait();
+                Task.Run(() => _NhomBienBanServices.CreateMulti(nhomBienBanData.Rows.Cast<DataRow>().Select(r => new BienBan_NhomBienBanDto
+                { Id = Guid.NewGuid(), NhomBienBan = r["NhomBienBan"].ToString(), NhomMau = r["NhomMau"].ToString(), Name = r["Name"].ToString() }).ToList(), _cts.Token)).Wait();
             }
         }
 
@@ -184,7 +222,7 @@ namespace WF_SQLite
             Close();
         }
 
-        private void bt_ThemNhomMau_Click(object sender, EventArgs e)
+        private async void bt_ThemNhomMau_Click(object sender, EventArgs e)
         {
             string ret = "";
             String[] nhoms = BienBanHelper.GetAllNhomMau(-1).Select(x => x.NhomMau).ToArray();
@@ -198,6 +236,15 @@ namespace WF_SQLite
                 if (nhoms.Contains(ret)) XtraMessageBox.Show("Nhóm biên bản đã tồn tại!");
                 else
                 {
+                    var retAdd = await _NhomMauBienBanServices.Create(new BienBan_NhomMauDto() { Id = Guid.NewGuid(), NhomMau = ret }, _cts.Token);
+                    if (!retAdd.MESSAGE_TYPECODE)
+                    {
+                        MessageShower.ShowError("Không thể thêm nhóm mẫu", "Cảnh báo lỗi");
+                        return;
+                    }
+                    // Lưu các lựa chọn đang có trước khi tải lại lưới.
+                    save();
+                    loadBB();
                     return;
                 }
             }
@@ -218,14 +265,17 @@ namespace WF_SQLite
 
         private void bt_CaiDatNhomNhomMau_Click(object sender, EventArgs e)
         {
+            bt_ThemNhomMau_Click(sender, e);
         }
 
         private void btn_KhoiPhuc_Click(object sender, EventArgs e)
         {
+            // Nothing in the program says which default data file this restores.
         }
 
         private void btn_KhoiPhucCaiDat_Click(object sender, EventArgs e)
         {
+            // Nothing in the program says what the default template-group settings are.
         }
     }
 }

@@ -584,6 +584,60 @@ namespace WF_SQLite.Tests
                 Assert.Contains(doc.MainDocumentPart.Document.Body.Descendants<W.BookmarkStart>(), b => b.Name == bm.TenBookmark);
         }
 
+        [Fact]
+        public void TemplateSettings_AddGroupThenTickTheRecordsItUses()
+        {
+            var s = Seed("Kè Bến Lức", 1);
+            var loai = QLTN.Application.CommonConstants.lsLoaiBienBan[1];
+            s.Recs[0].LoaiBienBanName = loai;
+            Call(ct => Svc<IBienBanService>().Update(s.Recs[0], ct));
+            var nhom = "Nhóm mẫu " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            int phase = 0;
+            var script = new Script
+            {
+                // "Nhập tên nhóm biên bản mới": the new group's name.
+                Question = f => { if (f.Text != "Nhập tên") return DialogResult.Yes; f.Controls.OfType<TextBox>().Single().Text = nhom; return DialogResult.OK; },
+            }.On<XtraForm_CaiDatBienBan>(f =>
+            {
+                var gv = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gv_CaiDatBienBan");
+                Func<int> row = () => Enumerable.Range(0, gv.RowCount).Where(i => (gv.GetRowCellValue(i, "NhomMau") as string) == nhom).DefaultIfEmpty(-1).First();
+                if (phase == 0) { phase = 1; Later(Ui.Get<SimpleButton>(f, "bt_CaiDatNhomNhomMau")); return false; }
+                if (phase == 1)
+                {
+                    if (row() < 0) return false;
+                    phase = 2;
+                    Ui.Get<ComboBox>(f, "cbb_LoaiBB").SelectedItem = loai;
+                    return false;
+                }
+                if (phase == 2)
+                {
+                    var col = gv.Columns.ColumnByFieldName("BienBan");
+                    if (row() < 0 || !((col?.ColumnEdit as RepositoryItemCheckedComboBoxEdit)?.DataSource is List<BienBanDto> l && l.Any(x => x.Id == s.Recs[0].Id))) return false;
+                    // The group's cell: tick the record in its drop-down, then go to "Hoàn thành".
+                    gv.FocusedRowHandle = row();
+                    gv.FocusedColumn = col;
+                    gv.ShowEditor();
+                    ((CheckedComboBoxEdit)gv.ActiveEditor).EditValue = s.Recs[0].Id.ToString();
+                    Ui.Get<SimpleButton>(f, "bt_HoanThanh").Select();
+                    phase = 3;
+                    return false;
+                }
+                return Click(Ui.Get<SimpleButton>(f, "bt_HoanThanh"));
+            });
+            Run(script, host =>
+            {
+                Settings.Default.CurrentProject = s.Project;
+                var uc = new FormBienBanOfCongTac(false, s.Project, null, "Biên bản", s.Recs[0].Id) { Dock = DockStyle.Fill, Parent = host };
+                host.Size = new System.Drawing.Size(1400, 800);
+                host.Show();
+                Wait(1, () => Ui.Get<SimpleButton>(uc, "bt_SettingSave").Enabled);
+                Ui.Get<SimpleButton>(uc, "bt_CaiDat").PerformClick();
+            });
+            Assert.True(Told("Đã cập nhật cài đặt biên bản"));
+            var stored = Call(ct => Svc<IBienBan_NhomMauService>().GetAll(ct)).Single(x => x.NhomMau == nhom);
+            Assert.Contains(QLTN.Infrastructure.Helpers.BienBanHelper.GetAllBienBanCaiDatByLoaiBienBan(null), x => x.NhomMauId == stored.Id && x.BienBanId == s.Recs[0].Id);
+        }
+
         // ---------------- tree jobs: done, reorder, delete, sizes, copy, defaults ----------------
 
         static Control Grid(Control uc)

@@ -189,17 +189,22 @@ namespace WF_SQLite
 
         private void save()
         {
+            // The value still in the grid's cell editor goes to its row first.
+            gv_CaiDatBienBan.CloseEditor();
             DataTable dataSource = gc_CaiDatBienBan.DataSource as DataTable;
             if (dataSource == null)
                 return;
             if (_type == TypeCaiDatBienBan.BienBanChoNhom)
             {
                 List<NhomMauDto> nhomMaus = BienBanHelper.GetAllNhomMau(-1);
+                var bienBanWithCaiDats = BienBanHelper.GetAllBienBanCaiDatByLoaiBienBan(null);
                 foreach (DataRow row in dataSource.Rows)
                 {
                     var nhomMauId = nhomMaus.Find(m => m.NhomMau == row[0].ToString()).Id;
-                    var bbWithCaiDats = row["BienBan"].ToString().Split(',').Select(x => x.Trim()).Where(x => x != "")
-                        .Select(x => new BienBanWithCaiDatDto { Id = Guid.NewGuid(), NhomMauId = nhomMauId, BienBanId = Guid.Parse(x), MauBienBanId = mauActive.Id }).ToList();
+                    // A record that stays in the group keeps the template name it was saved under.
+                    var bbWithCaiDats = row["BienBan"].ToString().Split(',').Select(x => x.Trim()).Where(x => x != "").Select(x => Guid.Parse(x))
+                        .Select(x => new BienBanWithCaiDatDto { Id = Guid.NewGuid(), NhomMauId = nhomMauId, BienBanId = x, MauBienBanId = mauActive.Id,
+                            Name = bienBanWithCaiDats.FirstOrDefault(o => o.NhomMauId == nhomMauId && o.BienBanId == x)?.Name }).ToList();
                     BienBanHelper.CapNhatBienBanChoNhom_NhomMau(nhomMauId, bienBanCongTrinhs.Select(x => x.Id).ToList(), bbWithCaiDats);
                 }
             }

@@ -613,16 +613,14 @@ namespace WF_SQLite.Tests
                 {
                     var col = gv.Columns.ColumnByFieldName("BienBan");
                     if (row() < 0 || !((col?.ColumnEdit as RepositoryItemCheckedComboBoxEdit)?.DataSource is List<BienBanDto> l && l.Any(x => x.Id == s.Recs[0].Id))) return false;
-                    // The group's cell: tick the record in its drop-down, then go to "Hoàn thành".
+                    // The group's cell: tick the record in its drop-down, then "Hoàn thành".
                     gv.FocusedRowHandle = row();
                     gv.FocusedColumn = col;
                     gv.ShowEditor();
                     ((CheckedComboBoxEdit)gv.ActiveEditor).EditValue = s.Recs[0].Id.ToString();
-                    Ui.Get<SimpleButton>(f, "bt_HoanThanh").Select();
-                    phase = 3;
-                    return false;
+                    return Click(Ui.Get<SimpleButton>(f, "bt_HoanThanh"));
                 }
-                return Click(Ui.Get<SimpleButton>(f, "bt_HoanThanh"));
+                return false;
             });
             Run(script, host =>
             {

@@ -534,10 +534,18 @@ namespace WF_SQLite.Tests
             Call(ct => Svc<IBookmarkService>().Create(bm, ct));
             var sys = new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = "SYS_NgayIn_" + Guid.NewGuid().ToString("N").Substring(0, 4), TenHienThi = "Ngày in", Content = "{PrintDate}" };
             Call(ct => Svc<IBookmarkService>().Create(sys, ct));
-            var settingShown = false;
+            var nhom = new BienBan_NhomMauDto { Id = Guid.NewGuid(), NhomMau = "Nhóm mẫu " + Guid.NewGuid().ToString("N").Substring(0, 4) };
+            Call(ct => Svc<IBienBan_NhomMauService>().Create(nhom, ct));
             var script = new Script()
                 .On<Frm_SaveBienBan>(f => Click(Ui.Get<Button>(f, "btn_SaveNew")))
-                .On<FormSettingSaveBienBan>(f => settingShown = Click(Ui.Get<Button>(f, "btn_Save")))
+                .On<FormSettingSaveBienBan>(f =>
+                {
+                    // The template's name, the third scope (its group list shows), only our group checked.
+                    Ui.Get<TextEdit>(f, "txt_Name").EditValue = "Mẫu nghiệm thu bơm";
+                    Ui.Get<RadioGroup>(f, "rg_PhamVi").SelectedIndex = 2;
+                    Ui.Get<CheckedComboBoxEdit>(f, "cbNhomMau").EditValue = nhom.Id;
+                    return Click(Ui.Get<Button>(f, "btn_Save"));
+                })
                 .On<XtraForm_CaiDatBienBan>(f => Click(Ui.Get<SimpleButton>(f, "bt_HoanThanh")));
             Run(script, host =>
             {
@@ -570,9 +578,10 @@ namespace WF_SQLite.Tests
                 // "Lưu mẫu" (Frm_SaveBienBan OK) saves the document to the record.
                 Ui.Get<SimpleButton>(uc, "bt_SaveTemplate").PerformClick();
                 Wait(4, () => Told("Đã lưu biên bản"));
-                // "Cài đặt lưu" (its save is empty in the program: it only closes) and "Cài đặt biên bản".
+                // "Cài đặt lưu": the record joins the chosen group under the template's name; then "Cài đặt biên bản".
                 Ui.Get<SimpleButton>(uc, "bt_SettingSave").PerformClick();
-                Assert.True(settingShown);
+                Wait(5, () => QLTN.Infrastructure.Helpers.BienBanHelper.GetAllBienBanCaiDatByLoaiBienBan(null)
+                    .Any(x => x.BienBanId == s.Recs[0].Id && x.NhomMauId == nhom.Id && x.Name == "Mẫu nghiệm thu bơm"));
                 Ui.Get<SimpleButton>(uc, "bt_CaiDat").PerformClick();
                 Wait(6, () => Told("Đã cập nhật cài đặt biên bản"));
             });
@@ -581,6 +590,58 @@ namespace WF_SQLite.Tests
             Assert.Contains("[Ngày khởi công]", DocxText(file));
             using (var doc = DocumentFormat.OpenXml.Packaging.WordprocessingDocument.Open(file, false))
                 Assert.Contains(doc.MainDocumentPart.Document.Body.Descendants<W.BookmarkStart>(), b => b.Name == bm.TenBookmark);
+        }
+
+        [Fact]
+        public void TemplateSettings_AddGroupThenTickTheRecordsItUses()
+        {
+            var s = Seed("Kè Bến Lức", 1);
+            var loai = QLTN.Application.CommonConstants.lsLoaiBienBan[1];
+            s.Recs[0].LoaiBienBanName = loai;
+            Call(ct => Svc<IBienBanService>().Update(s.Recs[0], ct));
+            var nhom = "Nhóm mẫu " + Guid.NewGuid().ToString("N").Substring(0, 4);
+            int phase = 0;
+            var script = new Script
+            {
+                // "Nhập tên nhóm biên bản mới": the new group's name.
+                Question = f => { if (f.Text != "Nhập tên") return DialogResult.Yes; f.Controls.OfType<TextBox>().Single().Text = nhom; return DialogResult.OK; },
+            }.On<XtraForm_CaiDatBienBan>(f =>
+            {
+                var gv = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gv_CaiDatBienBan");
+                Func<int> row = () => Enumerable.Range(0, gv.RowCount).Where(i => (gv.GetRowCellValue(i, "NhomMau") as string) == nhom).DefaultIfEmpty(-1).First();
+                if (phase == 0) { phase = 1; Later(Ui.Get<SimpleButton>(f, "bt_CaiDatNhomNhomMau")); return false; }
+                if (phase == 1)
+                {
+                    if (row() < 0) return false;
+                    phase = 2;
+                    Ui.Get<ComboBox>(f, "cbb_LoaiBB").SelectedItem = loai;
+                    return false;
+                }
+                if (phase == 2)
+                {
+                    var col = gv.Columns.ColumnByFieldName("BienBan");
+                    if (row() < 0 || !((col?.ColumnEdit as RepositoryItemCheckedComboBoxEdit)?.DataSource is List<BienBanDto> l && l.Any(x => x.Id == s.Recs[0].Id))) return false;
+                    // The group's cell: tick the record in its drop-down, then "Hoàn thành".
+                    gv.FocusedRowHandle = row();
+                    gv.FocusedColumn = col;
+                    gv.ShowEditor();
+                    ((CheckedComboBoxEdit)gv.ActiveEditor).EditValue = s.Recs[0].Id.ToString();
+                    return Click(Ui.Get<SimpleButton>(f, "bt_HoanThanh"));
+                }
+                return false;
+            });
+            Run(script, host =>
+            {
+                Settings.Default.CurrentProject = s.Project;
+                var uc = new FormBienBanOfCongTac(false, s.Project, null, "Biên bản", s.Recs[0].Id) { Dock = DockStyle.Fill, Parent = host };
+                host.Size = new System.Drawing.Size(1400, 800);
+                host.Show();
+                Wait(1, () => Ui.Get<SimpleButton>(uc, "bt_SettingSave").Enabled);
+                Ui.Get<SimpleButton>(uc, "bt_CaiDat").PerformClick();
+            });
+            Assert.True(Told("Đã cập nhật cài đặt biên bản"));
+            var stored = Call(ct => Svc<IBienBan_NhomMauService>().GetAll(ct)).Single(x => x.NhomMau == nhom);
+            Assert.Contains(QLTN.Infrastructure.Helpers.BienBanHelper.GetAllBienBanCaiDatByLoaiBienBan(null), x => x.NhomMauId == stored.Id && x.BienBanId == s.Recs[0].Id);
         }
 
         // ---------------- tree jobs: done, reorder, delete, sizes, copy, defaults ----------------

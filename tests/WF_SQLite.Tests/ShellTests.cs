@@ -504,6 +504,37 @@ namespace WF_SQLite.Tests
             Assert.Equal(BaseFrom.User.Id, stored.Id);
         }
 
+        /// <summary>The example host, started as a user starts it, with its shipped config pointed at the stand-in.</summary>
+        [Fact]
+        public void PluginHost_SignsInAtItsConfiguredServer_AndKeepsTheOwnerIdForTheNextStart()
+        {
+            const string email = "shell-host-exe@example.com";
+            var root = System.IO.Path.GetDirectoryName(typeof(ShellTests).Assembly.Location);
+            while (!System.IO.File.Exists(System.IO.Path.Combine(root, "WF_SQLite.sln"))) root = System.IO.Path.GetDirectoryName(root.TrimEnd('/'));
+            var dir = System.IO.Path.Combine(_api.DataDir, "host-" + Guid.NewGuid().ToString("N"));
+            var home = System.IO.Path.Combine(dir, "home");
+            System.IO.Directory.CreateDirectory(home);
+            foreach (var f in System.IO.Directory.GetFiles(System.IO.Path.Combine(root, "examples", "PluginHost", "bin", "Debug", "net48")))
+                System.IO.File.Copy(f, System.IO.Path.Combine(dir, System.IO.Path.GetFileName(f)));
+            var config = System.IO.Path.Combine(dir, "PluginHost.exe.config");
+            System.IO.File.WriteAllText(config, System.IO.File.ReadAllText(config).Replace("http://127.0.0.1:5080/", _serverRoot));
+            var start = new System.Diagnostics.ProcessStartInfo("mono", $"PluginHost.exe SN-EXE host-token-exe {email} {_api.ApiUrl}") { UseShellExecute = false, WorkingDirectory = dir };
+            start.EnvironmentVariables["HOME"] = home;
+            using (var host = System.Diagnostics.Process.Start(start))
+            {
+                try
+                {
+                    for (var i = 0; i < 300 && StoredUser(email) == null; i++) Thread.Sleep(200);
+                    var owner = Assert.IsType<AppUserDto>(StoredUser(email)).OwnerId.ToString();
+                    // What the next start reads: the settings the host saved under its user's profile.
+                    Func<string> saved = () => string.Join("", System.IO.Directory.GetFiles(home, "user.config", System.IO.SearchOption.AllDirectories).Select(System.IO.File.ReadAllText));
+                    for (var i = 0; i < 100 && !saved().Contains(owner); i++) Thread.Sleep(200);
+                    Assert.Contains("<value>" + owner + "</value>", saved());
+                }
+                finally { host.Kill(); host.WaitForExit(5000); }
+            }
+        }
+
         [Fact]
         public void Plugin_CreateView_IsTheMainWindowEmbeddedInTheHost()
         {

@@ -237,6 +237,7 @@ public static partial class Handlers
             JsonObject Row(JsonObject rec, JsonObject sub)
             {
                 var x = rec == null ? new JsonObject { ["Id"] = Guid.Empty.ToString() } : J.Clone(rec);
+                if (rec != null) J.Set(x, "FileCount", c.Rows("Attachment").Count(a => J.Same(J.F(a, "ParentId"), J.Str(rec, "Id"))));
                 J.Set(x, "CategoryId", J.Str(cate, "Id"));
                 J.Set(x, "CategoryName", J.Str(cate, "Name"));
                 J.Set(x, "SortIdCategory", J.Num(cate, "SortId"));

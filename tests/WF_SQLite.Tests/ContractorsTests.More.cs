@@ -124,6 +124,9 @@ namespace WF_SQLite.Tests
                     var att = await DialogOpened<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>();
                     var files = Ui.Get<TreeList>(att, "tl_data");
                     await Until(() => files.GetNodeList().Any(n => (files.GetDataRecordByNode(n) as FileViewModel)?.FileName == "hoso_nhathau.txt"));
+                    var names = files.GetNodeList().Select(n => n.GetDisplayText(Ui.Get<TreeListColumn>(att, "treeListColumn2"))).ToList();
+                    Assert.Contains("hoso_nhathau.txt", names);
+                    Assert.Contains("1. File đính kèm", names);
                     Assert.StartsWith("File đính kèm_Có tệp", att.FindForm().Text);
                     att.FindForm().Close();
                     await Until(() => Dialog<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>() == null);

@@ -507,6 +507,10 @@ namespace WF_SQLite.Tests
         public void Attachments_OpenForTheRecord()
         {
             var s = Seed("Kênh Xáng", 1);
+            var file = Path.Combine(Path.GetTempPath(), "bb-dinh-kem.txt");
+            File.WriteAllText(file, "đính kèm");
+            var rq = new QLTN.Application.Dtos.Attachment.AttachmentRequestViewModel { Type = QLTN.Domain.Enums.ChatHub.FileManageTypeEnum.Document, ParentId = s.Recs[0].Id, files = new List<FileViewModel> { new FileViewModel { Id = Guid.NewGuid(), FileName = "bb-dinh-kem.txt" } } };
+            Call(ct => Svc<WF_SQLite.Interfaces.Attachment.IAttachmentService>().UploadFileFromRequest(rq, file, rq.files[0].Id.ToString(), 5, ct));
             string title = null;
             var script = new Script().On<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>(uc =>
             {
@@ -518,6 +522,7 @@ namespace WF_SQLite.Tests
             Run(script, host =>
             {
                 var uc = OpenMinutes(host, s.Project);
+                Assert.Equal("1", Node(uc, s.Name + " BB1").GetDisplayText(Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "tlCol_File")));
                 Tl(uc).FocusedNode = Node(uc, s.Name + " BB1");
                 RepoClick(Ui.Get<RepositoryItemHyperLinkEdit>(uc, "hpl_File"));
             });

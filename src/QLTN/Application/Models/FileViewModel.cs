@@ -28,7 +28,7 @@ namespace QLTN.Application.Models
         public string CreatedBy { get; set; }
         public string ModifiedBy { get; set; }
         public string FileNameInDb { get; set; }
-        public string FileNameDisplay { get; set; }
+        public string FileNameDisplay => FileNameCustom ?? FileName;
         public string CombineName { get; set; }
         public string FullCombineName { get; set; }
         public string FilePathCDE { get; set; }

@@ -48,7 +48,8 @@ public static class R
     public static IResult Ok(int i) => Ok(JsonValue.Create(i));
     public static IResult Ok(string s) => Ok(JsonValue.Create(s));
     public static IResult List(IEnumerable<JsonObject> rows) => Ok(J.Arr(rows));
-    public static IResult Fail(string msg, int status = 400) => Results.Text(Env(false, msg, null, null, status).ToJsonString(Opts), "application/json", System.Text.Encoding.UTF8);
+    // A failure carries no Dto, so the client keeps its default (a null Dto can't be read as a bool or a number).
+    public static IResult Fail(string msg, int status = 400) { var e = Env(false, msg, null, null, status); e.Remove("Dto"); return Results.Text(e.ToJsonString(Opts), "application/json", System.Text.Encoding.UTF8); }
     public static IResult One(JsonObject row, string what = "bản ghi") => row == null ? Fail($"Không tìm thấy {what}", 404) : Ok(row);
 }
 

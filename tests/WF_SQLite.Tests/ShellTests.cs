@@ -227,7 +227,7 @@ namespace WF_SQLite.Tests
         }
 
         [Fact]
-        public void UserPopup_ChangePassword_MismatchIsWarned_ThenTheNewPasswordSignsIn()
+        public void UserPopup_ChangePassword_WrongOldAndMismatchAreWarned_ThenTheNewPasswordSignsIn()
         {
             const string email = "shell-pw@example.com";
             ApiServerFixture.SignIn(email, "old-pass");
@@ -239,13 +239,14 @@ namespace WF_SQLite.Tests
                 {
                     var uc = All(form).OfType<uc_ChangePassword>().SingleOrDefault();
                     if (uc == null) return DialogResult.OK;
-                    string confirm = null;
-                    if (step == 0) { step = 1; confirm = "new-pasz"; }
+                    string confirm = null, old = "old-pass";
+                    if (step == 0) { step = -1; confirm = "new-pass"; old = "old-wrong"; }
+                    else if (step == -1 && Shown().Any(s => s.Contains("Không thể đổi mật khẩu"))) { step = 1; confirm = "new-pasz"; }
                     else if (step == 1 && Shown().Any(s => s.Contains("Vui lòng nhập đúng 2 lần mật khẩu mới!"))) { step = 2; confirm = "new-pass"; }
                     if (confirm != null)
                         form.BeginInvoke(new Action(() =>
                         {
-                            Ui.Get<TextEdit>(uc, "txt_OldPass").Text = "old-pass";
+                            Ui.Get<TextEdit>(uc, "txt_OldPass").Text = old;
                             Ui.Get<TextEdit>(uc, "txt_NewPass").Text = "new-pass";
                             Ui.Get<TextEdit>(uc, "txt_Confirm").Text = confirm;
                             Ui.Get<SimpleButton>(uc, "bt_Ok").PerformClick();
@@ -255,6 +256,7 @@ namespace WF_SQLite.Tests
                 Ui.Get<SimpleButton>(popup, "bt_ChangePassword").PerformClick(); // returns when the dialog closes
                 popup.Dispose();
             });
+            Assert.Contains(Shown(), s => s.Contains("Không thể đổi mật khẩu") && s.Contains("Mật khẩu cũ không đúng"));
             Assert.Contains(Shown(), s => s.Contains("Đã đổi mật khẩu"));
             UiThread.Answer = form => DialogResult.OK;
             ApiServerFixture.SignIn(email, "new-pass");

@@ -57,6 +57,11 @@ public static partial class Handlers
     }
 
     static JsonObject Project(Ctx c, string id) => c.Db.Find("Project", id);
+    static JsonObject Investor(Ctx c, string pid)
+    {
+        var types = c.Rows("ContractorType").Where(t => (J.Str(t, "Name") ?? "").Contains("đầu tư", StringComparison.OrdinalIgnoreCase)).Select(t => J.Str(t, "Id")).ToList();
+        return OfProject(c, "Contractor", pid).FirstOrDefault(r => J.Bool(r, "IsInvester") || J.Bool(r, "IsInvestor") || types.Any(t => J.Matches(r, "ContractorTypeId", t)));
+    }
     static string ProcessOf(JsonObject project) { var k = project == null ? null : J.FieldKey(project, "ProcessId"); return k == null ? null : J.S(project[k]); }
 
     /// <summary>Records matching every plain field the request sets (that the records have).</summary>
@@ -148,8 +153,7 @@ public static partial class Handlers
         On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0))));
         On("Contractor/GetInvesterByProjectId", c =>
         {
-            var types = c.Rows("ContractorType").Where(t => (J.Str(t, "Name") ?? "").Contains("đầu tư", StringComparison.OrdinalIgnoreCase)).Select(t => J.Str(t, "Id")).ToList();
-            var inv = OfProject(c, "Contractor", c.Arg(0)).FirstOrDefault(r => J.Bool(r, "IsInvester") || J.Bool(r, "IsInvestor") || types.Any(t => J.Matches(r, "ContractorTypeId", t)));
+            var inv = Investor(c, c.Arg(0));
             // None yet: success with STATUS_CODE 50, which ucEdit_Contractor reads as "add the investor".
             return inv == null ? Results.Text(R.Env(true, "Dự án chưa có chủ đầu tư", null, null, 50).ToJsonString(R.Opts), "application/json", System.Text.Encoding.UTF8) : R.Ok(inv);
         });
@@ -596,6 +600,8 @@ public static partial class Handlers
             var copy = J.Clone(prj);
             var proc = c.Db.Find("ProjectManagementProcess", ProcessOf(prj) ?? "");
             J.Set(copy, "ProcessName", proc == null ? null : J.Str(proc, "Name"));
+            // ... and the name of its investor, which the project editor's "Chủ đầu tư" box shows.
+            if (Investor(c, J.Str(prj, "Id")) is { } inv) J.Set(copy, "InvesterName", J.Str(inv, "Name"));
             return R.One(copy);
         });
         On("SubCost/ImportWithParent", c =>

@@ -708,7 +708,7 @@ namespace WF_SQLite.Tests
             var prj = NewProject(tag);
             if (!Run(t => Svc<IContractorTypeService>().GetAll(t)).Dto.Any(x => string.Equals(x.Code, "cđt", StringComparison.OrdinalIgnoreCase)))
                 Assert.True(Run(t => Svc<IContractorTypeService>().Create(new ContractorTypeDto { Id = Guid.NewGuid(), Code = "cđt", Name = "Chủ đầu tư" }, t)).MESSAGE_TYPECODE);
-            void OpenInvestor(Action<ucEdit_Contractor> fill)
+            void OpenInvestor(Action<ucEdit_Contractor> fill, string shown)
             {
                 RunUi(() =>
                 {
@@ -725,6 +725,7 @@ namespace WF_SQLite.Tests
                     var bt = Ui.Get<ButtonEdit>(ed, "buttonEdit1");
                     bt.PerformClick(bt.Properties.Buttons[0]);
                     NoScriptError();
+                    UiThread.WaitUntil(() => bt.Text == shown);   // the "Chủ đầu tư" box, reloaded
                     host.Close();
                 });
             }
@@ -732,7 +733,7 @@ namespace WF_SQLite.Tests
             {
                 Assert.Equal(ActionTypeEnum.Add, uc.Mode);
                 Type(Ui.Get<TextEdit>(uc, "UnitNameTextEdit"), tag + " CĐT");
-            });
+            }, tag + " CĐT");
             var inv = Run(t => Svc<IContractorService>().GetInvesterByProjectId(prj.Id, t)).Dto;
             Assert.Equal(tag + " CĐT", inv.Name);
             OpenInvestor(uc =>
@@ -740,7 +741,7 @@ namespace WF_SQLite.Tests
                 Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                 Assert.Equal(tag + " CĐT", Ui.Get<TextEdit>(uc, "UnitNameTextEdit").EditValue);
                 Type(Ui.Get<TextEdit>(uc, "UnitNameTextEdit"), tag + " CĐT sửa");
-            });
+            }, tag + " CĐT sửa");
             var again = Run(t => Svc<IContractorService>().GetInvesterByProjectId(prj.Id, t)).Dto;
             Assert.Equal(inv.Id, again.Id);
             Assert.Equal(tag + " CĐT sửa", again.Name);

@@ -121,6 +121,7 @@ namespace WF_SQLite
                 WaitFormHelper.ShowWaitForm("Đang đọc dữ liệu", "Vui lòng chờ", null);
 
                 List<BidPackageDto> bienBanList = new();
+                var types = (await ConfigUnity.Container.Resolve<IBiddingTypeService>().GetAll(_cts.Token)).Dto;
 
                 // Rows are read from whichever sheet is active at click time, with the range last
                 // set for that sheet.
@@ -332,7 +333,6 @@ namespace WF_SQLite
                         // SortId counts only the rows actually imported. Skipped header or note
                         // rows leave no gaps, so it runs 1, 2, 3 in sheet order.
                         newCt.SortId = ++countCVC;
-                        newCt.RecalcBid();
                     }
                     else
                     {
@@ -349,6 +349,7 @@ namespace WF_SQLite
                     newCt.Code = Code;
                     newCt.Name = Name;
                     newCt.BiddingTypeName = Type;
+                    newCt.BiddingTypeId = types?.FirstOrDefault(t => t.Name == Type)?.Id;
                     newCt.Value = Value;
                     newCt.FinalSettlementValue = FinalSettlementValue;
                     newCt.JointVentureContractorName = JointVentureContractorName;
@@ -375,6 +376,8 @@ namespace WF_SQLite
                     newCt.Progress = Progress;
                     newCt.BidOpeningDate = BidOpeningDate;
                     newCt.BidClosingDate = BidClosingDate;
+                    // A new package's closing date (or days) follows from the dates and days just read.
+                    if (_bienBans == null) newCt.RecalcBid();
 
                 }
 

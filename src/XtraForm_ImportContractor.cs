@@ -186,7 +186,8 @@ namespace WF_SQLite
 
 
                         // Each new row gets a new Id here, an updated row the Id read from its
-                        // file; ContractorTypeName carries the type as text.
+                        // file; ContractorTypeName carries the type as text, ContractorTypeId the
+                        // type of that name (made when there is none).
                         var Contractor = new ContractorDto
                         {
                             Id = idInfile,
@@ -194,6 +195,7 @@ namespace WF_SQLite
                             Code = Signer,
                             Name = Ten,
                             ContractorTypeName = Type,
+                            ContractorTypeId = await GetContractorTypeId(Type),
                             Location = Location,
                             Representative = Representative,
                             Signatory = Signatory,
@@ -405,7 +407,7 @@ namespace WF_SQLite
             // on the server with an acronym code.
             if (_ContractorTypes.All(t => t.Value != name))
             {
-                Guid id = new Guid();
+                Guid id = Guid.NewGuid();
                 var contractorType = new ContractorTypeDto
                 {
                     Id = id,
@@ -420,6 +422,7 @@ namespace WF_SQLite
                     {
                         throw new Exception("Lỗi lấy dữ liệu từ server");
                     }
+                    _ContractorTypes[id] = name;
                 }
                 catch (ObjectDisposedException) { }
                 catch (OperationCanceledException) { }

@@ -296,7 +296,7 @@ namespace WF_SQLite.Tests
             var header = new object[] { "STT", "Id", "Mã nhà thầu", "Tên nhà thầu", "Phân loại", "Địa chỉ" };
             var update = Sheet("capnhat", header, new object[] { 1, old.Id.ToString(), "C-SUA", "Tên sau cập nhật", "Thi công", "5 Trần Phú" });
             var create = Sheet("themmoi", header, new object[] { 1, "", "M-1", "Nhà thầu từ Excel 1", "Thi công", "1 Hàng Bài" },
-                new object[] { 2, "", "M-2", "Nhà thầu từ Excel 2", "Tư vấn", "2 Hàng Bài" });
+                new object[] { 2, "", "M-2", "Nhà thầu từ Excel 2", "Tư vấn", "2 Hàng Bài" }, new object[] { 3, "", "M-3", "Nhà thầu từ Excel 3", "Tư vấn", "3 Hàng Bài" });
             foreach (var (button, file) in new[] { ("bt_Reimport", update), ("bt_import", create) })
             {
                 RunUi(async () =>
@@ -319,8 +319,12 @@ namespace WF_SQLite.Tests
             var stored = ContractorsOf(prj);
             var updated = stored.Single(x => x.Id == old.Id);
             Assert.Equal(new[] { "C-SUA", "Tên sau cập nhật", "5 Trần Phú" }, new[] { updated.Code, updated.Name, updated.Location });
-            Assert.Equal(new[] { "Nhà thầu từ Excel 1", "Nhà thầu từ Excel 2", "Tên sau cập nhật" }, stored.Select(x => x.Name).OrderBy(x => x));
+            Assert.Equal(new[] { "Nhà thầu từ Excel 1", "Nhà thầu từ Excel 2", "Nhà thầu từ Excel 3", "Tên sau cập nhật" }, stored.Select(x => x.Name).OrderBy(x => x));
             Assert.Equal("1 Hàng Bài", stored.Single(x => x.Code == "M-1").Location);
+            // Each row's type is a stored type of that name, which the editor's type box shows.
+            var types = Call(() => Svc<IContractorTypeService>().GetAll(None)).Dto;
+            Assert.All(stored, x => Assert.Equal(x.ContractorTypeName, types.Single(t => t.Id == x.ContractorTypeId).Name));
+            Assert.Single(types, t => t.Name == "Tư vấn");   // made once for its two rows
         }
     }
 }

@@ -150,7 +150,15 @@ public static partial class Handlers
             J.Set(copy, "ContractorTypeName", J.Str(t, "Name"));
             return copy;
         })));
-        On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0))));
+        On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0)).Select(r =>
+        {
+            // The list carries each package's bidding type name, joined from its type.
+            var t = c.Rows("BiddingType").FirstOrDefault(t => J.Matches(r, "BiddingTypeId", J.Str(t, "Id")));
+            if (t == null) return r;
+            var copy = J.Clone(r);
+            J.Set(copy, "BiddingTypeName", J.Str(t, "Name"));
+            return copy;
+        })));
         On("Contractor/GetInvesterByProjectId", c =>
         {
             var inv = Investor(c, c.Arg(0));

@@ -100,6 +100,8 @@ namespace WF_SQLite.Tests
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                     await Until(() => ed.IsDisposed);
                     await Until(() => Rows(uc).Any(x => x.Name == "Gói thầu xây lắp số 1"));
+                    var node = Ui.Get<TreeList>(uc, "tl_data").GetNodeList().Single();
+                    Assert.Equal("Đấu thầu rộng rãi GT-add", node.GetDisplayText(Ui.Get<TreeListColumn>(uc, "colBiddingTypeName")));
                 }
             });
             var saved = BidPackagesOf(prj).Single();
@@ -210,10 +212,12 @@ namespace WF_SQLite.Tests
         {
             var prj = NewProject("Dự án GT-import");
             var old = NewBidPackage(prj, "Gói trước cập nhật", 1);
-            var header = new object[] { "STT", "Id", "Mã gói thầu", "Tên gói thầu", "Hình thức lựa chọn nhà thầu", "Giá gói thầu", "Ngày mở thầu", "Ngày đóng thầu" };
-            var update = Sheet("gt_capnhat", header, new object[] { 1, old.Id.ToString(), "GT-SUA", "Gói sau cập nhật", "Chỉ định thầu", 1500000, "2024-05-01", "2024-05-21" });
-            var create = Sheet("gt_themmoi", header, new object[] { 1, "", "GT-M1", "Gói từ Excel 1", "Đấu thầu rộng rãi", 2000000, "", "" },
-                new object[] { 2, "", "GT-M2", "Gói từ Excel 2", "Chào hàng cạnh tranh", 300000, "", "" });
+            var type = Guid.NewGuid();
+            Assert.True(Call(() => Svc<IBiddingTypeService>().Create(new BiddingTypeDto { Id = type, Code = "CHCT", Name = "Chào hàng cạnh tranh GT-import" }, None)).MESSAGE_TYPECODE);
+            var header = new object[] { "STT", "Id", "Mã gói thầu", "Tên gói thầu", "Hình thức lựa chọn nhà thầu", "Giá gói thầu", "Ngày mở thầu", "Ngày đóng thầu", "Thời gian thực hiện" };
+            var update = Sheet("gt_capnhat", header, new object[] { 1, old.Id.ToString(), "GT-SUA", "Gói sau cập nhật", "Chỉ định thầu", 1500000, "2024-05-01", "2024-05-21", "" });
+            var create = Sheet("gt_themmoi", header, new object[] { 1, "", "GT-M1", "Gói từ Excel 1", "Đấu thầu rộng rãi", 2000000, "2024-06-01", "", 45 },
+                new object[] { 2, "", "GT-M2", "Gói từ Excel 2", "Chào hàng cạnh tranh GT-import", 300000, "", "", "" });
             foreach (var (button, file, count) in new[] { ("bt_Reimport", update, 1), ("bt_import", create, 1) })
             {
                 RunUi(async () =>
@@ -239,7 +243,9 @@ namespace WF_SQLite.Tests
             Assert.Equal(1500000, updated.Value);
             Assert.Equal(new DateTime(2024, 5, 21), updated.BidClosingDate);
             Assert.Equal(new[] { "Gói sau cập nhật", "Gói từ Excel 1", "Gói từ Excel 2" }, stored.Select(x => x.Name).OrderBy(x => x));
-            Assert.Equal("Chào hàng cạnh tranh", stored.Single(x => x.Code == "GT-M2").BiddingTypeName);
+            Assert.Equal("Chào hàng cạnh tranh GT-import", stored.Single(x => x.Code == "GT-M2").BiddingTypeName);
+            Assert.Equal(type, stored.Single(x => x.Code == "GT-M2").BiddingTypeId);   // what the editor's type box shows
+            Assert.Equal(new DateTime(2024, 7, 16), stored.Single(x => x.Code == "GT-M1").BidClosingDate);
         }
     }
 }

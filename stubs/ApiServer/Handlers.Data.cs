@@ -57,6 +57,11 @@ public static partial class Handlers
     }
 
     static JsonObject Project(Ctx c, string id) => c.Db.Find("Project", id);
+    static JsonObject Investor(Ctx c, string pid)
+    {
+        var types = c.Rows("ContractorType").Where(t => (J.Str(t, "Name") ?? "").Contains("đầu tư", StringComparison.OrdinalIgnoreCase)).Select(t => J.Str(t, "Id")).ToList();
+        return OfProject(c, "Contractor", pid).FirstOrDefault(r => J.Bool(r, "IsInvester") || J.Bool(r, "IsInvestor") || types.Any(t => J.Matches(r, "ContractorTypeId", t)));
+    }
     static string ProcessOf(JsonObject project) { var k = project == null ? null : J.FieldKey(project, "ProcessId"); return k == null ? null : J.S(project[k]); }
 
     /// <summary>Records matching every plain field the request sets (that the records have).</summary>
@@ -145,11 +150,18 @@ public static partial class Handlers
             J.Set(copy, "ContractorTypeName", J.Str(t, "Name"));
             return copy;
         })));
-        On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0))));
+        On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0)).Select(r =>
+        {
+            // The list carries each package's bidding type name, joined from its type.
+            var t = c.Rows("BiddingType").FirstOrDefault(t => J.Matches(r, "BiddingTypeId", J.Str(t, "Id")));
+            if (t == null) return r;
+            var copy = J.Clone(r);
+            J.Set(copy, "BiddingTypeName", J.Str(t, "Name"));
+            return copy;
+        })));
         On("Contractor/GetInvesterByProjectId", c =>
         {
-            var types = c.Rows("ContractorType").Where(t => (J.Str(t, "Name") ?? "").Contains("đầu tư", StringComparison.OrdinalIgnoreCase)).Select(t => J.Str(t, "Id")).ToList();
-            var inv = OfProject(c, "Contractor", c.Arg(0)).FirstOrDefault(r => J.Bool(r, "IsInvester") || J.Bool(r, "IsInvestor") || types.Any(t => J.Matches(r, "ContractorTypeId", t)));
+            var inv = Investor(c, c.Arg(0));
             // None yet: success with STATUS_CODE 50, which ucEdit_Contractor reads as "add the investor".
             return inv == null ? Results.Text(R.Env(true, "Dự án chưa có chủ đầu tư", null, null, 50).ToJsonString(R.Opts), "application/json", System.Text.Encoding.UTF8) : R.Ok(inv);
         });
@@ -237,6 +249,7 @@ public static partial class Handlers
             JsonObject Row(JsonObject rec, JsonObject sub)
             {
                 var x = rec == null ? new JsonObject { ["Id"] = Guid.Empty.ToString() } : J.Clone(rec);
+                if (rec != null) J.Set(x, "FileCount", c.Rows("Attachment").Count(a => J.Same(J.F(a, "ParentId"), J.Str(rec, "Id"))));
                 J.Set(x, "CategoryId", J.Str(cate, "Id"));
                 J.Set(x, "CategoryName", J.Str(cate, "Name"));
                 J.Set(x, "SortIdCategory", J.Num(cate, "SortId"));
@@ -595,6 +608,8 @@ public static partial class Handlers
             var copy = J.Clone(prj);
             var proc = c.Db.Find("ProjectManagementProcess", ProcessOf(prj) ?? "");
             J.Set(copy, "ProcessName", proc == null ? null : J.Str(proc, "Name"));
+            // ... and the name of its investor, which the project editor's "Chủ đầu tư" box shows.
+            if (Investor(c, J.Str(prj, "Id")) is { } inv) J.Set(copy, "InvesterName", J.Str(inv, "Name"));
             return R.One(copy);
         });
         On("SubCost/ImportWithParent", c =>

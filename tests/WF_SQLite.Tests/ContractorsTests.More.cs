@@ -119,6 +119,9 @@ namespace WF_SQLite.Tests
                     var att = await DialogOpened<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>();
                     var files = Ui.Get<TreeList>(att, "tl_data");
                     await Until(() => files.GetNodeList().Any(n => (files.GetDataRecordByNode(n) as FileViewModel)?.FileName == "hoso_nhathau.txt"));
+                    var names = files.GetNodeList().Select(n => n.GetDisplayText(Ui.Get<TreeListColumn>(att, "treeListColumn2"))).ToList();
+                    Assert.Contains("hoso_nhathau.txt", names);
+                    Assert.Contains("1. File đính kèm", names);
                     Assert.StartsWith("File đính kèm_Có tệp", att.FindForm().Text);
                     att.FindForm().Close();
                     await Until(() => Dialog<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>() == null);
@@ -288,7 +291,7 @@ namespace WF_SQLite.Tests
             var header = new object[] { "STT", "Id", "Mã nhà thầu", "Tên nhà thầu", "Phân loại", "Địa chỉ" };
             var update = Sheet("capnhat", header, new object[] { 1, old.Id.ToString(), "C-SUA", "Tên sau cập nhật", "Thi công", "5 Trần Phú" });
             var create = Sheet("themmoi", header, new object[] { 1, "", "M-1", "Nhà thầu từ Excel 1", "Thi công", "1 Hàng Bài" },
-                new object[] { 2, "", "M-2", "Nhà thầu từ Excel 2", "Tư vấn", "2 Hàng Bài" });
+                new object[] { 2, "", "M-2", "Nhà thầu từ Excel 2", "Tư vấn", "2 Hàng Bài" }, new object[] { 3, "", "M-3", "Nhà thầu từ Excel 3", "Tư vấn", "3 Hàng Bài" });
             foreach (var (button, file) in new[] { ("bt_Reimport", update), ("bt_import", create) })
             {
                 RunUi(async () =>
@@ -311,8 +314,12 @@ namespace WF_SQLite.Tests
             var stored = ContractorsOf(prj);
             var updated = stored.Single(x => x.Id == old.Id);
             Assert.Equal(new[] { "C-SUA", "Tên sau cập nhật", "5 Trần Phú" }, new[] { updated.Code, updated.Name, updated.Location });
-            Assert.Equal(new[] { "Nhà thầu từ Excel 1", "Nhà thầu từ Excel 2", "Tên sau cập nhật" }, stored.Select(x => x.Name).OrderBy(x => x));
+            Assert.Equal(new[] { "Nhà thầu từ Excel 1", "Nhà thầu từ Excel 2", "Nhà thầu từ Excel 3", "Tên sau cập nhật" }, stored.Select(x => x.Name).OrderBy(x => x));
             Assert.Equal("1 Hàng Bài", stored.Single(x => x.Code == "M-1").Location);
+            // Each row's type is a stored type of that name, which the editor's type box shows.
+            var types = Call(() => Svc<IContractorTypeService>().GetAll(None)).Dto;
+            Assert.All(stored, x => Assert.Equal(x.ContractorTypeName, types.Single(t => t.Id == x.ContractorTypeId).Name));
+            Assert.Single(types, t => t.Name == "Tư vấn");   // made once for its two rows
         }
     }
 }

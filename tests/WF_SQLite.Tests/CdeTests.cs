@@ -1199,7 +1199,7 @@ namespace WF_SQLite.Tests
                     }
                     Assert.True(WasShown("Vui lòng chọn file khác"));
                     Assert.Equal(3, etl.Nodes.Count);
-                    etl.FocusedNode = etl.GetNodeList().Single(n => ((CDEFileDto)etl.GetDataRecordByNode(n)).Name == "p2.txt");
+                    etl.FocusedNode = etl.GetNodeList().Single(n => ((CDEFileDto)etl.GetDataRecordByNode(n)).Name == "p3.txt");   // the last row
                     var removeAnswer = UiThread.Answer;
                     Answer(new User { Question = DialogResult.Yes }.Inside());
                     RowButton(etl, (RepositoryItemurp_ActionButtonEditRepository)Field(ed, "repoBe_SubCategory"), QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
@@ -1212,7 +1212,7 @@ namespace WF_SQLite.Tests
                 var pkg = Call(t => S<ICDEPackageService>().GetByProjectId(prj, t)).Single();
                 Assert.Equal("Gói nộp thẩm định", pkg.Name);
                 var files = Call(t => S<ICDEPackageFileService>().GetByPackageId(pkg.Id, t));
-                Assert.Equal(new[] { ids[0], ids[2] }.OrderBy(x => x), files.Select(f => f.CDEFileId).OrderBy(x => x));
+                Assert.Equal(new[] { ids[0], ids[1] }.OrderBy(x => x), files.Select(f => f.CDEFileId).OrderBy(x => x));
 
                 var repo = Ui.Get<RepositoryItemurp_ActionButtonEditRepository>(uc, "repo");
                 List<string> shown = null;
@@ -1227,7 +1227,7 @@ namespace WF_SQLite.Tests
                 Answer(viewer);
                 tl.FocusedNode = tl.Nodes[0];
                 RowButton(Tree(uc), repo, QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.View);
-                Assert.Equal(new[] { "p1.txt", "p3.txt" }, shown);
+                Assert.Equal(new[] { "p1.txt", "p2.txt" }, shown);
 
                 Answer(new User { Question = DialogResult.Yes });
                 tl.FocusedNode = tl.Nodes[0];

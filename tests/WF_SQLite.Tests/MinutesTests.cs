@@ -304,8 +304,8 @@ namespace WF_SQLite.Tests
                 filter.FromDate = new DateTime(2024, 3, 10);
                 filter.ToDate = new DateTime(2024, 3, 20);
                 Ui.Get<SimpleButton>(filter, "bt_Filter").PerformClick();
-                Assert.False(Node(uc, s.Name + " BB1").Visible);
-                Assert.True(Node(uc, s.Name + " BB2").Visible);
+                Assert.Equal(-1, Tl(uc).GetVisibleIndexByNode(Node(uc, s.Name + " BB1")));   // no longer a row of the list
+                Assert.True(Tl(uc).GetVisibleIndexByNode(Node(uc, s.Name + " BB2")) >= 0);
                 Assert.Equal(s.Project, Settings.Default.CurrentProject);
             });
         }

@@ -519,7 +519,7 @@ namespace WF_SQLite.Tests
             {
                 var uc = OpenMinutes(host, s.Project);
                 Tl(uc).FocusedNode = Node(uc, s.Name + " BB1");
-                RepoClick(Ui.Get<RepositoryItemHyperLinkEdit>(uc, "hpl_File"));
+                Ui.ClickCell(Tl(uc), Node(uc, s.Name + " BB1"), Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "tlCol_File"), c => new System.Drawing.Point(c.X + c.Width / 2, c.Y + c.Height / 2));
             });
             Assert.Equal("File đính kèm_" + s.Name + " BB1", title);
         }

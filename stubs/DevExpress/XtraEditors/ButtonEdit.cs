@@ -57,8 +57,9 @@ namespace DevExpress.XtraEditors
         public override void RefreshDisplay()
         {
             base.RefreshDisplay();
+            // A drop-down editor with its text editor hidden still shows its value (a click on it opens the drop-down).
             if (textBox != null && base.Properties is RepositoryItemButtonEdit p)
-                textBox.Visible = p.TextEditStyle != TextEditStyles.HideTextEditor;
+                textBox.Visible = p.TextEditStyle != TextEditStyles.HideTextEditor || this is PopupBaseEdit;
         }
 
         void RebuildButtons()

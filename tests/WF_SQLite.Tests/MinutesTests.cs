@@ -304,8 +304,8 @@ namespace WF_SQLite.Tests
                 filter.FromDate = new DateTime(2024, 3, 10);
                 filter.ToDate = new DateTime(2024, 3, 20);
                 Ui.Get<SimpleButton>(filter, "bt_Filter").PerformClick();
-                Assert.False(Node(uc, s.Name + " BB1").Visible);
-                Assert.True(Node(uc, s.Name + " BB2").Visible);
+                Assert.Equal(-1, Tl(uc).GetVisibleIndexByNode(Node(uc, s.Name + " BB1")));   // no longer a row of the list
+                Assert.True(Tl(uc).GetVisibleIndexByNode(Node(uc, s.Name + " BB2")) >= 0);
                 Assert.Equal(s.Project, Settings.Default.CurrentProject);
             });
         }
@@ -524,7 +524,7 @@ namespace WF_SQLite.Tests
                 var uc = OpenMinutes(host, s.Project);
                 Assert.Equal("1", Node(uc, s.Name + " BB1").GetDisplayText(Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "tlCol_File")));
                 Tl(uc).FocusedNode = Node(uc, s.Name + " BB1");
-                RepoClick(Ui.Get<RepositoryItemHyperLinkEdit>(uc, "hpl_File"));
+                Ui.ClickCell(Tl(uc), Node(uc, s.Name + " BB1"), Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "tlCol_File"), c => new System.Drawing.Point(c.X + c.Width / 2, c.Y + c.Height / 2));
             });
             Assert.Equal("File đính kèm_" + s.Name + " BB1", title);
         }

@@ -18,6 +18,8 @@ namespace DevExpress.XtraGrid.Internal
         string Caption { get; }
         int Width { get; }
         int MinWidth { get; }
+        int MaxWidth { get; }
+        bool FixedWidth { get; }
     }
 
     internal class CellGridView : DataGridView
@@ -81,6 +83,7 @@ namespace DevExpress.XtraGrid.Internal
         // ---- supplied by the tree list or grid view ----
         public abstract int RowCount { get; }
         protected abstract IList<IColumnInfo> VisibleColumns();
+        protected virtual bool AutoWidth => false;
         public abstract object GetValue(int row, IColumnInfo col);
         public abstract RepositoryItem GetEdit(int row, IColumnInfo col);
         public abstract bool CanEdit(int row, IColumnInfo col);
@@ -126,7 +129,20 @@ namespace DevExpress.XtraGrid.Internal
                     };
                     Grid.Columns.Add(gc);
                 }
-                if (Cols.Count > 0)
+                if (AutoWidth)
+                {
+                    // Auto width: the columns share the view's width in proportion to their widths, none
+                    // narrower than its minimum; a column of fixed width (or MaxWidth = MinWidth) keeps it.
+                    var fill = Grid.Columns.Cast<DataGridViewColumn>().Where((gc, i) => !Cols[i].FixedWidth && (Cols[i].MaxWidth <= 0 || Cols[i].MaxWidth > Cols[i].MinWidth)).ToList();
+                    float total = fill.Sum(gc => gc.Width);
+                    foreach (var gc in fill)
+                    {
+                        gc.MinimumWidth = Math.Max(20, Cols[gc.Index].MinWidth);
+                        gc.FillWeight = Math.Max(1f, 1000f * gc.Width / total);
+                        gc.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
+                    }
+                }
+                else if (Cols.Count > 0)
                 {
                     // The last column fills what is left, but never gets narrower than its own width.
                     Grid.Columns[Cols.Count - 1].MinimumWidth = Grid.Columns[Cols.Count - 1].Width;

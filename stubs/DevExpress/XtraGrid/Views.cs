@@ -852,6 +852,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             }
             public override int RowCount => view.RowCount;
             protected override IList<IColumnInfo> VisibleColumns() => view.VisibleColumnsOrdered().Cast<IColumnInfo>().ToList();
+            protected override bool AutoWidth => view.OptionsView.ColumnAutoWidth;
             public override object GetValue(int row, IColumnInfo col) => view.GetRowCellValue(row, (GridColumn)col);
             public override RepositoryItem GetEdit(int row, IColumnInfo col) => ((GridColumn)col).ColumnEdit;
             public override bool CanEdit(int row, IColumnInfo col) => view.CanEditCell(row, (GridColumn)col);

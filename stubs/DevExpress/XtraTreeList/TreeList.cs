@@ -847,6 +847,7 @@ namespace DevExpress.XtraTreeList
             public TreeHost(TreeList owner) : base(owner) { tl = owner; }
             public override int RowCount => tl.visibleRows.Count + (HasNewItemRow ? 1 : 0);
             protected override IList<IColumnInfo> VisibleColumns() => tl.VisibleColumnsOrdered().Cast<IColumnInfo>().ToList();
+            protected override bool AutoWidth => tl.OptionsView.AutoWidth;
             TreeListNode N(int row) => row >= 0 && row < tl.visibleRows.Count ? tl.visibleRows[row] : null;
             // The new item row (OptionsView.NewItemRowPosition) of a bound list that can take new records.
             // It is always drawn below the nodes, so grid rows and node indexes stay the same.

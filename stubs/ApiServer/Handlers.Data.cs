@@ -141,24 +141,9 @@ public static partial class Handlers
             return R.Ok(admin);
         });
 
-        On("Contractor/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "Contractor", c.Arg(0)).Select(r =>
-        {
-            // The list carries each contractor's type name, joined from its type.
-            var t = c.Rows("ContractorType").FirstOrDefault(t => J.Matches(r, "ContractorTypeId", J.Str(t, "Id")));
-            if (t == null) return r;
-            var copy = J.Clone(r);
-            J.Set(copy, "ContractorTypeName", J.Str(t, "Name"));
-            return copy;
-        })));
-        On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0)).Select(r =>
-        {
-            // The list carries each package's bidding type name, joined from its type.
-            var t = c.Rows("BiddingType").FirstOrDefault(t => J.Matches(r, "BiddingTypeId", J.Str(t, "Id")));
-            if (t == null) return r;
-            var copy = J.Clone(r);
-            J.Set(copy, "BiddingTypeName", J.Str(t, "Name"));
-            return copy;
-        })));
+        // The lists carry each record's type name, joined from its type.
+        On("Contractor/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "Contractor", c.Arg(0)).Select(r => WithTypeName(c, r, "ContractorType"))));
+        On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0)).Select(r => WithTypeName(c, r, "BiddingType"))));
         On("Contractor/GetInvesterByProjectId", c =>
         {
             var inv = Investor(c, c.Arg(0));
@@ -683,5 +668,15 @@ public static partial class Handlers
             J.Set(row, "TotalDisbursement", paid);
             return row;
         })));
+    }
+
+    /// <summary>A copy of the record with {type}Name filled from the {type} record its {type}Id names.</summary>
+    static JsonObject WithTypeName(Ctx c, JsonObject r, string type)
+    {
+        var t = c.Rows(type).FirstOrDefault(t => J.Matches(r, type + "Id", J.Str(t, "Id")));
+        if (t == null) return r;
+        var copy = J.Clone(r);
+        J.Set(copy, type + "Name", J.Str(t, "Name"));
+        return copy;
     }
 }

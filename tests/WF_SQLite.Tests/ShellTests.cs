@@ -201,6 +201,13 @@ namespace WF_SQLite.Tests
                     brief.PushUser();
                     var popup = Ui.Get<uc_UserPopup>(brief, "uc");
                     Assert.Equal(BaseFrom.User.FullName, Ui.Get<HyperlinkLabelControl>(popup, "lb_Name").Text);
+                    // The popup drops down showing its whole control, down to the two buttons.
+                    Ui.Get<PopupContainerEdit>(brief, "popupContainerEdit1").ShowPopup();
+                    UiThread.Pump(300);
+                    var dropDown = Ui.Get<PopupContainerControl>(brief, "popupContainerControl1").Parent;
+                    var shown = dropDown.RectangleToScreen(dropDown.ClientRectangle);
+                    foreach (var b in new[] { "bt_ChangePassword", "bt_Logout" }.Select(n => Ui.Get<SimpleButton>(popup, n)))
+                        Assert.True(shown.Contains(b.RectangleToScreen(b.ClientRectangle)), b.Text + " lies outside the popup");
 
                     var clicked = false;
                     UiThread.Answer = form =>

@@ -98,6 +98,7 @@ namespace DevExpress.XtraEditors
     {
         ToolStripDropDown dropDown;
         bool closingByChoice;
+        static readonly System.Reflection.PropertyInfo KeyboardActive = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
 
         protected override RepositoryItem CreateRepositoryItem() => new RepositoryItemPopupBase();
         public new RepositoryItemPopupBase Properties => (RepositoryItemPopupBase)base.Properties;
@@ -175,7 +176,8 @@ namespace DevExpress.XtraEditors
             Properties.RaiseCloseUp(this, e);
             if (e.AcceptValue) SetEditValue(e.Value, true);
             closingByChoice = true;
-            try { if (IsPopupOpen) dropDown.Close(); } finally { closingByChoice = false; }
+            // Mono keeps the keyboard with a drop-down closed in code (a dialog opened next gets no key): it is released.
+            try { if (IsPopupOpen) { dropDown.Close(); KeyboardActive?.SetValue(dropDown, false); } } finally { closingByChoice = false; }
             Properties.RaiseClosed(this, e.CloseMode);
         }
 

@@ -337,6 +337,10 @@ namespace DevExpress.XtraEditors
             if (pc == null) return null;
             pc.OwnerEdit = this;
             pc.Parent?.Controls.Remove(pc);
+            // The popup shows the control whole, from its top, in the font it was designed with (the drop-down's
+            // own font would scale its content again under Mono).
+            pc.Location = Point.Empty;
+            pc.Font = pc.Font;
             return pc;
         }
 

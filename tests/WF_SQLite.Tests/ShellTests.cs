@@ -432,6 +432,10 @@ namespace WF_SQLite.Tests
                     UiThread.WaitUntil(() => Alerts().Any(a => a.Contains(content)));
                     Assert.Equal((before + 1).ToString(), badge.Properties.Text);
                     Assert.True(badge.Visible);
+                    // The count is drawn on the bell's right strip by the window itself (the hub calls on its own thread).
+                    var drawn = Ui.Get<PanelControl>(main, "pc_noti_right").Controls.OfType<Label>().Single();
+                    UiThread.WaitUntil(() => drawn.Visible && drawn.Text == badge.Properties.Text);
+                    Assert.False(drawn.InvokeRequired);
                     // The bell opens the list and clears the badge.
                     var bell = Ui.Get<CustomDevExEditor.CustomPopupContainerEdit>(main, "customPopupContainerEdit_noti");
                     bell.ShowPopup();

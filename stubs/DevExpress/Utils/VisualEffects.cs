@@ -41,6 +41,8 @@ namespace DevExpress.Utils.VisualEffects
         {
             var t = TargetElement;
             if (t == null) { label?.Dispose(); label = null; return; }
+            // Set from another thread (a hub's callback), the badge is redrawn on its target's thread.
+            if (t.InvokeRequired) { t.BeginInvoke((Action)Update); return; }
             if (label == null || label.IsDisposed)
             {
                 label = new Label { AutoSize = true, ForeColor = Color.White, Padding = new Padding(3, 1, 3, 1), Font = new Font(SystemFonts.DefaultFont.FontFamily, 8, FontStyle.Bold) };

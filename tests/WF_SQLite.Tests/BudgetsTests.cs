@@ -575,14 +575,19 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[] { keep.Id }, Call(ct => Service<IDisbursementService>().GetAllByProjectId(prj.Id, ct)).Select(d => d.Id));
         }
 
-        [Fact]
-        public void SummarySheetBuildsFromStoredDataAndExportsItsTotals()
+        static void CopySummaryTemplate()
         {
             // The program starts with BaseFrom.m_path at its own folder, where Template/Excel ships.
             var template = Path.Combine(Path.GetDirectoryName(typeof(ConfigUnity).Assembly.Location), "Template", "Excel", "BudgetExport.xlsx");
             var target = Path.Combine(BaseFrom.m_path, "Template", "Excel", "BudgetExport.xlsx");
             Directory.CreateDirectory(Path.GetDirectoryName(target));
             File.Copy(template, target, true);
+        }
+
+        [Fact]
+        public void SummarySheetBuildsFromStoredDataAndExportsItsTotals()
+        {
+            CopySummaryTemplate();
 
             var (prj1, cost1, sub11, sub12) = ProjectWithCosts("EX one");
             var prj2 = NewProject("EX two", 2);
@@ -653,6 +658,36 @@ namespace WF_SQLite.Tests
                 Assert.True(ws.Column(Col("EX one sub 1", budgetBlock)).IsHidden);
             }
             Directory.Delete(outDir, true);
+        }
+
+        [Fact]
+        public void SummarySheetWithADisbursementWithoutPeriod_ShowsTheErrorOverTheSheetAndGoesOn()
+        {
+            CopySummaryTemplate();
+            var prj = NewProject("EX no period", 1);
+            var d = new DisbursementDto { Id = Guid.NewGuid(), ProjectId = prj.Id, Value = 7 };
+            Call(ct => Service<IDisbursementService>().Create(d, ct));
+            string under = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var screen = new uc_BudgetExport();
+                    var grid = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(screen, "spsheet_Data").Controls.OfType<DataGridView>().Single();
+                    // While the program's error box is up, the sheet under it is drawn.
+                    UiThread.Answer = f =>
+                    {
+                        try { under = Convert.ToString(grid[0, 0].Value); } catch (Exception ex) { under = ex.GetType().Name; }
+                        return DialogResult.OK;
+                    };
+                    var form = Host(screen);
+                    UiThread.WaitUntil(() => LastShown().Contains("d__"), 60000);
+                    Assert.False(screen.IsDisposed);
+                    form.Close();
+                });
+            }
+            finally { Call(ct => Service<IDisbursementService>().Delete(d.Id, ct)); }
+            Assert.Equal("TỔNG HỢP KẾ HOẠCH VỐN VÀ GIẢI NGÂN", under);
         }
     }
 }

@@ -111,7 +111,9 @@ namespace DevExpress.XtraSpreadsheet
             {
                 _selections.Clear();
                 WorksheetDisplayArea.Clear();
-                RequestRefresh();
+                // At once, even inside an update block: the old document's sheets are disposed, and a message box
+                // shown before EndUpdate repaints the grid.
+                RefreshView();
             };
             wb.ActiveSheetSwitched += (oldName, newName) =>
             {

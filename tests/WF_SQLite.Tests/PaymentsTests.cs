@@ -549,5 +549,58 @@ namespace WF_SQLite.Tests
             var dates = Call(() => Resolve<IFDailyOutputService>().GetAllDateDailyByGiaiDoanId(new RequestDto { GiaiDoanId = stage.Id }, None)).Dto;
             Assert.Equal(new[] { d1 }, dates.ToArray());
         }
+
+        /// <summary>
+        /// Typing into the stage form's appendix: a click on a quantity cell, the editor opens, the typed
+        /// number lands in the sheet and the row's amount formula computes from it.
+        /// </summary>
+        [Fact]
+        public void StageFormAppendixCellTakesATypedQuantity()
+        {
+            var projectId = NewProject("PAY-TYPE");
+            var hd = NewContract(projectId, "HD21", "Hợp đồng gõ ô");
+            var stage = NewFirstStage(hd);
+            string seen = null;
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                    Drive("Phụ lục hợp đồng HD21 - Hợp đồng gõ ô", form =>
+                    {
+                        try
+                        {
+                            var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                            UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
+                            Find<ToolStrip>(sc).Items.Cast<ToolStripItem>().First(i => i.Text == "Phụ lục HĐ").PerformClick();
+                            UiThread.Pump(300);
+                            var pl = sc.ActiveWorksheet;
+                            var amount = pl.GetUsedRange().First(c => c.HasFormula && c.Formula.StartsWith("=ROUND("));
+                            var qty = pl[System.Text.RegularExpressions.Regex.Match(amount.Formula, @"ROUND\(([A-Z]+[0-9]+)").Groups[1].Value];
+                            var grid = Find<DataGridView>(sc);
+                            grid.CurrentCell = grid[qty.LeftColumnIndex, qty.TopRowIndex];
+                            Assert.True(grid.BeginEdit(true));
+                            UiThread.Pump(300); // the keys come after the editor opened
+                            grid.EditingControl.Text = "200";
+                            grid.EndEdit();
+                            UiThread.Pump(300);
+                            pl.Calculate();
+                            seen = qty.Value.NumericValue + "|" + amount.Value.NumericValue;
+                        }
+                        catch (Exception ex) { fault = ex; }
+                        finally { form.Close(); }
+                    });
+                    RowAction(uc, stage.Id, "Edit");
+                    UiThread.WaitUntil(() => seen != null || fault != null, 90000);
+                    UiThread.WaitUntil(() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal), 60000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal("200|300000000", seen); // 200 m3 at 1,500,000
+        }
 }
 }

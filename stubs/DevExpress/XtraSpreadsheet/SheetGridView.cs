@@ -102,10 +102,16 @@ namespace DevExpress.XtraSpreadsheet.Internal
         protected override void OnCellBeginEdit(DataGridViewCellCancelEventArgs e)
         {
             base.OnCellBeginEdit(e);
-            if (_sheet == null) { e.Cancel = true; return; }
-            // The editor starts from the formula (or raw value), not the formatted text.
-            var cell = _sheet.Cells[e.RowIndex, e.ColumnIndex];
-            this[e.ColumnIndex, e.RowIndex].Value = cell.HasFormula ? cell.Formula : cell.Value.ToString();
+            if (_sheet == null) e.Cancel = true;
+        }
+
+        protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e)
+        {
+            base.OnEditingControlShowing(e);
+            // The editor starts from the formula (or raw value), not the formatted text; written to the editor, not
+            // to the cell, which would push it to the sheet and redraw the grid, ending the edit before a key lands.
+            var cell = _sheet.Cells[CurrentCell.RowIndex, CurrentCell.ColumnIndex];
+            e.Control.Text = cell.HasFormula ? cell.Formula : cell.Value.ToString();
         }
 
         protected override void OnCellValuePushed(DataGridViewCellValueEventArgs e)

@@ -201,6 +201,13 @@ namespace WF_SQLite.Tests
                     brief.PushUser();
                     var popup = Ui.Get<uc_UserPopup>(brief, "uc");
                     Assert.Equal(BaseFrom.User.FullName, Ui.Get<HyperlinkLabelControl>(popup, "lb_Name").Text);
+                    // The popup drops down showing its whole control, down to the two buttons.
+                    Ui.Get<PopupContainerEdit>(brief, "popupContainerEdit1").ShowPopup();
+                    UiThread.Pump(300);
+                    var dropDown = Ui.Get<PopupContainerControl>(brief, "popupContainerControl1").Parent;
+                    var shown = dropDown.RectangleToScreen(dropDown.ClientRectangle);
+                    foreach (var b in new[] { "bt_ChangePassword", "bt_Logout" }.Select(n => Ui.Get<SimpleButton>(popup, n)))
+                        Assert.True(shown.Contains(b.RectangleToScreen(b.ClientRectangle)), b.Text + " lies outside the popup");
 
                     var clicked = false;
                     UiThread.Answer = form =>
@@ -427,6 +434,10 @@ namespace WF_SQLite.Tests
                     UiThread.WaitUntil(() => Alerts().Any(a => a.Contains(content)));
                     Assert.Equal((before + 1).ToString(), badge.Properties.Text);
                     Assert.True(badge.Visible);
+                    // The count is drawn on the bell's right strip by the window itself (the hub calls on its own thread).
+                    var drawn = Ui.Get<PanelControl>(main, "pc_noti_right").Controls.OfType<Label>().Single();
+                    UiThread.WaitUntil(() => drawn.Visible && drawn.Text == badge.Properties.Text);
+                    Assert.False(drawn.InvokeRequired);
                     // The bell opens the list and clears the badge.
                     var bell = Ui.Get<CustomDevExEditor.CustomPopupContainerEdit>(main, "customPopupContainerEdit_noti");
                     bell.ShowPopup();

@@ -201,7 +201,7 @@ namespace DevExpress.XtraEditors
                 foreach (ToolStripItem old in dropDown.Items) if (old is ToolStripControlHost h && h.Control is PopupContainerControl pc) dropDown.Controls.Remove(pc);
                 // Mono keeps the drop-down shown last as its keyboard capture (ToolStrip.KeyboardActive)
                 // until a later click, and that click would reach it disposed: it lets go first.
-                typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.SetValue(dropDown, false);
+                KeyboardActive?.SetValue(dropDown, false);
                 dropDown.Dispose();
             }
             base.Dispose(disposing);

@@ -25,6 +25,21 @@ namespace DevExpress.XtraGrid.Internal
     internal class CellGridView : DataGridView
     {
         public CellGridView() { DoubleBuffered = true; }
+
+        // Mono's grid scrolls by whole columns, starting from the one under the scroll bar's value, so at the bar's
+        // end the last columns stay cut off at the right edge: there it starts from the first column after which all fit.
+        static readonly System.Reflection.FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+        protected override void OnScroll(ScrollEventArgs e)
+        {
+            if (firstColumn != null && HorizontalScrollBar.Visible && HorizontalScrollingOffset >= HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange + 1)
+            {
+                int room = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0), first = ColumnCount;
+                while (first > 0 && Columns[first - 1].Width <= room) room -= Columns[--first].Width;
+                firstColumn.SetValue(this, first);
+                Invalidate();
+            }
+            base.OnScroll(e);
+        }
     }
 
     internal abstract class CellHost

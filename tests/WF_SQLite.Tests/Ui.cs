@@ -25,15 +25,27 @@ namespace WF_SQLite.Tests
             throw new MissingFieldException(screen.GetType().Name, field);
         }
 
-        /// <summary>A left click (mouse down and up) on a tree list's cell, at a point of the cell as shown, through the grid's own
-        /// mouse handling; what the click starts afterwards has run when this returns.</summary>
+        /// <summary>A left click (mouse down and up) on a tree list's cell, at a point of the cell as shown (scrolled to with the
+        /// scroll bar, as a user would; a point outside the shown area fails), through the grid's own mouse handling; what the
+        /// click starts afterwards has run when this returns.</summary>
         public static void ClickCell(TreeList tl, TreeListNode node, TreeListColumn col, Func<Rectangle, Point> at)
         {
             var grid = tl.Controls.OfType<DataGridView>().First();
             int c = tl.VisibleColumns.IndexOf(col), r = tl.GetVisibleIndexByNode(node);
             tl.MakeNodeVisible(node);
-            if (grid.GetColumnDisplayRectangle(c, true).Width < grid.Columns[c].Width) grid.FirstDisplayedScrollingColumnIndex = c;   // the user scrolls to it
+            var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            var vbar = (ScrollBar)typeof(DataGridView).GetProperty("VerticalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
+            int left = grid.RowHeadersVisible ? grid.RowHeadersWidth : 0;
+            var shown = new Rectangle(left, 0, grid.ClientSize.Width - left - (vbar.Visible ? vbar.Width : 0), grid.ClientSize.Height - (bar.Visible ? bar.Height : 0));
+            var column = grid.GetColumnDisplayRectangle(c, false);
+            if (bar.Visible && (column.Left < shown.Left || column.Right > shown.Right))
+            {
+                // the user drags the scroll bar's thumb to the column, as far as the bar goes
+                bar.Value = Math.Min(grid.Columns.Cast<DataGridViewColumn>().Take(c).Sum(x => x.Width), bar.Maximum - bar.LargeChange + 1);
+                typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
+            }
             var p = at(grid.GetCellDisplayRectangle(c, r, false));
+            if (!shown.Contains(p)) throw new InvalidOperationException($"the cell's point {p} is not shown ({shown}): a user can't click it");
             foreach (var m in new[] { "OnMouseDown", "OnMouseUp" })
                 typeof(DataGridView).GetMethod(m, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0) });
             Application.DoEvents();

@@ -8,8 +8,10 @@ packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //'
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 tests=tests/WF_SQLite.Tests/bin/Debug/net48/WF_SQLite.Tests.dll
 log=$(mktemp)
-# A home of its own, so the tests' sign-in and settings never touch the user's.
-HOME=$(mktemp -d) MONO_IOMAP=all xvfb-run -a mono "$runner" "$tests" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
+# A home of its own, so the tests' sign-in and settings never touch the user's; Mono's file dialogs
+# open on its Desktop folder.
+home=$(mktemp -d); mkdir -p "$home/Desktop"
+HOME=$home MONO_IOMAP=all xvfb-run -a mono "$runner" "$tests" -noappdomain -parallel none "$@" 2>&1 | tee "$log"
 rc=${PIPESTATUS[0]}
 summary=$(grep -E 'Total: [0-9]+' "$log" | tail -1)
 rm -f "$log"

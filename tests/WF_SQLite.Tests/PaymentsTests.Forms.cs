@@ -42,8 +42,7 @@ namespace WF_SQLite.Tests
                         {
                             var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
                             UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
-                            var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
-                            ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Thanh toán").Item).PerformClick();
+                            FooterGroup(form, "Thanh toán");
                             var picker = Ui.Get<ComboBoxEdit>(form, "cbb_Form");
                             seen.Add(string.Join(",", picker.Properties.Items.Cast<object>()));
                             picker.EditValue = "Mẫu 02.cTT";

@@ -48,9 +48,7 @@ namespace WF_SQLite.Tests
                             {
                                 var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
                                 UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
-                                var menu = Find<Uc_MenuTT>(form);
-                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(menu, "barMenuFooter");
-                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                FooterGroup(form, "Nghiệm thu");
                                 Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = "Nghiệm thu thanh toán";
                                 UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Nghiệm thu thanh toán"), 60000);
                                 var ws = sc.Document.Worksheets["Nghiệm thu thanh toán"];
@@ -106,8 +104,7 @@ namespace WF_SQLite.Tests
                                 UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"), 60000);
                                 Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
                                 UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
-                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
-                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                FooterGroup(form, "Nghiệm thu");
                                 // Acceptance: the contract block's total, an item, the extra block's heading and item
                                 // (name, contract and this period's quantity, amounts); settlement: the contract items.
                                 foreach (var (name, cells) in new[] { ("Nghiệm thu thanh toán", "A7 B7 I7 L7 B10 D10 H10 I10 L10 A14 B14 I14 L14 A15 B15 D15 H15 I15 L15"), ("Quyết toán 3c-254.2025", "B3 B6 D6 E6 B7 D7 E7") })
@@ -167,8 +164,7 @@ namespace WF_SQLite.Tests
                             {
                                 var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
                                 UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
-                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
-                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                FooterGroup(form, "Nghiệm thu");
                                 Action<string> pick = name => { Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name; UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == name, 60000); };
                                 pick("Nghiệm thu thanh toán");
                                 pick("Nghiệm thu khối lượng");
@@ -246,8 +242,7 @@ namespace WF_SQLite.Tests
                         {
                             var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
                             UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 2" && sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
-                            var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
-                            ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                            FooterGroup(form, "Nghiệm thu");
                             UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == "Nghiệm thu khối lượng", 60000);
                             var ws = sc.ActiveWorksheet;
                             ws.Calculate();
@@ -286,8 +281,7 @@ namespace WF_SQLite.Tests
                         {
                             var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
                             UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
-                            var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
-                            ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                            FooterGroup(form, "Nghiệm thu");
                             foreach (var name in forms)
                             {
                                 Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name;

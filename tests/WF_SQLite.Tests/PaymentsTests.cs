@@ -95,6 +95,10 @@ namespace WF_SQLite.Tests
             };
         }
 
+        /// <summary>Clicks a group ("Nghiệm thu", "Thanh toán") of the stage form's footer menu.</summary>
+        static void FooterGroup(Form form, string caption) =>
+            ((DevExpress.XtraBars.BarButtonItem)Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter").ItemLinks.First(l => l.Item.Caption == caption).Item).PerformClick();
+
         static T Find<T>(Control root) where T : Control
         {
             if (root is T t) return t;
@@ -299,9 +303,7 @@ namespace WF_SQLite.Tests
                                 seen["stage"] = Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text;
                                 seen["forms"] = string.Join(",", Ui.Get<ComboBoxEdit>(form, "cbb_Form").Properties.Items.Cast<object>());
                                 // The footer menu's second group: the acceptance form.
-                                var menu = Find<Uc_MenuTT>(form);
-                                var bar = Ui.Get<DevExpress.XtraBars.Bar>(menu, "barMenuFooter");
-                                ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == "Nghiệm thu").Item).PerformClick();
+                                FooterGroup(form, "Nghiệm thu");
                                 UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Nghiệm thu khối lượng"), 60000);
                                 var nt = sc.Document.Worksheets["Nghiệm thu khối lượng"];
                                 nt.Calculate();

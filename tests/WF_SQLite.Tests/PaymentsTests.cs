@@ -463,8 +463,9 @@ namespace WF_SQLite.Tests
         }
         /// <summary>
         /// Daily output of a stage ("Sản lượng ngày" on the stage form): dates are added through the
-        /// option popup, only item rows take values, saving stores them as inserts; reopened, the values
-        /// are read back, and a changed and a cleared value are saved as an update and a delete.
+        /// option popup, only item rows take values, saving stores them as inserts, a change saved again in
+        /// the same window updates them; reopened, the values are read back, and a changed and a cleared
+        /// value are saved as an update and a delete.
         /// </summary>
         [Fact]
         public void DailyOutputIsAddedSavedAndReadBack()
@@ -509,8 +510,13 @@ namespace WF_SQLite.Tests
                                         Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_AddSanLuong").PerformClick();
                                         UiThread.WaitUntil(() => view.Columns.ColumnByFieldName("D_20250402") != null, 60000);
                                         seen.Add("section editable: " + Type(view, 0, "D_20250401", 5d));
-                                        seen.Add("item editable: " + Type(view, itemRow, "D_20250401", 12.5d));
+                                        seen.Add("item editable: " + Type(view, itemRow, "D_20250401", 10d));
                                         Type(view, itemRow, "D_20250402", 7d);
+                                        // Saved once, changed and saved again in the same window: the stored rows are updated.
+                                        Ui.Get<DevExpress.XtraBars.BarButtonItem>(form, "btn_SaveData").PerformClick();
+                                        UiThread.WaitUntil(() => stored().Count == 2, 60000);
+                                        UiThread.Pump(1000);
+                                        Type(view, itemRow, "D_20250401", 12.5d);
                                     }
                                     else
                                     {

@@ -425,8 +425,8 @@ namespace WF_SQLite.Controls.ThanhToan
                     var key = kv.Key;
                     var val = kv.Value;
 
-                    // A key that was absent at load time is treated as new and always gets a fresh
-                    // Id.
+                    // A key that was absent at load time or the last save is treated as new and
+                    // always gets a fresh Id.
                     if (!_outputByRowDateOld.ContainsKey(key))
                     {
                         //Insert
@@ -498,7 +498,14 @@ namespace WF_SQLite.Controls.ThanhToan
                         System.Console.WriteLine($"Insert: {resultDto.Inserts.Count}");
                         System.Console.WriteLine($"Update: {resultDto.Updates.Count}");
                         System.Console.WriteLine($"Delete: {resultDto.Deletes.Count}");
-                        await _fDailyOutputService.SysData(resultDto, _cts.Token);
+                        var res = await _fDailyOutputService.SysData(resultDto, _cts.Token);
+                        if (res.MESSAGE_TYPECODE)
+                        {
+                            // What was saved becomes the snapshot the next save compares against.
+                            _dailyOutputDto.RemoveAll(x => resultDto.Updates.Concat(resultDto.Deletes).Any(u => u.Id == x.Id));
+                            _dailyOutputDto.AddRange(resultDto.Inserts.Concat(resultDto.Updates));
+                            _outputByRowDateOld = new Dictionary<(Guid RowId, DateTime Date), double>(_outputByRowDate);
+                        }
                     }
                 }
 

@@ -237,8 +237,10 @@ namespace WF_SQLite.Helpers
                     // only the layout is drawn, and the display area is not resized.
                     if (sheetPLSoure.DefinedNames.Contains("rangeBodyInHD"))
                     {
-                        var listHMs = gdIndex.FIRows.FindAll(f => f.IsHMCT == false);
-                        var listNhoms = gdIndex.FIRows.FindAll(f => f.IsHMCT == true);
+                        // Contract items and extra items, as the appendix import marks them and as
+                        // the source sheet lays them out in rangeBodyInHD and its extra blocks.
+                        var listHMs = gdIndex.FIRows.FindAll(f => f.IsHopDong);
+                        var listNhoms = gdIndex.FIRows.FindAll(f => !f.IsHopDong);
 
                         var startRowIndex = -1;
                         var endRowIndex = -1;
@@ -292,13 +294,12 @@ namespace WF_SQLite.Helpers
 
                         var rangeHMs = sheetIndex.Range["range_1"];
 
-                        // listNhoms is split by SortId: SortId 1 rows fill the in-contract extra
-                        // block and the full listNhoms fills the out-of-contract block.
-                        var listHMIns = listNhoms.FindAll(f => f.SortId == 1);
-                        var listNhomIns = listNhoms.FindAll(f => f.SortId == 2);
+                        // The in-contract extra block takes the extra items the source sheet puts in
+                        // rangeBodyInPSHD, and the full listNhoms fills the out-of-contract block.
+                        var listNhomIns = listNhoms.FindAll(f => f.PSHDType == SYVILIO.Domain.Enum.ProjectSubItemTypeEnum.InContract);
 
-                        // set shift row for table
-                        var countShift = listHMs.Count + listNhoms.Count + (listHMIns.Count > 0 ? 1 : 0) + (listNhomIns.Count > 0 ? 1 : 0) - 4;
+                        // set shift row for table: room for the contract items above "Tổng cộng"
+                        var countShift = listHMs.Count - 4;
                         if (countShift > 0)
                             sheetIndex.Rows.Insert(rangeHMs.TopRowIndex + 2, countShift, RowFormatMode.None);
 
@@ -363,11 +364,12 @@ namespace WF_SQLite.Helpers
                             startRowIndex = rangeBodyInPSHD.TopRowIndex;
                             endRowIndex = rangeBodyInPSHD.BottomRowIndex;
 
-                            // Extra items start one row below the last contract item, beneath a
-                            // bold blue "Phát sinh" heading and then a heading for each block that
-                            // has rows.
-                            var indexStart = rangeHMs.TopRowIndex + listHMs.Count + 1;
+                            // Extra items go under the layout's own "Phát sinh" row, just below the
+                            // contract items' "Tổng cộng", beneath that bold blue heading (which sums
+                            // the extra rows) and then a heading for each block that has rows.
+                            var indexStart = rangeHMs.TopRowIndex + Math.Max(listHMs.Count, 4) + 2;
                             sheetIndex.Rows[indexStart][dicTitles["TenCongTac"]].Value = "Phát sinh";
+                            sheetIndex.Rows[indexStart][dicTitles["ThanhTienHD"]].Formula = "=SUM(" + sheetIndex.Range.FromLTRB(dicTitles["ThanhTienHD"], indexStart + 1, dicTitles["ThanhTienHD"], indexStart + 1 + listNhomIns.Count).GetReferenceA1() + ")";
                             sheetIndex.Rows[indexStart].Font.Bold = true;
                             sheetIndex.Rows[indexStart].Font.Color = Color.Blue;
                             indexStart++;

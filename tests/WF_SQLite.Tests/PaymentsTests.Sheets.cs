@@ -78,8 +78,8 @@ namespace WF_SQLite.Tests
         /// <summary>
         /// An appendix with an extra item ("PS" column) read into a new stage: "Nghiệm thu thanh toán"
         /// lists the contract items and, under "Đơn giá có trong hợp đồng", the extra item linked to its
-        /// appendix row; "Quyết toán 3c-254.2025" is shown with the contract items. Each is read off the
-        /// sheet the screen shows.
+        /// appendix row; "Quyết toán 3c-254.2025" is shown with the contract items and their total, then
+        /// the extra item alone under "Phát sinh", which sums it. Each is read off the sheet the screen shows.
         /// </summary>
         [Fact]
         public void ImportedExtraItemIsListedOnTheAcceptanceAndSettlementForms()
@@ -106,8 +106,8 @@ namespace WF_SQLite.Tests
                                 UiThread.WaitUntil(() => sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
                                 FooterGroup(form, "Nghiệm thu");
                                 // Acceptance: the contract block's total, an item, the extra block's heading and item
-                                // (name, contract and this period's quantity, amounts); settlement: the contract items.
-                                foreach (var (name, cells) in new[] { ("Nghiệm thu thanh toán", "A7 B7 I7 L7 B10 D10 H10 I10 L10 A14 B14 I14 L14 A15 B15 D15 H15 I15 L15"), ("Quyết toán 3c-254.2025", "B3 B6 D6 E6 B7 D7 E7") })
+                                // (name, contract and this period's quantity, amounts); settlement: the contract items, the extra block.
+                                foreach (var (name, cells) in new[] { ("Nghiệm thu thanh toán", "A7 B7 I7 L7 B10 D10 H10 I10 L10 A14 B14 I14 L14 A15 B15 D15 H15 I15 L15"), ("Quyết toán 3c-254.2025", "B3 B6 D6 E6 B7 D7 E7 B9 E9 B10 E10 B11 B12 E12 B13") })
                                 {
                                     Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name;
                                     UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == name, 60000);
@@ -134,7 +134,7 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[]
             {
                 "A|Khối lượng theo hợp đồng|15039000|7389000|Đào móng bằng máy|120|30|10200000|2550000|B.1|Đơn giá có trong hợp đồng|2000000|800000|3|Đắp cát nền|10|4|2000000|800000",
-                "Hạng mục theo hợp đồng|Đào móng bằng máy|85000|10200000|Đắp đất nền|60123|4839902",
+                "Hạng mục theo hợp đồng|Đào móng bằng máy|85000|10200000|Đắp đất nền|60123|4839902|Tổng cộng|15039902|Phát sinh|2000000|Đơn giá có trong hợp đồng|Đắp cát nền|2000000|",
             }, seen.ToArray());
         }
 

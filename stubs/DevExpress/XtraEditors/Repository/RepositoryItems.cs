@@ -216,8 +216,9 @@ namespace DevExpress.XtraEditors.Repository
         protected internal override object ParseText(string text, object oldValue)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
-            string mask = MaskFormat;
-            if (mask != null && DateTime.TryParseExact(text, mask, CultureInfo.CurrentCulture, DateTimeStyles.None, out var m)) return m;
+            // The editor's own format (mask, edit or display format) first, then the machine's culture.
+            var own = new[] { MaskFormat, EditFormat.FormatString, DisplayFormat.FormatString }.Where(f => !string.IsNullOrEmpty(f)).ToArray();
+            if (own.Length > 0 && DateTime.TryParseExact(text, own, CultureInfo.CurrentCulture, DateTimeStyles.None, out var m)) return m;
             return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d) ? d : oldValue;
         }
     }

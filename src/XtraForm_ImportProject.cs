@@ -120,11 +120,13 @@ namespace WF_SQLite
             }
             nud_TuDong.Value = first.RowIndex + 2;
             var row = ws.Rows[first.RowIndex];
+            // The first column that matches a field keeps it (the export has two "Ngày hoàn thành" columns).
+            var filled = new HashSet<string>();
             for (int ic = range.LeftColumnIndex; ic <= range.RightColumnIndex; ic++)
             {
                 var value = row[ic].Value.ToString().ToUpper();
                 var item = _dicHeader.FirstOrDefault(x => x.Key.ToUpper() == value || (x.Value ?? "").ToUpper() == value);
-                if (item.Key != null && _dicTextBox.ContainsKey(item.Key))
+                if (item.Key != null && _dicTextBox.ContainsKey(item.Key) && filled.Add(item.Key))
                     _dicTextBox[item.Key].Text = ws.Columns[ic].Heading;
             }
         }

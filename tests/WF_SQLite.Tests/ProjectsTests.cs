@@ -473,6 +473,8 @@ namespace WF_SQLite.Tests
             {
                 var ws = wb.AddWorksheet("Dự án");
                 ws.Cell(1, 1).Value = "STT"; ws.Cell(1, 2).Value = "Id"; ws.Cell(1, 3).Value = "Mã dự án"; ws.Cell(1, 4).Value = "Tên dự án"; ws.Cell(1, 5).Value = "Tổng mức đầu tư";
+                // As the export writes them: "Ngày hoàn thành" twice, the end date first, then the empty finalization date.
+                ws.Cell(1, 6).Value = "Ngày hoàn thành"; ws.Cell(1, 7).Value = "Ngày hoàn thành"; ws.Cell(2, 6).Value = new DateTime(2027, 3, 31);
                 ws.Cell(2, 1).Value = 1; ws.Cell(2, 2).Value = old.Id.ToString(); ws.Cell(2, 3).Value = tag + "-A"; ws.Cell(2, 4).Value = tag + "-cũ đã sửa"; ws.Cell(2, 5).Value = 500;
                 ws.Cell(3, 1).Value = 2; ws.Cell(3, 2).Value = ""; ws.Cell(3, 3).Value = tag + "-B"; ws.Cell(3, 4).Value = tag + "-mới"; ws.Cell(3, 5).Value = 700;
                 wb.SaveAs(file);
@@ -511,6 +513,7 @@ namespace WF_SQLite.Tests
             var saved = Stored(old.Id);
             Assert.Equal(tag + "-cũ đã sửa", saved.Name);
             Assert.Equal(500m, saved.TotalInvestment);
+            Assert.Equal(new DateTime(2027, 3, 31), saved.EndDate);
             var all = Run(t => Svc<IProjectService>().GetAll(t)).Dto.Where(p => p.Name != null && p.Name.StartsWith(tag)).ToList();
             Assert.Equal(3, all.Count);
             Assert.Equal(700m, all.Single(p => p.Name == tag + "-mới").TotalInvestment);
@@ -677,15 +680,15 @@ namespace WF_SQLite.Tests
                     src.Add(new SurveyTaskDetailDto { Name = "Khoan", Price = 150000m });
                     src.Add(new SurveyTaskDetailDto { Name = "Đo", Price = 20000m });
                     src.Add(new SurveyTaskDetailDto { Name = "Thừa", Price = 1m });
-                    // The extra line goes by its trash button.
-                    var trash = Ui.Get<TreeListColumn>(one, "coltreeListColumn6");
-                    Ui.ClickRowButton(lines, lines.GetNodeList()[2], trash, b => true);
-                    UiThread.WaitUntil(() => lines.GetNodeList().Count == 2);
                     // The quantities and codes (Mã hiệu) are typed into the lines' cells.
-                    var qty = new[] { 3, 5 };
+                    var qty = new[] { 3, 5, 7 };
                     var nodes = lines.GetNodeList();
                     for (int i = 0; i < nodes.Count; i++) nodes[i].SetValue(Ui.Get<TreeListColumn>(one, "colQuantity"), qty[i]);
                     for (int i = 0; i < nodes.Count; i++) nodes[i].SetValue(Ui.Get<TreeListColumn>(one, "colCode"), "KS" + i);
+                    // The extra line goes by its "…" button, which takes its total off the cost.
+                    var trash = Ui.Get<TreeListColumn>(one, "coltreeListColumn6");
+                    Ui.ClickRowButton(lines, lines.GetNodeList()[2], trash, b => true);
+                    UiThread.WaitUntil(() => lines.GetNodeList().Count == 2);
                     Assert.Equal(550000m, Ui.Get<TextEdit>(one, "PreliminaryCostOfSurveyTextEdit").EditValue);
                     Ui.Get<SimpleButton>(one, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => one.IsDisposed);

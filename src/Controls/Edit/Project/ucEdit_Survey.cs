@@ -385,6 +385,7 @@ namespace WF_SQLite.Controls.Edit.Project
             // Triggered by the trash button in the last column, this removes the focused line from
             // the tree.
             treeList1.DeleteNode(node);
+            UpdatePreliminaryCost();
         }
     }
 }

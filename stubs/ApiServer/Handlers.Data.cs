@@ -62,6 +62,16 @@ public static partial class Handlers
         var types = c.Rows("ContractorType").Where(t => (J.Str(t, "Name") ?? "").Contains("đầu tư", StringComparison.OrdinalIgnoreCase)).Select(t => J.Str(t, "Id")).ToList();
         return OfProject(c, "Contractor", pid).FirstOrDefault(r => J.Bool(r, "IsInvester") || J.Bool(r, "IsInvestor") || types.Any(t => J.Matches(r, "ContractorTypeId", t)));
     }
+    /// <summary>A copy of the project with the name of its investor ("Chủ đầu tư", "Đơn vị chủ trì") and the count of its attachments ("File đính kèm").</summary>
+    static JsonObject ProjectRow(Ctx c, JsonObject prj)
+    {
+        var copy = J.Clone(prj);
+        if (Investor(c, J.Str(prj, "Id")) is { } inv) J.Set(copy, "InvesterName", J.Str(inv, "Name"));
+        J.Set(copy, "FileCount", FileCount(c, J.Str(prj, "Id")));
+        return copy;
+    }
+    /// <summary>How many attachments (files and links) hang from the record.</summary>
+    static int FileCount(Ctx c, string parentId) => c.Rows("Attachment").Count(a => J.Same(J.F(a, "ParentId"), parentId));
     static string ProcessOf(JsonObject project) { var k = project == null ? null : J.FieldKey(project, "ProcessId"); return k == null ? null : J.S(project[k]); }
 
     /// <summary>Records matching every plain field the request sets (that the records have).</summary>
@@ -111,6 +121,9 @@ public static partial class Handlers
         On("ProjectManagementProcess/duplicate", c => R.One(Duplicate(c, "ProjectManagementProcess", "ProcessId", c.Arg(0)), "quy trình"));
         On("ProjectManagementProcess/duplicateMulti", c => BodyIds(c).All(id => Duplicate(c, "ProjectManagementProcess", "ProcessId", id) != null) ? R.Ok(true) : R.Fail("Không tìm thấy quy trình"));
         On("ProjectManagementProcess/CloneProcess", c => Duplicate(c, "ProjectManagementProcess", "ProcessId", c.Arg(0)) != null ? R.Ok(true) : R.Fail("Không tìm thấy quy trình", 404));
+        // The project lists (uc_Project's page, uc_BudgetExport's list) carry the investor's name and the attachment count.
+        On("Project/getpaging", c => Generic.Paging(c, c.Rows("Project").Select(p => ProjectRow(c, p))));
+        On("Project/getall", c => R.List(c.Rows("Project").Select(p => ProjectRow(c, p))));
         On("Project/GetAllBrief", c => R.List(c.Rows("Project")));
         On("Project/GetAllBriefWithTaskCount", c => R.List(c.Rows("Project").Select(p =>
         {
@@ -234,7 +247,7 @@ public static partial class Handlers
             JsonObject Row(JsonObject rec, JsonObject sub)
             {
                 var x = rec == null ? new JsonObject { ["Id"] = Guid.Empty.ToString() } : J.Clone(rec);
-                if (rec != null) J.Set(x, "FileCount", c.Rows("Attachment").Count(a => J.Same(J.F(a, "ParentId"), J.Str(rec, "Id"))));
+                if (rec != null) J.Set(x, "FileCount", FileCount(c, J.Str(rec, "Id")));
                 J.Set(x, "CategoryId", J.Str(cate, "Id"));
                 J.Set(x, "CategoryName", J.Str(cate, "Name"));
                 J.Set(x, "SortIdCategory", J.Num(cate, "SortId"));
@@ -585,16 +598,14 @@ public static partial class Handlers
         On("Cost/GetAllWithChildrenByProcessId", c => R.Ok(CostsWithParent(c, c.Rows("Cost").Where(r => J.Matches(r, "ProcessId", c.Arg(0)) && J.IsEmptyId(J.F(r, "ProjectId"))))));
         On("Cost/GetDefaultByProcess", c => CostDefaults(c, Project(c, c.Arg(0)), toProcess: false) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
         On("Cost/SetDefaultToProcess", c => CostDefaults(c, Project(c, c.Arg(0)), toProcess: true) ? R.Ok(true) : R.Fail("Dự án chưa có quy trình"));
-        // A project comes with the name of its process (uc_Cost names it before making the defaults).
+        // A project comes with the name of its process (uc_Cost names it before making the defaults), its investor's name and its attachment count.
         On("Project/getbyId", c =>
         {
             var prj = Project(c, c.Arg(0));
             if (prj == null) return R.One(null, "dự án");
-            var copy = J.Clone(prj);
+            var copy = ProjectRow(c, prj);
             var proc = c.Db.Find("ProjectManagementProcess", ProcessOf(prj) ?? "");
             J.Set(copy, "ProcessName", proc == null ? null : J.Str(proc, "Name"));
-            // ... and the name of its investor, which the project editor's "Chủ đầu tư" box shows.
-            if (Investor(c, J.Str(prj, "Id")) is { } inv) J.Set(copy, "InvesterName", J.Str(inv, "Name"));
             return R.One(copy);
         });
         On("SubCost/ImportWithParent", c =>

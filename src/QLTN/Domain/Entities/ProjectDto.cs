@@ -20,6 +20,7 @@ namespace QLTN.Domain.Entities
         public int? ConstructionLevel { get; set; }
         public int? NumberOfDesignStep { get; set; }
         public int TaskCount { get; set; }
+        public int FileCount { get; set; }
         public ProjectCustomTypeEnum? CustomType { get; set; }
         public decimal? LegalValue { get; set; }
         public decimal? ConstructionValue { get; set; }

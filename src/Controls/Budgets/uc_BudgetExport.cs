@@ -586,10 +586,11 @@ namespace WF_SQLite.Controls.Budgets
 
                         var disbursementOfProject = disbursements.Where(x => x.ProjectId == dr.Id);
 
-                        foreach (var bg in disbursementOfProject)
+                        // Disbursements of one period from one source share their cell, which holds their sum.
+                        foreach (var bg in disbursementOfProject.GroupBy(x => new { x.PeriodId, x.SourceId }))
                         {
-                            string bgKey = $"d_{bg.PeriodId}_{bg.SourceId}";
-                            dataRow[dicCombineId[bgKey]].SetValue(bg.Value);
+                            string bgKey = $"d_{bg.Key.PeriodId}_{bg.Key.SourceId}";
+                            dataRow[dicCombineId[bgKey]].SetValue(bg.Sum(x => x.Value));
                         }
 
                         foreach (var period in periods)

@@ -5,6 +5,7 @@ using QLTN.Application.Models;
 using QLTN.Domain.Constants;
 using QLTN.Domain.Entities;
 using QLTN.Infrastructure.Helpers;
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -213,6 +214,15 @@ namespace WF_SQLite
                         // SortId counts only the rows that are kept, starting at 1. For rows 3 to
                         // 6 with an empty code in row 4, the ids are 1, 2 and 3, with no gap.
                         Contractor.SortId = ++sortId;
+                        // An update starts from the stored contractor (as the cost update does): the file's
+                        // cells are written over it, so what the file doesn't hold (members, machines,
+                        // capacity, columns not chosen) stays.
+                        var stored = _isReimport ? (await _ContractorService.GetById(idInfile, _cts.Token)).Dto : null;
+                        if (stored != null)
+                        {
+                            JsonConvert.PopulateObject(JsonConvert.SerializeObject(Contractor, new JsonSerializerSettings { DefaultValueHandling = DefaultValueHandling.Ignore }), stored);
+                            Contractor = stored;
+                        }
                         Contractors.Add(Contractor);
                     };
                     // A first import creates the rows; reimport sends them to TryUpdateMulti.

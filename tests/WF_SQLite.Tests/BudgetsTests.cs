@@ -595,6 +595,12 @@ namespace WF_SQLite.Tests
             Call(ct => Service<IBudgetDetailService>().Create(new BudgetDetailDto { Id = Guid.NewGuid(), BudgetId = b1.Id, CostId = cost1.Id, Value = 600 }, ct));
             var d1 = new DisbursementDto { Id = Guid.NewGuid(), ProjectId = prj1.Id, PeriodId = period.Id, SourceId = srcA.Id, Value = 200 };
             Call(ct => Service<IDisbursementService>().Create(d1, ct));
+            // A second disbursement of the same period and source: their cell holds the sum.
+            Call(ct => Service<IDisbursementService>().Create(new DisbursementDto { Id = Guid.NewGuid(), ProjectId = prj1.Id, PeriodId = period.Id, SourceId = srcA.Id, Value = 30 }, ct));
+            // The project's investor, shown as "Đơn vị chủ trì".
+            var investorType = new ContractorTypeDto { Id = Guid.NewGuid(), Code = "EX cđt", Name = "Chủ đầu tư EX" };
+            Call(ct => Service<IContractorTypeService>().Create(investorType, ct));
+            Call(ct => Service<IContractorService>().Create(new ContractorDto { Id = Guid.NewGuid(), ProjectId = prj1.Id, Name = "EX chủ đầu tư", ContractorTypeId = investorType.Id }, ct));
 
             var outDir = Path.Combine(Path.GetTempPath(), "bg_export_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(outDir);
@@ -646,6 +652,7 @@ namespace WF_SQLite.Tests
                 Assert.Equal(budgets.Sum(b => b.Value), TotalAt(budgetBlock));
                 Assert.Equal(disbursements.Sum(d => d.Value), TotalAt(disbBlock));
                 Assert.Equal(disbursements.Where(d => d.SourceId == srcA.Id).Sum(d => d.Value), TotalAt(Col("EX source A", disbBlock)));
+                Assert.Equal("EX chủ đầu tư", ws.Cell(used.CellsUsed().First(c => c.GetString() == "EX one").Address.RowNumber, 13).GetString());   // "Đơn vị chủ trì"
                 // The cost column (shown by its check box) carries the budget's cost detail; sub-cost columns stay hidden.
                 var costCol = Col("EX one cost", budgetBlock);
                 Assert.False(ws.Column(costCol).IsHidden);

@@ -13,6 +13,7 @@ using QLTN.Application.Common;
 using QLTN.Application.Dtos.Attachment;
 using QLTN.Application.Models;
 using QLTN.Domain.Entities;
+using SYVILIO.Application.Dtos.ContractorAndBidding;
 using QLTN.Domain.Enums.ChatHub;
 using WF_SQLite.App.Controls;
 using WF_SQLite.App.Controls.Edit;
@@ -288,6 +289,10 @@ namespace WF_SQLite.Tests
         {
             var prj = NewProject("Dự án NT-import");
             var old = NewContractor(prj, "Tên trước cập nhật");
+            old.DetailThanhPhanDtos.Add(new DetailThanhPhanDto { Id = Guid.NewGuid(), ContractorId = old.Id, FullName = "Lê Văn Thành viên" });
+            old.ContractorMachineDtos.Add(new ContractorMachineDto { Id = Guid.NewGuid(), ContractorId = old.Id, MachineName = "Máy xúc" });
+            old.ContractorCapacityDtos.Add(new ContractorCapacityDto { Id = Guid.NewGuid(), ContractorId = old.Id, Year = 2025, TotalRevenue = 9 });
+            Assert.True(Call(() => Svc<IContractorService>().Update(old, None)).MESSAGE_TYPECODE);
             var header = new object[] { "STT", "Id", "Mã nhà thầu", "Tên nhà thầu", "Phân loại", "Địa chỉ" };
             var update = Sheet("capnhat", header, new object[] { 1, old.Id.ToString(), "C-SUA", "Tên sau cập nhật", "Thi công", "5 Trần Phú" });
             var create = Sheet("themmoi", header, new object[] { 1, "", "M-1", "Nhà thầu từ Excel 1", "Thi công", "1 Hàng Bài" },
@@ -314,6 +319,9 @@ namespace WF_SQLite.Tests
             var stored = ContractorsOf(prj);
             var updated = stored.Single(x => x.Id == old.Id);
             Assert.Equal(new[] { "C-SUA", "Tên sau cập nhật", "5 Trần Phú" }, new[] { updated.Code, updated.Name, updated.Location });
+            // What the file doesn't hold stays: members, machines, capacity and the tax code (no column chosen).
+            Assert.Equal(new[] { "Lê Văn Thành viên", "Máy xúc", "2025", "TX-Tên trước cập nhật" },
+                new[] { updated.DetailThanhPhanDtos.Single().FullName, updated.ContractorMachineDtos.Single().MachineName, updated.ContractorCapacityDtos.Single().Year.ToString(), updated.TaxCode });
             Assert.Equal(new[] { "Nhà thầu từ Excel 1", "Nhà thầu từ Excel 2", "Nhà thầu từ Excel 3", "Tên sau cập nhật" }, stored.Select(x => x.Name).OrderBy(x => x));
             Assert.Equal("1 Hàng Bài", stored.Single(x => x.Code == "M-1").Location);
             // Each row's type is a stored type of that name, which the editor's type box shows.

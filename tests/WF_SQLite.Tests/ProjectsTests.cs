@@ -585,6 +585,9 @@ namespace WF_SQLite.Tests
                     });
                     Ui.ClickCell(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "coltreeListColumn16"), c => new Point(c.X + c.Width / 2, c.Y + c.Height / 2));   // "File đính kèm"
                     NoScriptError();
+                    // Refreshed, the list counts the project's one file left in "File đính kèm".
+                    Ui.Get<BarButtonItem>(uc, "bbi_refresh").PerformClick();
+                    UiThread.WaitUntil(() => Rows(uc).Count == 1 && tl.GetNodeList().Single().GetDisplayText(Ui.Get<TreeListColumn>(uc, "coltreeListColumn16")) == "1");
                     uc.FindForm().Close();
                 });
             }

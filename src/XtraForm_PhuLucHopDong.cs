@@ -114,6 +114,9 @@ namespace WF_SQLite
                     _cts.Token.ThrowIfCancellationRequested();
                     if (newGiaiDoan == null) return;
                     _isChange = true;
+                    // As after an import, the stage is shown with its forms and rows as stored.
+                    newGiaiDoan.FFormCTs = null;
+                    newGiaiDoan.FIRows = null;
                     await ShowGiaiDoan(newGiaiDoan);
                 }
                 else if (_giaiDoanDto != null)

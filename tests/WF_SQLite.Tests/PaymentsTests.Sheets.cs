@@ -262,6 +262,54 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>
+        /// A stage added with "A" works on its own stored forms: its "Nghiệm thu thanh toán" saves the
+        /// amount into its own cell (the default form's cell keeps its placeholder), and "Quyết toán
+        /// 3c-254.2025" is built in it at once.
+        /// </summary>
+        [Fact]
+        public void AddedStageSavesIntoItsOwnFormsAndBuildsTheSettlement()
+        {
+            var projectId = NewProject("PAY-GDA");
+            var hd = NewContract(projectId, "HD17", "Hợp đồng mương");
+            NewFirstStage(hd);
+            Func<FCellDataDto> defaultCell = () => Call(() => Resolve<IFFormCTService>().GetAllDefault(None)).Dto.Single(f => f.Name == "Nghiệm thu thanh toán").FCellDatas.Single(c => c.KeyId == 184);
+            Func<string> stored = () => Call(() => Resolve<IFGiaiDoanService>().GetByHopDongId(hd.Id, None)).Dto.Where(x => x.LanThanhToan == 2).Select(x => Call(() => Resolve<IFFormCTService>().GetByGiaiDoanId(x.Id, None)).Dto.Single(f => f.Name == "Nghiệm thu thanh toán").FCellDatas.Single(c => c.KeyId == 184).ValueText).SingleOrDefault();
+            var before = defaultCell();
+            Exception fault = null;
+            try
+            {
+                UiThread.Run(() =>
+                {
+                    var (host, uc) = OpenContracts(projectId);
+                    UiThread.WaitUntil(() => Rows(uc).Count == 2, 60000);
+                    Drive("Phụ lục hợp đồng HD17 - Hợp đồng mương", form =>
+                    {
+                        try
+                        {
+                            var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
+                            UiThread.WaitUntil(() => Ui.Get<LabelControl>(form, "lb_GiaiDoan").Text == "Giai đoạn 2" && sc.ActiveWorksheet?.Name == "Phụ lục HĐ", 60000);
+                            FooterGroup(form, "Nghiệm thu");
+                            foreach (var name in new[] { "Nghiệm thu thanh toán", "Quyết toán 3c-254.2025" })
+                            {
+                                Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = name;
+                                UiThread.WaitUntil(() => sc.ActiveWorksheet.Name == name, 60000);
+                            }
+                            UiThread.WaitUntil(() => stored() == "0", 60000);
+                        }
+                        catch (Exception ex) { fault = ex; }
+                        finally { form.Close(); }
+                    });
+                    RowAction(uc, hd.Id, "Add");
+                    UiThread.WaitUntil(() => Rows(uc).Count == 3 || fault != null, 90000);
+                    host.Close();
+                });
+            }
+            finally { UiThread.Answer = form => DialogResult.OK; }
+            Assert.True(fault == null, fault?.ToString());
+            Assert.Equal(("{{STT184}}", before.ValueText), (defaultCell().Value, defaultCell().ValueText));
+        }
+
+        /// <summary>
         /// Opens the stage from the contract list, switches the footer to the "Nghiệm thu" group, picks
         /// the forms in turn (each shown, as its own active sheet, before the next) and reads the sheets.
         /// </summary>

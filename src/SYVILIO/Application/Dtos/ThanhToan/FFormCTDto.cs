@@ -19,14 +19,10 @@ namespace SYVILIO.Application.Dtos.ThanhToan
         public List<FColumnDto> FColumns { get; set; } = new List<FColumnDto>();
         public List<FRowDto> FRows { get; set; } = new List<FRowDto>();
 
-        // A copy with its own lists, so the copy's cells, columns and rows can be changed alone.
+        // A copy with its own lists and items, so the copy's cells, columns and rows can be changed alone.
         public object Clone()
         {
-            var copy = (FFormCTDto)MemberwiseClone();
-            copy.FCellDatas = FCellDatas?.ToList();
-            copy.FColumns = FColumns?.ToList();
-            copy.FRows = FRows?.ToList();
-            return copy;
+            return Newtonsoft.Json.JsonConvert.DeserializeObject<FFormCTDto>(Newtonsoft.Json.JsonConvert.SerializeObject(this));
         }
     }
 }

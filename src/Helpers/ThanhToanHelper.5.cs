@@ -663,10 +663,10 @@ namespace WF_SQLite.Helpers
                                             if (form.FCellDatas != null) cmodel = form.FCellDatas.Find(c1 => c1.KeyId == item.KeyId);
                                             if (cmodel != null)
                                             {
-                                                // Only the numeric result is saved; a text cell
-                                                // yields 0 here.
-                                                cmodel.Value = cel.Value.NumericValue.ToString();
-                                                cmodel.ValueText = cmodel.Value;
+                                                // Only the numeric result is saved, as ValueText; a
+                                                // text cell yields 0 here. Value keeps the stored
+                                                // placeholder the next opening rebuilds from.
+                                                cmodel.ValueText = cel.Value.NumericValue.ToString();
                                                 form1s.Add(cmodel);
 
                                             }

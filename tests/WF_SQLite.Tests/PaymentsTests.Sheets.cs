@@ -26,7 +26,7 @@ namespace WF_SQLite.Tests
             var hd = NewContract(projectId, "HD11", "Hợp đồng trạm bơm");
             var stage = NewFirstStage(hd);
             Func<List<FCellDataDto>> cells = () => Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == "Nghiệm thu thanh toán").FCellDatas;
-            Func<string> stored = () => cells().Single(c => c.KeyId == 184).Value;
+            Func<string> stored = () => cells().Single(c => c.KeyId == 184).ValueText;
             var seen = new List<string>();
             Exception fault = null;
             try
@@ -259,6 +259,32 @@ namespace WF_SQLite.Tests
             finally { UiThread.Answer = form => DialogResult.OK; }
             Assert.True(fault == null, fault?.ToString());
             Assert.Equal("Bê tông cống|12.5||12.5", seen);
+        }
+
+        /// <summary>
+        /// "Nghiệm thu thanh toán" opened again shows what its first opening showed: the amount this
+        /// period by its formula, written in words; the amount stays saved.
+        /// </summary>
+        [Fact]
+        public void AcceptancePaymentFormOpenedAgainShowsItsFormulaAndWords()
+        {
+            var projectId = NewProject("PAY-NTTT2");
+            var hd = NewContract(projectId, "HD18", "Hợp đồng cầu tạm");
+            var stage = NewFirstStage(hd);
+            Func<List<FCellDataDto>> cells = () => Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == "Nghiệm thu thanh toán").FCellDatas;
+            var inputs = cells().Where(c => c.KeyId == 308 || c.KeyId == 309).ToList();
+            inputs.ForEach(c => c.Value = c.ValueText = c.KeyId == 308 ? "227000000" : "0.3");
+            Assert.True(Call(() => Resolve<IFCellDataService>().UpdateMulti(inputs, None)).MESSAGE_TYPECODE);
+            var seen = new List<string>();
+            for (int i = 0; i < 2; i++)
+                PickForms(projectId, hd, stage, new[] { "Nghiệm thu thanh toán" }, sc =>
+                {
+                    var ws = sc.ActiveWorksheet;
+                    seen.Add(ws.Cells["C5"].Formula + "|" + Num(ws, "C5") + "|" + Text(ws, "A6"));
+                    UiThread.WaitUntil(() => cells().Single(c => c.KeyId == 184).ValueText == "68100000", 60000);
+                });
+            Assert.Equal(new[] { seen[0], seen[0] }, seen.ToArray());
+            Assert.Equal("=ROUND(C3*C4;0)|68100000|Số tiền bằng chữ: Sáu mươi tám triệu một trăm nghìn đồng", seen[0]);
         }
 
         /// <summary>

@@ -311,6 +311,22 @@ namespace WF_SQLite.Tests
         }
 
         [Fact]
+        public void Tree_PinnedThaoTacKeepsItsWidth_AlsoAfterReload()
+        {
+            var s = Seed("Đê bao Ô Môn", 1);
+            Run(new Script(), host =>
+            {
+                var uc = OpenMinutes(host, s.Project);
+                Func<int> width = () => Tl(uc).ViewInfo.ColumnsInfo.Columns.Single(c => c.Column.Caption == "Thao tác").Bounds.Width;
+                Assert.Equal(90, width());   // the designer's width, enough for its five buttons
+                var shown = Tl(uc).DataSource;
+                BarClick(uc, "bbi_refresh");   // "Tải lại"
+                UiThread.WaitUntil(() => Tl(uc).DataSource != shown);
+                Assert.Equal(90, width());
+            });
+        }
+
+        [Fact]
         public void StepBar_FromProjectList_ShowsDoneOverTotalAndTheSubcategoryRecords()
         {
             var s = Seed("Kè sông Tiền");

@@ -19,7 +19,7 @@ namespace DevExpress.XtraGrid.Internal
         int Width { get; }
         int MinWidth { get; }
         int MaxWidth { get; }
-        bool FixedWidth { get; }
+        bool FixedWidth { get; }   // OptionsColumn.FixedWidth or pinned (Fixed): keeps its width in the auto-width share
     }
 
     internal class CellGridView : DataGridView
@@ -147,7 +147,7 @@ namespace DevExpress.XtraGrid.Internal
                 if (AutoWidth)
                 {
                     // Auto width: the columns share the view's width in proportion to their widths, none
-                    // narrower than its minimum; a column of fixed width (or MaxWidth = MinWidth) keeps it.
+                    // narrower than its minimum; a column of fixed width, a pinned (Fixed) one or one with MaxWidth = MinWidth keeps it.
                     var fill = Grid.Columns.Cast<DataGridViewColumn>().Where((gc, i) => !Cols[i].FixedWidth && (Cols[i].MaxWidth <= 0 || Cols[i].MaxWidth > Cols[i].MinWidth)).ToList();
                     float total = fill.Sum(gc => gc.Width);
                     foreach (var gc in fill)

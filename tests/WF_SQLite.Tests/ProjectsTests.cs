@@ -367,6 +367,25 @@ namespace WF_SQLite.Tests
             Assert.Equal(tag, Stored(prj.Id).Name);
         }
 
+        [Fact]
+        public void ProjectList_BarDraggedToItsEnd_ShowsThaoTacInFull()
+        {
+            var prj = NewProject("Cuối" + Tag());
+            ActionTypeEnum? opened = null;
+            RunUi(() =>
+            {
+                var uc = OpenList(prj.Name);
+                uc.FindForm().Width = 1317;   // the bar's end falls 43 px into a column, as in the main window at 1600x1000
+                UiThread.WaitUntil(() => Rows(uc).Count == 1);
+                UiThread.Pump(200);
+                UiThread.Answer = Drive<ucEdit_Project>((ed, form) => { opened = ed.Mode; form.Close(); });
+                var tl = Ui.Get<TreeList>(uc, "tl_data");
+                ClickRowButton(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "col_Action"), ButtonActionTypeEnum.View);
+                NoScriptError();
+            });
+            Assert.Equal(ActionTypeEnum.View, opened);
+        }
+
         // ---------------- delete, delete checked, duplicate ----------------
 
         [Fact]

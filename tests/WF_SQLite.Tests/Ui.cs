@@ -40,8 +40,13 @@ namespace WF_SQLite.Tests
             var column = grid.GetColumnDisplayRectangle(c, false);
             if (bar.Visible && (column.Left < shown.Left || column.Right > shown.Right))
             {
-                // the user drags the scroll bar's thumb to the column, as far as the bar goes
-                bar.Value = Math.Min(grid.Columns.Cast<DataGridViewColumn>().Take(c).Sum(x => x.Width), bar.Maximum - bar.LargeChange + 1);
+                // the user drags the scroll bar's thumb to the column, as far as the bar goes, through the values between
+                int to = Math.Min(grid.Columns.Cast<DataGridViewColumn>().Take(c).Sum(x => x.Width), bar.Maximum - bar.LargeChange + 1);
+                for (int v = bar.Value; v != to; bar.Value = v)
+                {
+                    v += Math.Max(-10, Math.Min(10, to - v));
+                    typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbTrack, v) });
+                }
                 typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, bar.Value) });
             }
             var p = at(grid.GetCellDisplayRectangle(c, r, false));

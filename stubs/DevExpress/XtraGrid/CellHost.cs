@@ -24,12 +24,19 @@ namespace DevExpress.XtraGrid.Internal
 
     internal class CellGridView : DataGridView
     {
-        public CellGridView() { DoubleBuffered = true; }
+        public CellGridView() { DoubleBuffered = true; HorizontalScrollBar.Scroll += (s, e) => ShowLastColumns(); }
 
         // Mono's grid scrolls by whole columns, starting from the one under the scroll bar's value, so at the bar's
         // end the last columns stay cut off at the right edge: there it starts from the first column after which all fit.
+        // Mono raises OnScroll only when that column changes, so the bar's own Scroll (after the grid's) adjusts too.
         static readonly System.Reflection.FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         protected override void OnScroll(ScrollEventArgs e)
+        {
+            ShowLastColumns();
+            base.OnScroll(e);
+        }
+
+        void ShowLastColumns()
         {
             if (firstColumn != null && HorizontalScrollBar.Visible && HorizontalScrollingOffset >= HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange + 1)
             {
@@ -38,7 +45,6 @@ namespace DevExpress.XtraGrid.Internal
                 firstColumn.SetValue(this, first);
                 Invalidate();
             }
-            base.OnScroll(e);
         }
     }
 

@@ -19,17 +19,24 @@ namespace DevExpress.XtraGrid.Internal
         int Width { get; }
         int MinWidth { get; }
         int MaxWidth { get; }
-        bool FixedWidth { get; }
+        bool FixedWidth { get; }   // OptionsColumn.FixedWidth or pinned (Fixed): keeps its width in the auto-width share
     }
 
     internal class CellGridView : DataGridView
     {
-        public CellGridView() { DoubleBuffered = true; }
+        public CellGridView() { DoubleBuffered = true; HorizontalScrollBar.Scroll += (s, e) => ShowLastColumns(); }
 
         // Mono's grid scrolls by whole columns, starting from the one under the scroll bar's value, so at the bar's
         // end the last columns stay cut off at the right edge: there it starts from the first column after which all fit.
+        // Mono raises OnScroll only when that column changes, so the bar's own Scroll (after the grid's) adjusts too.
         static readonly System.Reflection.FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         protected override void OnScroll(ScrollEventArgs e)
+        {
+            ShowLastColumns();
+            base.OnScroll(e);
+        }
+
+        void ShowLastColumns()
         {
             if (firstColumn != null && HorizontalScrollBar.Visible && HorizontalScrollingOffset >= HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange + 1)
             {
@@ -38,7 +45,6 @@ namespace DevExpress.XtraGrid.Internal
                 firstColumn.SetValue(this, first);
                 Invalidate();
             }
-            base.OnScroll(e);
         }
     }
 
@@ -147,7 +153,7 @@ namespace DevExpress.XtraGrid.Internal
                 if (AutoWidth)
                 {
                     // Auto width: the columns share the view's width in proportion to their widths, none
-                    // narrower than its minimum; a column of fixed width (or MaxWidth = MinWidth) keeps it.
+                    // narrower than its minimum; a column of fixed width, a pinned (Fixed) one or one with MaxWidth = MinWidth keeps it.
                     var fill = Grid.Columns.Cast<DataGridViewColumn>().Where((gc, i) => !Cols[i].FixedWidth && (Cols[i].MaxWidth <= 0 || Cols[i].MaxWidth > Cols[i].MinWidth)).ToList();
                     float total = fill.Sum(gc => gc.Width);
                     foreach (var gc in fill)

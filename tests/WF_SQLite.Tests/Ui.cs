@@ -33,6 +33,7 @@ namespace WF_SQLite.Tests
             var grid = tl.Controls.OfType<DataGridView>().First();
             int c = tl.VisibleColumns.IndexOf(col), r = tl.GetVisibleIndexByNode(node);
             tl.MakeNodeVisible(node);
+            grid.Refresh(); // the grid as shown before a user clicks (Mono sets its scroll bars when it paints)
             var bar = (ScrollBar)typeof(DataGridView).GetProperty("HorizontalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
             var vbar = (ScrollBar)typeof(DataGridView).GetProperty("VerticalScrollBar", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(grid);
             int left = grid.RowHeadersVisible ? grid.RowHeadersWidth : 0;

@@ -406,6 +406,9 @@ namespace WF_SQLite.Tests
         public void ContractAttachmentIsAddedListedAndDeleted()
         {
             var projectId = NewProject("FIN-TL");
+            // With no contractor the editor's load warns in a message box; the test's wait for the
+            // editor would then run inside that box's loop and hold it open.
+            NewContractor(projectId, "Công ty Xây lắp 4");
             var hd = new ContractDto { Id = Guid.NewGuid(), ProjectId = projectId, Code = "HĐ-10", Name = "Hợp đồng đính kèm", StartDate = new DateTime(2025, 1, 1) };
             Assert.True(Call(() => Resolve<IContractService>().Create(hd, None)).MESSAGE_TYPECODE);
             var file = Path.Combine(Path.GetTempPath(), "i14_hđ_" + Guid.NewGuid().ToString("N").Substring(0, 6) + ".pdf");

@@ -220,7 +220,10 @@ namespace WF_SQLite.Tests
                 UiThread.WaitUntil(() => Rows(uc).Count == 10);
 
                 var sorting = Ui.Get<uc_sorting>(uc, "uc_sorting1");
+                var shown = Ui.Get<TreeList>(uc, "tl_data").DataSource;
                 Ui.Get<ComboBoxEdit>(sorting, "cbb_SortType").SelectedIndex = 0;   // Tên
+                // As a user sees the list redrawn before the next choice (two loads at once may answer out of order).
+                UiThread.WaitUntil(() => Ui.Get<TreeList>(uc, "tl_data").DataSource != shown);
                 Ui.Get<ComboBoxEdit>(sorting, "cbb_Direction").SelectedIndex = 1;  // Giảm dần
                 UiThread.WaitUntil(() => Rows(uc).First().Name == $"{tag}-12");
                 Assert.Equal(Enumerable.Range(3, 10).Reverse().Select(i => $"{tag}-{i:00}"), Rows(uc).Select(p => p.Name));

@@ -202,7 +202,9 @@ namespace WF_SQLite.Tests
                     Assert.Equal(new[] { "1", "2" }, tl.GetNodeList().Select(n => n.GetValue("STT")?.ToString()));
 
                     var sorting = Ui.Get<WF_SQLite.App.Controls.M_SYVILIOControls.uc_sorting>(uc, "uc_sorting1");
-                    Ui.Get<ComboBoxEdit>(sorting, "cbb_SortType").SelectedIndex = 0; // "Tên"
+                    Ui.Get<ComboBoxEdit>(sorting, "cbb_SortType").SelectedIndex = 0; // "Tên", still "Giảm dần"
+                    // Seen redrawn before the next choice, as a user does (loads at once may answer out of order).
+                    await Until(() => Rows(uc).Select(x => x.Name).SequenceEqual(new[] { "Bình Minh", "An Phát" }));
                     Ui.Get<ComboBoxEdit>(sorting, "cbb_Direction").SelectedIndex = 0; // "Tăng dần"
                     await Until(() => Rows(uc).Select(x => x.Name).SequenceEqual(new[] { "An Phát", "Bình Minh" }));
                     Ui.Get<ComboBoxEdit>(sorting, "cbb_Direction").SelectedIndex = 1; // "Giảm dần"

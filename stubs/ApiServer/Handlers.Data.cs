@@ -546,7 +546,7 @@ public static partial class Handlers
             foreach (var x in ((JsonArray)all[key]).OfType<JsonObject>())
             {
                 var d = details.FirstOrDefault(d => J.Same(J.F(d, field), J.Str(x, "Id")));
-                J.Set(x, "TotalInvestmentCost", d == null ? (key == "Costs" ? J.F(x, "TotalInvestmentCost")?.DeepClone() : null) : J.F(d, "Value")?.DeepClone());
+                J.Set(x, "TotalInvestmentCost", d == null ? null : J.F(d, "Value")?.DeepClone());
                 J.Set(x, "BudgetDetailId", d == null ? null : J.Str(d, "Id"));
                 if (linkKey != "BudgetDetailId") J.Set(x, linkKey, d == null ? null : J.Str(d, "Id"));
             }

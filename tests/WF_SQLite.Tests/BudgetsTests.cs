@@ -525,6 +525,9 @@ namespace WF_SQLite.Tests
         public void EditViewAndDeleteButtonsOfADisbursementRow()
         {
             var (prj, cost, sub1, sub2) = ProjectWithCosts("DB rows");
+            // A cost without sub-costs, with a planned total: this disbursement has no amount on it.
+            var plain = new CostDto { Id = Guid.NewGuid(), ProjectId = prj.Id, Name = "DB rows plain cost", SortId = 2, TotalInvestmentCost = 2000000 };
+            Call(ct => Service<ICostService>().Create(plain, ct));
             var period = NewPeriod("DB rows 2031", new DateTime(2031, 1, 1), new DateTime(2031, 12, 31));
             var other = NewPeriod("DB rows 2032", new DateTime(2032, 1, 1), new DateTime(2032, 12, 31));
             var source = NewSource("DB rows source");
@@ -546,13 +549,15 @@ namespace WF_SQLite.Tests
                     Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                     var grid = Ui.Get<TreeList>(uc, "tl_data");
                     // The stored amounts come back on the cost grid.
-                    UiThread.WaitUntil(() => grid.AllNodesCount == 3 && Equals(5m, ((SubCostDto)grid.GetDataRecordByNode(NodeOf(grid, r => ((SubCostDto)r).Id == sub1.Id))).TotalInvestmentCost));
+                    UiThread.WaitUntil(() => grid.AllNodesCount == 4 && Equals(5m, ((SubCostDto)grid.GetDataRecordByNode(NodeOf(grid, r => ((SubCostDto)r).Id == sub1.Id))).TotalInvestmentCost));
+                    Assert.Null(((SubCostDto)grid.GetDataRecordByNode(NodeOf(grid, r => ((SubCostDto)r).Id == plain.Id))).TotalInvestmentCost);
                     SetCell(grid, NodeOf(grid, r => ((SubCostDto)r).Id == sub2.Id), "TotalInvestmentCost", 7m);
                     Ui.Get<SimpleButton>(uc, "bt_total").PerformClick();
                     Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => uc.IsDisposed);
                 });
                 Assert.Equal(12m, Call(ct => Service<IDisbursementService>().GetById(keep.Id, ct)).Value);
+                Assert.DoesNotContain(Call(ct => Service<IDisbursementDetailService>().GetAll(ct)), d => d.DisbursementId == keep.Id && d.CostId == plain.Id);
 
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
                 InDialog<ucEdit_Disbursement>(() => ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((DisbursementDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>

@@ -154,8 +154,13 @@ public static partial class Handlers
             return R.Ok(admin);
         });
 
-        // The lists carry each record's type name, joined from its type.
-        On("Contractor/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "Contractor", c.Arg(0)).Select(r => WithTypeName(c, r, "ContractorType"))));
+        // The lists carry each record's type name, joined from its type; the contractor list also its attachment count ("File đính kèm").
+        On("Contractor/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "Contractor", c.Arg(0)).Select(r =>
+        {
+            var copy = J.Clone(WithTypeName(c, r, "ContractorType"));
+            J.Set(copy, "FileCount", FileCount(c, J.Str(r, "Id")));
+            return copy;
+        })));
         On("BidPackage/GetPagingByProjectId", c => Generic.Paging(c, OfProject(c, "BidPackage", c.Arg(0)).Select(r => WithTypeName(c, r, "BiddingType"))));
         On("Contractor/GetInvesterByProjectId", c =>
         {

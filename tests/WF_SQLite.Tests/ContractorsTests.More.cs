@@ -116,6 +116,7 @@ namespace WF_SQLite.Tests
                     var uc = await OpenContractors(window, prj);
                     var tl = Ui.Get<TreeList>(uc, "tl_data");
                     await Until(() => tl.AllNodesCount == 1);
+                    Assert.Equal("1 Files", tl.GetNodeList().Single().GetDisplayText(Ui.Get<TreeListColumn>(uc, "coltreeListColumn13")));   // its one file counted
                     ClickLater(uc, () => Ui.ClickCell(tl, tl.GetNodeList().Single(), Ui.Get<TreeListColumn>(uc, "coltreeListColumn13"), c => new System.Drawing.Point(c.X + c.Width / 2, c.Y + c.Height / 2)));
                     var att = await DialogOpened<PhanMemQuanLyThoatNuoc.Controls.TBT.uc_Attachment>();
                     var files = Ui.Get<TreeList>(att, "tl_data");

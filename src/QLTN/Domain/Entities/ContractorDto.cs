@@ -39,6 +39,7 @@ namespace QLTN.Domain.Entities
         public string BankBranch { get; set; }
         public bool HasMain { get; set; }
         public int SortId { get; set; }
+        public int FileCount { get; set; }
         public List<DetailThanhPhanDto> DetailThanhPhanDtos { get; set; } = new List<DetailThanhPhanDto>();
         public List<ContractorMachineDto> ContractorMachineDtos { get; set; } = new List<ContractorMachineDto>();
         public List<ContractorCapacityDto> ContractorCapacityDtos { get; set; } = new List<ContractorCapacityDto>();

@@ -68,9 +68,6 @@ namespace WF_SQLite.App.Controls
             }.ToList();
             uc_sorting1.SelectedSortType = QLTN.Domain.Enums.SYVILIOEnum.SortTypeEnum.DATE_CREATE;
             uc_sorting1.SelectedSortDirection = QLTN.Domain.Enums.SYVILIOEnum.SortDirectionEnum.DESC;
-            // Together with the designer's SortingChanged handler, this lambda means one sorting
-            // change starts LoadData twice.
-            uc_sorting1.SortingChanged += (s, ev) => { LoadData(); };
         }
         private async void LoadData()
         {

@@ -1145,15 +1145,15 @@ namespace WF_SQLite.Tests
                 {
                     Ui.Get<TextEdit>(ed, "txt_Name").EditValue = "Thiếu bản vẽ";
                     Ui.Get<ComboBoxEdit>(ed, "cbe_Status").EditValue = "Mở";
-                    // The due date is typed day-first, as the box's own format dd/MM/yyyy reads it.
-                    Ui.Get<DateEdit>(ed, "de_DueDate").MaskBox.Text = "20/12/2026";
+                    // The due date is typed day-first, as the box's own format dd/MM/yyyy reads it, with a one-digit day and month.
+                    Ui.Get<DateEdit>(ed, "de_DueDate").MaskBox.Text = "7/3/2027";
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                 });
                 Answer(user);
                 Reloads2(uc, () => Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick());
                 var issue = Call(t => S<ICDEIssueService>().GetByProjectId(prj, t)).Single();
                 Assert.Equal("Mở", issue.Status);
-                Assert.Equal(new DateTime(2026, 12, 20), issue.DueDate);
+                Assert.Equal(new DateTime(2027, 3, 7), issue.DueDate);
                 Assert.Equal("Thiếu bản vẽ", ((CDEIssueDto)tl.GetDataRecordByNode(tl.Nodes[0])).Name);
 
                 var repo = Ui.Get<RepositoryItemurp_ActionButtonEditRepository>(uc, "repo");

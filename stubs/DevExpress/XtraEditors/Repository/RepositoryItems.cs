@@ -216,8 +216,9 @@ namespace DevExpress.XtraEditors.Repository
         protected internal override object ParseText(string text, object oldValue)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;
-            // The editor's own format (mask, edit or display format) first, then the machine's culture.
-            var own = new[] { MaskFormat, EditFormat.FormatString, DisplayFormat.FormatString }.Where(f => !string.IsNullOrEmpty(f)).ToArray();
+            // The editor's own format (mask, edit or display format) first, also with a one-digit day or month, then the machine's culture.
+            var own = new[] { MaskFormat, EditFormat.FormatString, DisplayFormat.FormatString }.Where(f => !string.IsNullOrEmpty(f))
+                .SelectMany(f => new[] { f, System.Text.RegularExpressions.Regex.Replace(f, "(?<![dM])(dd|MM)(?![dM])", x => x.Value.Substring(1)) }).ToArray();
             if (own.Length > 0 && DateTime.TryParseExact(text, own, CultureInfo.CurrentCulture, DateTimeStyles.None, out var m)) return m;
             return DateTime.TryParse(text, CultureInfo.CurrentCulture, DateTimeStyles.None, out var d) ? d : oldValue;
         }

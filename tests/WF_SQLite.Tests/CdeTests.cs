@@ -1236,6 +1236,8 @@ namespace WF_SQLite.Tests
                     RowButton(etl, (RepositoryItemurp_ActionButtonEditRepository)Field(ed, "repoBe_SubCategory"), QLTN.Domain.Enums.SYVILIOEnum.ButtonActionTypeEnum.Delete);
                     UiThread.Answer = removeAnswer;
                     Assert.Equal(2, etl.Nodes.Count);
+                    // Its three columns are all pinned, so with no other column to take the list's width they share it.
+                    Assert.InRange(etl.ViewInfo.ColumnsInfo.Columns.Sum(c => c.Bounds.Width), etl.Width * 9 / 10, etl.Width);
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                 });
                 Answer(outer);

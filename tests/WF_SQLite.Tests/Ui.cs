@@ -42,7 +42,8 @@ namespace WF_SQLite.Tests
             if (bar.Visible && (column.Left < shown.Left || column.Right > shown.Right))
             {
                 // the user drags the scroll bar's thumb to the column, as far as the bar goes, through the values between
-                int to = Math.Min(grid.Columns.Cast<DataGridViewColumn>().Take(c).Sum(x => x.Width), bar.Maximum - bar.LargeChange + 1);
+                // (Mono's thumb at the bar's end stops one short of its last value)
+                int to = Math.Min(grid.Columns.Cast<DataGridViewColumn>().Take(c).Sum(x => x.Width), bar.Maximum - bar.LargeChange);
                 for (int v = bar.Value; v != to; bar.Value = v)
                 {
                     v += Math.Max(-10, Math.Min(10, to - v));

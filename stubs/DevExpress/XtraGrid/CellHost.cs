@@ -19,7 +19,8 @@ namespace DevExpress.XtraGrid.Internal
         int Width { get; }
         int MinWidth { get; }
         int MaxWidth { get; }
-        bool FixedWidth { get; }   // OptionsColumn.FixedWidth or pinned (Fixed): keeps its width in the auto-width share
+        bool FixedWidth { get; }   // OptionsColumn.FixedWidth: keeps its width in the auto-width share
+        bool Pinned { get; }       // Fixed left or right: keeps its width too, unless no other column takes the rest
     }
 
     internal class CellGridView : DataGridView
@@ -29,6 +30,7 @@ namespace DevExpress.XtraGrid.Internal
         // Mono's grid scrolls by whole columns, starting from the one under the scroll bar's value, so at the bar's
         // end the last columns stay cut off at the right edge: there it starts from the first column after which all fit.
         // Mono raises OnScroll only when that column changes, so the bar's own Scroll (after the grid's) adjusts too.
+        // Its thumb dragged to the end can stop one short of the last value, which counts as the end too.
         static readonly System.Reflection.FieldInfo firstColumn = typeof(DataGridView).GetField("first_col_index", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
         protected override void OnScroll(ScrollEventArgs e)
         {
@@ -38,7 +40,7 @@ namespace DevExpress.XtraGrid.Internal
 
         void ShowLastColumns()
         {
-            if (firstColumn != null && HorizontalScrollBar.Visible && HorizontalScrollingOffset >= HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange + 1)
+            if (firstColumn != null && HorizontalScrollBar.Visible && HorizontalScrollingOffset >= HorizontalScrollBar.Maximum - HorizontalScrollBar.LargeChange)
             {
                 int room = ClientSize.Width - (RowHeadersVisible ? RowHeadersWidth : 0) - (VerticalScrollBar.Visible ? VerticalScrollBar.Width : 0), first = ColumnCount;
                 while (first > 0 && Columns[first - 1].Width <= room) room -= Columns[--first].Width;
@@ -153,8 +155,11 @@ namespace DevExpress.XtraGrid.Internal
                 if (AutoWidth)
                 {
                     // Auto width: the columns share the view's width in proportion to their widths, none
-                    // narrower than its minimum; a column of fixed width, a pinned (Fixed) one or one with MaxWidth = MinWidth keeps it.
-                    var fill = Grid.Columns.Cast<DataGridViewColumn>().Where((gc, i) => !Cols[i].FixedWidth && (Cols[i].MaxWidth <= 0 || Cols[i].MaxWidth > Cols[i].MinWidth)).ToList();
+                    // narrower than its minimum; a column of fixed width or one with MaxWidth = MinWidth keeps it, a pinned
+                    // (Fixed) one too where another column takes the rest.
+                    Func<bool, List<DataGridViewColumn>> share = pinned => Grid.Columns.Cast<DataGridViewColumn>().Where((gc, i) => !Cols[i].FixedWidth && (pinned || !Cols[i].Pinned) && (Cols[i].MaxWidth <= 0 || Cols[i].MaxWidth > Cols[i].MinWidth)).ToList();
+                    var fill = share(false);
+                    if (fill.Count == 0) fill = share(true);
                     float total = fill.Sum(gc => gc.Width);
                     foreach (var gc in fill)
                     {

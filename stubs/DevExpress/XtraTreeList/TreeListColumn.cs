@@ -41,7 +41,8 @@ namespace DevExpress.XtraTreeList.Columns
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
-        bool IColumnInfo.FixedWidth => OptionsColumn.FixedWidth || Fixed != FixedStyle.None;
+        bool IColumnInfo.FixedWidth => OptionsColumn.FixedWidth;
+        bool IColumnInfo.Pinned => Fixed != FixedStyle.None;
         public object Tag { get; set; }
         public string ToolTip { get; set; }
         public RepositoryItem ColumnEdit { get; set; }

@@ -153,10 +153,9 @@ public static partial class Handlers
         }));
         On("CDE/CreateDefault", c =>
         {
-            // One root folder per CDE state (the ISO 19650 containers when no state is stored) that the project lacks.
+            // One root folder per CDE state that the project lacks.
             var pid = c.Arg(0);
             var states = c.Rows("CDEState").Select(s => (Name: J.Str(s, "Name"), Id: J.Str(s, "Id"))).ToList();
-            if (states.Count == 0) states = new[] { "WIP", "SHARED", "PUBLISHED", "ARCHIVED" }.Select(n => (n, (string)null)).ToList();
             int n = 0;
             foreach (var s in states)
             {

@@ -819,6 +819,7 @@ namespace WF_SQLite.Controls.CDE
                 // attaches to the same tree node.
                 newRow["ParentId"] = fd["Id"];
                 newRow["FileName"] = newFolder;
+                newRow["StateId"] = fd["StateId"];
                 newRow["FilePath"] = retCreateDefault.Dto;
                 newRow["FileNameInDb"] = newFolder;  
                 newRow["FileNameDisplay"] = newFolder; 

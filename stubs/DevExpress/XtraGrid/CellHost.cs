@@ -413,6 +413,12 @@ namespace DevExpress.XtraGrid.Internal
             SyncFocus();
             var item = GetEdit(row, col) as RepositoryItemButtonEdit;
             if (item == null) return;
+            // The ▾ of a drop-down cell opens the list of the cell's own in-place editor, at the cell.
+            if (item is RepositoryItemPopupBase && (button.Kind == ButtonPredefines.Combo || button.Kind == ButtonPredefines.DropDown))
+            {
+                if (ShowEditor()) (ActiveEditor as ButtonEdit)?.PerformClick(button);
+                return;
+            }
             var editor = item.CreateEditor() as ButtonEdit;
             if (editor == null) return;
             editor.EditValue = GetValue(row, col);

@@ -165,10 +165,10 @@ namespace WF_SQLite.Tests
             return id;
         }
 
-        private static Guid NewFolder(Guid projectId, string name, Guid? parentId = null)
+        private static Guid NewFolder(Guid projectId, string name, Guid? parentId = null, Guid? stateId = null)
         {
             var id = Guid.NewGuid();
-            Call(t => S<ICDEFolderService>().Create(new CDEFolderDto { Id = id, ProjectId = projectId, ParentId = parentId, Name = name }, t));
+            Call(t => S<ICDEFolderService>().Create(new CDEFolderDto { Id = id, ProjectId = projectId, ParentId = parentId, Name = name, StateId = stateId }, t));
             return id;
         }
 
@@ -354,30 +354,40 @@ namespace WF_SQLite.Tests
             });
         }
 
-        /// <summary>"Tạo mặc định" creates the project's default root folders and shows them.</summary>
+        /// <summary>"Tạo mặc định" on a new data folder creates a root folder for each shipped CDE state, with that state, and
+        /// shows them; a file uploaded there is named by the shipped system attributes (project code, state, version).</summary>
         [Fact]
         public void CreateDefaultFolders()
         {
             var prj = NewProject("CDE default");
+            var code = "P" + prj.ToString("N").Substring(0, 4);
             UiThread.Run(() =>
             {
                 var uc = OpenCde(prj);
                 Reloads(uc, () => Click(uc, "bt_GetDefault"));
                 var stored = Stored(prj).Folders;
-                Assert.NotEmpty(stored);
+                var states = Call(t => S<ICDEStateService>().GetAll(t));
+                foreach (var n in new[] { "WIP", "SHARED", "PUBLISHED", "ARCHIVED" })
+                    Assert.Equal(states.Single(s => s.Name == n).Id, stored.Single(f => f.Name == n).StateId);
                 Assert.All(stored, f => Assert.Null(f.ParentId));
                 var tl = Tree(uc);
                 foreach (var f in stored) Assert.Equal(tl.Nodes[0], Node(tl, f.Name).ParentNode);
+                Upload(uc, "WIP", LocalFile("hoso.txt", "x"));
+                Reloads(uc, () => Click(uc, "bt_Refresh"));
+                var name = Node(tl, "hoso.txt").GetDisplayText(Ui.Get<TreeListColumn>(uc, "colFileName"));
+                Assert.True(name.StartsWith("hoso_") && name.Contains("_" + code + "_WIP_1") && name.EndsWith(".txt"), name);
                 CloseAll(uc);
             });
         }
 
-        /// <summary>Adding a folder: a name with a path character is refused and nothing is stored; a good name is stored under the chosen folder.</summary>
+        /// <summary>Adding a folder: a name with a path character is refused and nothing is stored; a good name is stored under the
+        /// chosen folder, and a file uploaded into it at once takes the folder's state.</summary>
         [Fact]
         public void AddFolderRefusesBadNameAndStoresGoodOne()
         {
             var prj = NewProject("CDE add folder");
-            var parent = NewFolder(prj, "Cha");
+            var wip = Call(t => S<ICDEStateService>().GetAll(t)).Single(s => s.Name == "WIP").Id;
+            var parent = NewFolder(prj, "Cha", stateId: wip);
             UiThread.Run(() =>
             {
                 var uc = OpenCde(prj);
@@ -396,6 +406,8 @@ namespace WF_SQLite.Tests
                 var made = Stored(prj).Folders.Single(f => f.Name == "Hồ sơ A");
                 Assert.Equal(parent, made.ParentId);
                 Assert.Equal(Node(tl, "Cha"), Node(tl, "Hồ sơ A").ParentNode);
+                Upload(uc, "Hồ sơ A", LocalFile("a.txt", "x"));
+                Assert.Equal(wip, Stored(prj).Files.Single().StateId);
                 CloseAll(uc);
             });
         }
@@ -582,7 +594,17 @@ namespace WF_SQLite.Tests
                 var fileId = Stored(prj).Files.Single().Id;
                 var node = Node(tl, "o.txt");
 
-                EditCell(tl, node, Ui.Get<TreeListColumn>(uc, "tlCol_State"), stateId);
+                // The ▾ of the state cell opens the list of the cell's own editor; the state picked there is stored
+                // when the user goes on to another cell.
+                Ui.ClickRowButton(tl, node, Ui.Get<TreeListColumn>(uc, "tlCol_State"), b => b.Kind == DevExpress.XtraEditors.Controls.ButtonPredefines.Combo);
+                var edit = Assert.IsAssignableFrom<PopupBaseEdit>(tl.ActiveEditor);
+                Assert.True(edit.IsPopupOpen);
+                var drop = (ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(edit);
+                var list = drop.Items.OfType<ToolStripControlHost>().SelectMany(h => All(h.Control).Prepend(h.Control)).OfType<ListBox>().Single();
+                list.SelectedIndex = list.Items.IndexOf(Call(t => S<ICDEStateService>().GetAll(t)).Single(s => s.Id == stateId).Name);
+                var item = list.GetItemRectangle(list.SelectedIndex);
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, item.X + 5, item.Y + 2, 0) });
+                Ui.ClickCell(tl, Node(tl, "Ô"), Ui.Get<TreeListColumn>(uc, "colFileName"), r => new Point(r.X + r.Width / 2, r.Y + r.Height / 2));
                 UiThread.WaitUntil(() => Stored(prj).Files.Single().StateId == stateId);
                 UiThread.WaitUntil(() => ((string)node.GetValue("StateName") ?? "").StartsWith("Đã duyệt"));
                 UiThread.Pump(300); // the screen takes edits again once its save has returned

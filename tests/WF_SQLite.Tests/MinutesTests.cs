@@ -420,10 +420,11 @@ namespace WF_SQLite.Tests
         public void Subcategory_AddByHandEditAndDelete()
         {
             var s = Seed("Cống Cái Lớn", 0);
-            string shownCategory = null;
+            string shownCategory = null, shownProject = null;
             var script = new Script { Question = Method(DialogResult.No) }.On<ucEdit_JobSubCategory>(uc =>
             {
                 shownCategory = Ui.Get<TextEdit>(uc, "txtCategory").EditValue as string;
+                shownProject = Ui.Get<TextEdit>(uc, "txtParent").EditValue as string;
                 if (shownCategory == null) return false;
                 Type(Ui.Get<TextEdit>(uc, "txtName"), "Nghiệm thu vật liệu");
                 Later(Ui.Get<SimpleButton>(uc, "bt_update"));
@@ -436,6 +437,7 @@ namespace WF_SQLite.Tests
                 WaitRow(uc, "Nghiệm thu vật liệu");
             });
             Assert.Equal(s.Name + " DM", shownCategory);
+            Assert.StartsWith(s.Name, shownProject);
             var sub = Call(ct => Svc<IJobSubCategoryService>().GetAllByCategoryId(s.Cate, ct)).Single(x => x.Name == "Nghiệm thu vật liệu");
 
             script = new Script().On<ucEdit_JobSubCategory>(uc =>

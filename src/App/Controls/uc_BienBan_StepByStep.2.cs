@@ -288,7 +288,7 @@ namespace WF_SQLite.App.Controls
                 return;
             }
             // EditValue is nullable here, and the check above guarantees .Value is present.
-            var uc = new ucEdit_JobCategory(_type.Value, id.Value, null, slke_parent.Text) { Mode = ActionTypeEnum.Create };
+            var uc = new ucEdit_JobCategory(_type.Value, id.Value, null, slke_parent.DisplayText) { Mode = ActionTypeEnum.Create };
             uc.ActionSucceed += Handler_ComponentChanged;
             uc.Mode = ActionTypeEnum.Create;
             var frm = CustomControlHelper.CreateFormToShowControl(uc, "Thêm danh mục");
@@ -348,7 +348,7 @@ namespace WF_SQLite.App.Controls
                         else if (dr1 == DialogResult.No)
                         {
                             {
-                                var uc = new ucEdit_BienBan(Job.Id, null, slke_parent.Text, null, isProcess);
+                                var uc = new ucEdit_BienBan(Job.Id, null, slke_parent.DisplayText, null, isProcess);
                                 uc.ActionSucceed += Handler_ComponentChanged;
                                 uc.Mode = ActionTypeEnum.Create;
                                 var frm = CustomControlHelper.CreateFormToShowControl(uc, "Thêm công tác", true, FormStartPosition.CenterParent, FormWindowState.Normal, true);

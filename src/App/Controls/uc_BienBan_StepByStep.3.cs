@@ -77,7 +77,7 @@ namespace WF_SQLite.App.Controls
                         }
                         else if (dr == DialogResult.No)
                         {
-                            var uc = new ucEdit_JobSubCategory(job.Id, null, slke_parent.Text, job.CategoryName);
+                            var uc = new ucEdit_JobSubCategory(job.Id, null, slke_parent.DisplayText, job.CategoryName);
                             uc.ActionSucceed += Handler_ComponentChanged;
                             uc.Mode = ActionTypeEnum.Add;
                             var form = uc.CreateFormToShowControl("Thêm phân loại", true, FormStartPosition.CenterParent);
@@ -87,7 +87,7 @@ namespace WF_SQLite.App.Controls
                     case ButtonActionTypeEnum.View:
                         // View and Edit need both _type and the selector's value. If either is
                         // empty, .Value throws and the general handler shows the error.
-                        var pc = new ucEdit_JobCategory(_type.Value, slke_parent.EditValue.Value, job.Id, slke_parent.Text);
+                        var pc = new ucEdit_JobCategory(_type.Value, slke_parent.EditValue.Value, job.Id, slke_parent.DisplayText);
                         pc.ActionSucceed += Handler_ComponentChanged;
                         pc.Mode = ActionTypeEnum.View;
                         var pf = pc.CreateFormToShowControl("Xem/Chỉnh sửa thông tin");
@@ -95,7 +95,7 @@ namespace WF_SQLite.App.Controls
                         break;
 
                     case ButtonActionTypeEnum.Edit:
-                        var pc2 = new ucEdit_JobCategory(_type.Value, slke_parent.EditValue.Value, job.Id, slke_parent.Text);
+                        var pc2 = new ucEdit_JobCategory(_type.Value, slke_parent.EditValue.Value, job.Id, slke_parent.DisplayText);
                         pc2.ActionSucceed += Handler_ComponentChanged;
                         pc2.Mode = ActionTypeEnum.Edit;
                         var pf2 = pc2.CreateFormToShowControl("Xem/Chỉnh sửa thông tin");

@@ -277,6 +277,8 @@ public static class Generic
             rows = numeric ? (desc ? rows.OrderByDescending(nkey) : rows.OrderBy(nkey))
                            : (desc ? rows.OrderByDescending(key, StringComparer.CurrentCultureIgnoreCase) : rows.OrderBy(key, StringComparer.CurrentCultureIgnoreCase));
         }
+        // By creation date, records with no date field come in the order in which they were created (the stored order).
+        else if (desc && SortField(J.S(J.F(q, "SortType")), new JsonObject { ["CreatedOn"] = null }) == "CreatedOn") rows = rows.Reverse();
         var list = rows.ToList();
         int count = list.Count;
         int size = (int)SizeKeys.Select(k => J.Num(q, k)).FirstOrDefault(n => n > 0);

@@ -209,6 +209,8 @@ namespace WF_SQLite.Tests
                     await Until(() => Rows(uc).Select(x => x.Name).SequenceEqual(new[] { "An Phát", "Bình Minh" }));
                     Ui.Get<ComboBoxEdit>(sorting, "cbb_Direction").SelectedIndex = 1; // "Giảm dần"
                     await Until(() => Rows(uc).Select(x => x.Name).SequenceEqual(new[] { "Bình Minh", "An Phát" }));
+                    Ui.Get<ComboBoxEdit>(sorting, "cbb_SortType").SelectedIndex = 1; // "Ngày khởi tạo": a contractor has no date, the newest first
+                    await Until(() => Rows(uc).Select(x => x.Name).SequenceEqual(new[] { "An Phát", "Bình Minh" }));
 
                     NewContractor(prj, "Cường Thịnh");
                     Ui.Get<SimpleButton>(uc, "btn_refresh").PerformClick();

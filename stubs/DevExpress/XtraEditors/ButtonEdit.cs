@@ -156,6 +156,9 @@ namespace DevExpress.XtraEditors
             }
             foreach (ToolStripItem old in dropDown.Items) if (old is ToolStripControlHost h && !(h.Control is PopupContainerControl)) h.Control.Dispose();
             dropDown.Items.Clear();
+            // The content keeps the font it was made and measured in: the drop-down's own font, larger
+            // under Mono, would show a list's rows and a calendar cut short.
+            content.Font = content.Font;
             var sz = Properties.PopupFormSize;
             if (sz.Width > 0 && sz.Height > 0) content.Size = sz;
             if (content.Width < Width) content.Width = Width;

@@ -337,10 +337,8 @@ namespace DevExpress.XtraEditors
             if (pc == null) return null;
             pc.OwnerEdit = this;
             pc.Parent?.Controls.Remove(pc);
-            // The popup shows the control whole, from its top, in the font it was designed with (the drop-down's
-            // own font would scale its content again under Mono).
+            // The popup shows the control whole, from its top (in the font it was designed with, as every popup).
             pc.Location = Point.Empty;
-            pc.Font = pc.Font;
             return pc;
         }
 

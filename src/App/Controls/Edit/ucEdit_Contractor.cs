@@ -64,8 +64,8 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
         base.Dispose(disposing);
     }
     /// <summary>
-    /// Load order matters. It prepares the row action editor, fills the three grids, loads
-    /// contractor types, resolves the mode, reloads the contractor, and binds the contractor last.
+    /// Load order matters. It prepares the row action editor, loads contractor types, resolves
+    /// the mode, reloads the contractor, then fills the three grids and binds the contractor last.
     /// Any failure shows the message and disposes the control.
     /// </summary>
     private async void ucEdit_Contractor_Load(object sender, EventArgs e)
@@ -82,18 +82,6 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
             var btEdit = repo_Command.Buttons.Single(x => x.Caption == "Edit");
             btEdit.Visible = false;
             repo_Command.CusButtonClick += Repo_Command_CusButtonClick;
-
-            // The grids bind to sorted copies, not to _Contractor's own lists. Every add or delete
-            // below therefore changes _Contractor's list and then rebinds a fresh sorted copy. If
-            // the DTO list is null, OrderBy throws and the load fails.
-            detailThanhPhanDtosBindingSource.DataSource = _Contractor.DetailThanhPhanDtos.OrderBy(x => x.SortId).ToList() ??
-                new();
-
-            contractorMachineDtoBindingSource.DataSource = _Contractor.ContractorMachineDtos.OrderBy(x => x.SortId).ToList() ??
-                new();
-
-            contractorCapacityDtoBindingSource.DataSource = _Contractor.ContractorCapacityDtos.OrderBy(x => x.SortId).ToList() ??
-                new();
 
             // Contractor types must be loaded before the investor branch, because that branch
             // looks up the investor type in resSource.Dto.
@@ -161,8 +149,20 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
                     item.Date = new DateTime(item.Year, 1, 1);
                 }
             }
-            // Binding happens last so the editors show whichever _Contractor the steps above
-            // settled on.
+            // The grids bind to sorted copies, not to _Contractor's own lists. Every add or delete
+            // below therefore changes _Contractor's list and then rebinds a fresh sorted copy. If
+            // the DTO list is null, OrderBy throws and the load fails.
+            detailThanhPhanDtosBindingSource.DataSource = _Contractor.DetailThanhPhanDtos.OrderBy(x => x.SortId).ToList() ??
+                new();
+
+            contractorMachineDtoBindingSource.DataSource = _Contractor.ContractorMachineDtos.OrderBy(x => x.SortId).ToList() ??
+                new();
+
+            contractorCapacityDtoBindingSource.DataSource = _Contractor.ContractorCapacityDtos.OrderBy(x => x.SortId).ToList() ??
+                new();
+
+            // Binding happens last so the grids and editors show whichever _Contractor the steps
+            // above settled on.
             ContractorBindingSource.DataSource = _Contractor;
         }
         catch (ObjectDisposedException) { /* Form đã bị đóng, bỏ qua */ }

@@ -55,8 +55,6 @@ namespace WF_SQLite.App.Controls
         }
         private async void uc_Contractor_Load(object sender, EventArgs e)
         {
-            slke_parent.Mode = JobTypeEnum.PROJECT;
-            slke_parent.LoadSetting(_projectId, null);
             // The custom action button editor is wired once at load time. It is given only to the
             // focused or last-clicked row in tl_data_CustomNodeCellEdit.
             repo.CusButtonClick += repositoryItemurp_ActionButtonEditRepository1_CusButtonClick;
@@ -68,6 +66,9 @@ namespace WF_SQLite.App.Controls
             }.ToList();
             uc_sorting1.SelectedSortType = QLTN.Domain.Enums.SYVILIOEnum.SortTypeEnum.DATE_CREATE;
             uc_sorting1.SelectedSortDirection = QLTN.Domain.Enums.SYVILIOEnum.SortDirectionEnum.DESC;
+            // The project is set last: it starts the first load, with the sort shown above.
+            slke_parent.Mode = JobTypeEnum.PROJECT;
+            slke_parent.LoadSetting(_projectId, null);
         }
         private async void LoadData()
         {

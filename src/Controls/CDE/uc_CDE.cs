@@ -672,6 +672,8 @@ namespace WF_SQLite.Controls.CDE
                             newRow["FilePath"] = retUpload.Dto.FilePath;
                             newRow["VersionNumber"] = retUpload.Dto.VersionNumber;
                             newRow["ParentId"] = newFile.FolderId ?? Guid.Empty;
+                            newRow["StateId"] = fd["StateId"];
+                            newRow["StateName"] = (object)_states.SingleOrDefault(s => s.Id == newFile.StateId)?.Name ?? DBNull.Value;
 
                             // Keeps the tree consistent with the grouping in LoadData. Existing
                             // files in the target folder with the same name are re-parented under

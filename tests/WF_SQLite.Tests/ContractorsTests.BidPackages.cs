@@ -41,6 +41,14 @@ namespace WF_SQLite.Tests
             return uc;
         }
 
+        /// <summary>Drops an editor's popup down and gives the control it shows.</summary>
+        static Control PopupOf(PopupBaseEdit edit)
+        {
+            edit.ShowPopup();
+            var drop = (ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(edit);
+            return drop.Items.OfType<ToolStripControlHost>().Single().Control;
+        }
+
         static List<BidPackageDto> Rows(uc_BidPackage uc)
         {
             var tl = Ui.Get<TreeList>(uc, "tl_data");
@@ -67,6 +75,11 @@ namespace WF_SQLite.Tests
                 using (var window = Window())
                 {
                     var uc = await OpenBidPackages(window, prj, 0);
+                    // A drop-down shows all its rows, a date box's calendar whole (in the font they were sized in).
+                    var direction = Ui.Get<ComboBoxEdit>(Ui.Get<Control>(uc, "uc_sorting1"), "cbb_Direction");
+                    var list = (ListBox)PopupOf(direction);
+                    Assert.True(list.ClientSize.Height >= list.Items.Count * list.ItemHeight, "the list shows part of its rows");
+                    direction.CancelPopup();
                     ClickLater(uc, () => Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick());
                     var ed = await DialogOpened<ucEdit_BidPackage>();
                     await Until(() => Ui.Get<BindingSource>(ed, "BidPackageBindingSource").DataSource is BidPackageDto && Ui.Get<TreeList>(ed, "tl_Contractor").DataSource != null);
@@ -75,6 +88,10 @@ namespace WF_SQLite.Tests
                     Type(Ui.Get<TextEdit>(ed, "textEdit1"), "Gói thầu xây lắp số 1");
                     Type(Ui.Get<SearchLookUpEdit>(ed, "comboBoxEdit1"), type);
 
+                    var calendar = (MonthCalendar)PopupOf(Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit"));
+                    var shown = calendar.Parent.RectangleToScreen(calendar.Parent.ClientRectangle);
+                    Assert.True(shown.Contains(calendar.RectangleToScreen(calendar.ClientRectangle)), "the calendar is cut");
+                    Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit").CancelPopup();
                     // Dates and the day count typed into the boxes: the handlers read the bound DTO.
                     TypeText(Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit"), new DateTime(2024, 3, 1).ToString("d"));
                     TypeText(Ui.Get<TextEdit>(ed, "ExecutionTimeTextEdit"), "30");
@@ -171,6 +188,11 @@ namespace WF_SQLite.Tests
                 using (var window = Window())
                 {
                     var uc = await OpenBidPackages(window, prj, 0);
+                    // A drop-down shows all its rows, a date box's calendar whole (in the font they were sized in).
+                    var direction = Ui.Get<ComboBoxEdit>(Ui.Get<Control>(uc, "uc_sorting1"), "cbb_Direction");
+                    var list = (ListBox)PopupOf(direction);
+                    Assert.True(list.ClientSize.Height >= list.Items.Count * list.ItemHeight, "the list shows part of its rows");
+                    direction.CancelPopup();
                     ClickLater(uc, () => Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick());
                     var ed = await DialogOpened<ucEdit_BidPackage>();
                     await Until(() => Ui.Get<BindingSource>(ed, "BidPackageBindingSource").DataSource is BidPackageDto);

@@ -200,6 +200,8 @@ namespace WF_SQLite.Tests
                     var tl = Ui.Get<TreeList>(uc, "tl_data");
                     await Until(() => tl.AllNodesCount == 2);
                     Assert.Equal(new[] { "1", "2" }, tl.GetNodeList().Select(n => n.GetValue("STT")?.ToString()));
+                    // The first load comes as the sort boxes show it: "Ngày khởi tạo", "Giảm dần", the newest first.
+                    Assert.Equal(new[] { "An Phát", "Bình Minh" }, Rows(uc).Select(x => x.Name));
 
                     var sorting = Ui.Get<WF_SQLite.App.Controls.M_SYVILIOControls.uc_sorting>(uc, "uc_sorting1");
                     Ui.Get<ComboBoxEdit>(sorting, "cbb_SortType").SelectedIndex = 0; // "Tên", still "Giảm dần"
@@ -303,7 +305,7 @@ namespace WF_SQLite.Tests
             Assert.Empty(ContractorsOf(prj));
         }
 
-        /// <summary>Row actions Edit (FIX) and View (VIEW): edit opens editable and saves; view opens read-only.</summary>
+        /// <summary>Row actions Edit (FIX) and View (VIEW): edit opens editable and saves, a second edit keeps the rows; view opens read-only.</summary>
         [Fact]
         public void EditAndViewContractor()
         {
@@ -323,6 +325,20 @@ namespace WF_SQLite.Tests
                     var name = Ui.Get<TextEdit>(ed, "UnitNameTextEdit");
                     Assert.False(name.ReadOnly);
                     Type(name, "Tên mới");
+                    Ui.Get<DevExpress.XtraLayout.TabbedControlGroup>(ed, "tabbedControlGroup1").SelectedTabPageIndex = 1;
+                    TypeInNewRow(Ui.Get<TreeList>(ed, "tl_Machine"), "MachineName", "Máy ủi");
+                    TypeInFocusedRow(Ui.Get<TreeList>(ed, "tl_Machine"), "MachineCode", "MU-1");
+                    Ui.Get<DevExpress.XtraLayout.TabbedControlGroup>(ed, "tabbedControlGroup1").SelectedTabPageIndex = 2;
+                    TypeInNewRow(Ui.Get<TreeList>(ed, "tl_Capacity"), "Date", new DateTime(2022, 1, 1));
+                    Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                    await Until(() => ed.IsDisposed);
+
+                    // Edited again before "Tải lại" (the list row is as loaded): the grids show and keep what was stored.
+                    ClickLater(uc, () => ClickRowButton(tl, row, Ui.Get<TreeListColumn>(uc, "col_Action"), "Edit"));
+                    ed = await DialogOpened<ucEdit_Contractor>();
+                    await Until(() => (Ui.Get<BindingSource>(ed, "ContractorBindingSource").DataSource as ContractorDto)?.Name == "Tên mới");
+                    Assert.Equal(new object[] { "Máy ủi" }, Ui.Get<TreeList>(ed, "tl_Machine").GetNodeList().Select(n => n.GetValue("MachineName")));
+                    Assert.Equal(new object[] { new DateTime(2022, 1, 1) }, Ui.Get<TreeList>(ed, "tl_Capacity").GetNodeList().Select(n => n.GetValue("Date")));
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                     await Until(() => ed.IsDisposed);
                     Ui.Get<SimpleButton>(uc, "btn_refresh").PerformClick();
@@ -338,7 +354,10 @@ namespace WF_SQLite.Tests
                     await Until(() => ed.IsDisposed);
                 }
             });
-            Assert.Equal("Tên mới", ContractorsOf(prj).Single().Name);
+            var saved = ContractorsOf(prj).Single();
+            Assert.Equal("Tên mới", saved.Name);
+            Assert.Equal(new[] { "Máy ủi|MU-1" }, saved.ContractorMachineDtos.Select(x => x.MachineName + "|" + x.MachineCode));
+            Assert.Equal(2022, saved.ContractorCapacityDtos.Single().Year);
         }
 
         class Dispatcher : ISnapshotQueueDispatcher

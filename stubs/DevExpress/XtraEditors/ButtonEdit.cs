@@ -261,7 +261,8 @@ namespace DevExpress.XtraEditors
 
         protected override Control CreatePopupControl()
         {
-            calendar = new MonthCalendar { MaxSelectionCount = 1 };
+            // Made in the menu font that drop-downs use: Mono draws no day numbers in the smaller control font.
+            calendar = new MonthCalendar { MaxSelectionCount = 1, Font = SystemFonts.MenuFont };
             if (EditValue is DateTime d && d >= calendar.MinDate && d <= calendar.MaxDate) calendar.SetDate(d);
             calendar.DateSelected += (s, e) => ClosePopupWith(KeepTime(e.Start), true);
             calendar.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) ClosePopupWith(KeepTime(calendar.SelectionStart), true); };

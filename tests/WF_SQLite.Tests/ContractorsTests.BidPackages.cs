@@ -91,6 +91,13 @@ namespace WF_SQLite.Tests
                     var calendar = (MonthCalendar)PopupOf(Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit"));
                     var shown = calendar.Parent.RectangleToScreen(calendar.Parent.ClientRectangle);
                     Assert.True(shown.Contains(calendar.RectangleToScreen(calendar.ClientRectangle)), "the calendar is cut");
+                    using (var image = new System.Drawing.Bitmap(calendar.Width, calendar.Height))
+                    {
+                        calendar.DrawToBitmap(image, new System.Drawing.Rectangle(0, 0, calendar.Width, calendar.Height));
+                        int dark = 0; // the days' digits, drawn between the title and "Today"
+                        for (int y = calendar.Height / 3; y < calendar.Height * 3 / 4; y++) for (int x = 0; x < calendar.Width; x++) { var p = image.GetPixel(x, y); if (p.R + p.G + p.B < 300) dark++; }
+                        Assert.True(dark > 500, "the calendar shows no days");
+                    }
                     Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit").CancelPopup();
                     // Dates and the day count typed into the boxes: the handlers read the bound DTO.
                     TypeText(Ui.Get<DateEdit>(ed, "BidOpeningDateDateEdit"), new DateTime(2024, 3, 1).ToString("d"));

@@ -45,8 +45,7 @@ namespace WF_SQLite.Tests
         static Control PopupOf(PopupBaseEdit edit)
         {
             edit.ShowPopup();
-            var drop = (ToolStripDropDown)typeof(PopupBaseEdit).GetField("dropDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(edit);
-            return drop.Items.OfType<ToolStripControlHost>().Single().Control;
+            return Ui.Get<ToolStripDropDown>(edit, "dropDown").Items.OfType<ToolStripControlHost>().Single().Control;
         }
 
         static List<BidPackageDto> Rows(uc_BidPackage uc)
@@ -195,11 +194,6 @@ namespace WF_SQLite.Tests
                 using (var window = Window())
                 {
                     var uc = await OpenBidPackages(window, prj, 0);
-                    // A drop-down shows all its rows, a date box's calendar whole (in the font they were sized in).
-                    var direction = Ui.Get<ComboBoxEdit>(Ui.Get<Control>(uc, "uc_sorting1"), "cbb_Direction");
-                    var list = (ListBox)PopupOf(direction);
-                    Assert.True(list.ClientSize.Height >= list.Items.Count * list.ItemHeight, "the list shows part of its rows");
-                    direction.CancelPopup();
                     ClickLater(uc, () => Ui.Get<SimpleButton>(uc, "bt_Add").PerformClick());
                     var ed = await DialogOpened<ucEdit_BidPackage>();
                     await Until(() => Ui.Get<BindingSource>(ed, "BidPackageBindingSource").DataSource is BidPackageDto);

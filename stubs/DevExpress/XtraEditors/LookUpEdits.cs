@@ -14,8 +14,8 @@ namespace DevExpress.XtraEditors
     /// <summary>Popup helpers shared by list editors.</summary>
     internal static class PopupLists
     {
-        /// <summary>A list box of texts; a click or Enter picks the row.</summary>
-        public static Control MakeList(IList<string> texts, int selected, Action<int> pick, int rows = 8, bool withSearch = false)
+        /// <summary>A list box of texts; a click or Enter picks the row. With groups, each row's group header line (not picked) goes above the rows of that group.</summary>
+        public static Control MakeList(IList<string> texts, int selected, Action<int> pick, int rows = 8, bool withSearch = false, IList<string> groups = null)
         {
             var list = new ListBox { IntegralHeight = false, BorderStyle = BorderStyle.None };
             var shown = new List<int>();
@@ -25,6 +25,7 @@ namespace DevExpress.XtraEditors
                 for (int i = 0; i < texts.Count; i++)
                 {
                     if (!string.IsNullOrEmpty(filter) && (texts[i] ?? "").IndexOf(filter, StringComparison.CurrentCultureIgnoreCase) < 0) continue;
+                    if (groups != null && (shown.Count == 0 || groups[shown.Last()] != groups[i])) { list.Items.Add(groups[i]); shown.Add(-1); }
                     list.Items.Add(texts[i] ?? ""); shown.Add(i);
                 }
                 list.EndUpdate();
@@ -32,15 +33,15 @@ namespace DevExpress.XtraEditors
             Fill(null);
             int sel = shown.IndexOf(selected);
             if (sel >= 0) list.SelectedIndex = sel;
-            void Pick() { if (list.SelectedIndex >= 0 && list.SelectedIndex < shown.Count) pick(shown[list.SelectedIndex]); }
+            void Pick() { if (list.SelectedIndex >= 0 && list.SelectedIndex < shown.Count && shown[list.SelectedIndex] >= 0) pick(shown[list.SelectedIndex]); }
             list.MouseClick += (s, e) => { if (list.IndexFromPoint(e.Location) >= 0) Pick(); };
             list.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) { Pick(); e.Handled = true; } };
-            int h = Math.Max(1, Math.Min(rows, Math.Max(1, texts.Count))) * (list.ItemHeight + 1) + 4;
+            int h = Math.Max(1, Math.Min(rows, Math.Max(1, shown.Count))) * (list.ItemHeight + 1) + 4;
             if (!withSearch) { list.Size = new Size(200, h); return list; }
             var panel = new Panel { Size = new Size(260, Math.Max(h, 120) + 26) };
             var find = new TextBox { Dock = DockStyle.Top };
             list.Dock = DockStyle.Fill;
-            find.TextChanged += (s, e) => { Fill(find.Text); if (list.Items.Count > 0) list.SelectedIndex = 0; };
+            find.TextChanged += (s, e) => { Fill(find.Text); if (list.Items.Count > 0) list.SelectedIndex = shown.FindIndex(i => i >= 0); };
             find.KeyDown += (s, e) =>
             {
                 if (e.KeyCode == Keys.Enter) { Pick(); e.Handled = true; }
@@ -188,6 +189,14 @@ namespace DevExpress.XtraEditors
                     idx => { SelectInView(view, idx); ClosePopupWith(EditValue, true); }, null);
                 readChecks = (Func<List<int>>)box.Tag;
                 return box;
+            }
+            // A view grouped by a column (GroupIndex 0 or more) lists its rows by that column's value, each group under "Caption: value".
+            var grouped = Properties.View?.Columns.Where(col => col.GroupIndex >= 0).OrderBy(col => col.GroupIndex).FirstOrDefault();
+            if (!Properties.IsMultiSelect && grouped != null)
+            {
+                var byGroup = Properties.GetRows().Cast<object>().OrderBy(r => Properties.GetRowValue(r, grouped.FieldName)).ToList();
+                return PopupLists.MakeList(byGroup.Select(r => Properties.RowText(r)).ToList(), byGroup.IndexOf(GetSelectedDataRow()), i => ClosePopupWith(Properties.GetKeyValue(byGroup[i]), true), 10, true,
+                    byGroup.Select(r => grouped.GetCaption() + ": " + Properties.GetRowValue(r, grouped.FieldName)).ToList());
             }
             if (!Properties.IsMultiSelect) return base.CreatePopupControl();
             var rows = Properties.GetRows().Cast<object>().ToList();

@@ -51,6 +51,7 @@ namespace WF_SQLite
             // 
             cbb_Form.Location = new System.Drawing.Point(176, 7);
             cbb_Form.Name = "cbb_Form";
+            cbb_Form.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             cbb_Form.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             cbb_Form.Size = new System.Drawing.Size(280, 20);
             cbb_Form.TabIndex = 1;

@@ -149,6 +149,7 @@ namespace WF_SQLite.App.Controls
             // de_Start
             // 
             this.de_Start.Name = "de_Start";
+            this.de_Start.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.de_Start.Properties.DisplayFormat.FormatString = "dd/MM/yyyy";
             this.de_Start.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.de_Start.Properties.EditFormat.FormatString = "dd/MM/yyyy";
@@ -159,6 +160,7 @@ namespace WF_SQLite.App.Controls
             // de_Finish
             // 
             this.de_Finish.Name = "de_Finish";
+            this.de_Finish.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.de_Finish.Properties.DisplayFormat.FormatString = "dd/MM/yyyy";
             this.de_Finish.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.de_Finish.Properties.EditFormat.FormatString = "dd/MM/yyyy";
@@ -169,6 +171,7 @@ namespace WF_SQLite.App.Controls
             // look_Unit
             // 
             this.look_Unit.Name = "look_Unit";
+            this.look_Unit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.look_Unit.Properties.NullText = "[Chọn đơn vị]";
             this.look_Unit.Properties.ShowHeader = false;
             this.look_Unit.Properties.ShowFooter = false;

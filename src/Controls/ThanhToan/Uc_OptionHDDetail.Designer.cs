@@ -52,6 +52,7 @@ namespace WF_SQLite.Controls.ThanhToan
             de_StartDate.EditValue = null;
             de_StartDate.Location = new System.Drawing.Point(100, 78);
             de_StartDate.Name = "de_StartDate";
+            de_StartDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             de_StartDate.Properties.DisplayFormat.FormatString = "dd/MM/yyyy";
             de_StartDate.Properties.EditFormat.FormatString = "dd/MM/yyyy";
             de_StartDate.Size = new System.Drawing.Size(248, 20);
@@ -69,6 +70,7 @@ namespace WF_SQLite.Controls.ThanhToan
             de_EndDate.EditValue = null;
             de_EndDate.Location = new System.Drawing.Point(100, 106);
             de_EndDate.Name = "de_EndDate";
+            de_EndDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             de_EndDate.Properties.DisplayFormat.FormatString = "dd/MM/yyyy";
             de_EndDate.Properties.EditFormat.FormatString = "dd/MM/yyyy";
             de_EndDate.Size = new System.Drawing.Size(248, 20);

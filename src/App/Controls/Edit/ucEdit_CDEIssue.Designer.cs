@@ -84,6 +84,7 @@ namespace WF_SQLite.App.Controls.Edit
             // cbe_Status
             // 
             this.cbe_Status.Name = "cbe_Status";
+            this.cbe_Status.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.cbe_Status.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             this.cbe_Status.StyleController = this.layoutControl1;
             this.cbe_Status.TabIndex = 4;
@@ -91,6 +92,7 @@ namespace WF_SQLite.App.Controls.Edit
             // de_DueDate
             // 
             this.de_DueDate.Name = "de_DueDate";
+            this.de_DueDate.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             this.de_DueDate.Properties.DisplayFormat.FormatString = "dd/MM/yyyy";
             this.de_DueDate.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
             this.de_DueDate.Properties.EditFormat.FormatString = "dd/MM/yyyy";

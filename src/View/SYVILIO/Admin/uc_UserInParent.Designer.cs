@@ -56,6 +56,7 @@ namespace WF_SQLite.View.SYVILIO.Admin
             // 
             lue_User.Location = new System.Drawing.Point(80, 41);
             lue_User.Name = "lue_User";
+            lue_User.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             lue_User.Properties.DisplayMember = "Email";
             lue_User.Properties.NullText = "[Chọn người dùng]";
             lue_User.Properties.ValueMember = "Id";

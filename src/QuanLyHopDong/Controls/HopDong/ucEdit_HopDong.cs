@@ -890,7 +890,6 @@ namespace QuanLyHopDong.Controls.HopDong
             bt_Cancel.Appearance.Font = new Font("Tahoma", 8.25F, FontStyle.Bold);
             bt_Cancel.Appearance.Options.UseBackColor = true;
             bt_Cancel.Appearance.Options.UseFont = true;
-            bt_Cancel.DialogResult = DialogResult.Cancel;
             bt_Cancel.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
             bt_Cancel.ImageOptions.SvgImage = WF_SQLite.Properties.Resources.actions_deletecircled;
             bt_Cancel.ImageOptions.SvgImageSize = new Size(16, 16);

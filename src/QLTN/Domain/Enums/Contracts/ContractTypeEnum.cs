@@ -1,7 +1,9 @@
+using System.ComponentModel.DataAnnotations;
+
 namespace QLTN.Domain.Enums.Contracts
 {
     public enum ContractTypeEnum
     {
-        HopDongDotThanhToan = 0,
+        [Display(Name = "Đợt thanh toán")] HopDongDotThanhToan = 0,
     }
 }

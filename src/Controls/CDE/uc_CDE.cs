@@ -1006,9 +1006,12 @@ namespace WF_SQLite.Controls.CDE
                     WF_SQLite.App.UcHelper.MessageShower.ShowError($"Không thể đổi tên: {retCreateDefault.MESSAGE_SHOWINGCONTENT}",context : "bt_rename_Click");
                     return;
                 }
-                // After the server accepts the name, only FileName is updated locally. The derived
-                // name columns recompute from it.
+                // After the server accepts the name, FileName and the name and extension it splits
+                // into are updated locally, as a reload gives them. The derived name columns
+                // recompute from them.
                 tl_data.FocusedNode.SetValue("FileName", newFolder);
+                tl_data.FocusedNode.SetValue("FileNameWithoutExtension", Path.GetFileNameWithoutExtension(newFolder));
+                tl_data.FocusedNode.SetValue("Extension", Path.GetExtension(newFolder));
             }
             catch (ObjectDisposedException)
             {

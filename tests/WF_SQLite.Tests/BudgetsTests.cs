@@ -385,6 +385,11 @@ namespace WF_SQLite.Tests
                     InDialog<uc_BudgetPeriod>(() => periodBox.PerformClick(periodBox.Properties.Buttons.Cast<EditorButton>().First(b => b.Caption == "List")), (pu, pdlg) =>
                     {
                         UiThread.Pump(500);
+                        // The date box shows its ▾; a click on it opens the calendar.
+                        var start = Ui.Get<DateEdit>(pu, "de_Start");
+                        Ui.Get<List<Button>>(start, "shownButtons").Single().PerformClick();
+                        Assert.True(start.IsPopupOpen, "the date box opens no calendar");
+                        start.CancelPopup();
                         Set(Ui.Get<BaseEdit>(pu, "txt_Name"), "BG lookups 2030");
                         Set(Ui.Get<BaseEdit>(pu, "de_Start"), new DateTime(2030, 1, 1));
                         Set(Ui.Get<BaseEdit>(pu, "de_Finish"), new DateTime(2030, 12, 31));

@@ -177,6 +177,45 @@ namespace WF_SQLite.Tests
 
         static Form Window() => new Form { Width = 1300, Height = 750, StartPosition = FormStartPosition.Manual };
 
+        /// <summary>A click on the drop-down list's line that starts with text: the mouse selects it, the list's click handler acts.</summary>
+        static void ClickLine(Control popup, string text)
+        {
+            var list = popup as ListBox ?? popup.Controls.OfType<ListBox>().Single();
+            list.SelectedIndex = list.Items.Cast<string>().ToList().FindIndex(s => s.StartsWith(text));
+            var r = list.GetItemRectangle(list.SelectedIndex);
+            typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(list, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 5, r.Y + 2, 0) });
+        }
+
+        /// <summary>
+        /// The project picker's "Sắp xếp" box: grouped by "Cấp công trình", the picker lists each project under its
+        /// level's header line; a header is not picked, a project under it is.
+        /// </summary>
+        [Fact]
+        public void ProjectPicker_GroupedByLevel_ListsProjectsUnderTheirLevel()
+        {
+            var three = new ProjectDto { Id = Guid.NewGuid(), Code = "NT-cấp-3", Name = "Dự án NT cấp 3", ConstructionLevel = 3 };
+            var four = new ProjectDto { Id = Guid.NewGuid(), Code = "NT-cấp-4", Name = "Dự án NT cấp 4", ConstructionLevel = 4 };
+            foreach (var p in new[] { three, four }) Assert.True(Call(() => Svc<IProjectService>().Create(p, None)).MESSAGE_TYPECODE);
+            RunUi(async () =>
+            {
+                using (var window = Window())
+                {
+                    var uc = await OpenContractors(window, three.Id);
+                    var parent = Ui.Get<uc_Parent>(uc, "slke_parent");
+                    var picker = Ui.Get<SearchLookUpEdit>(parent, "slke_parent");
+                    ClickLine(PopupOf(Ui.Get<ComboBoxEdit>(parent, "ccbe_Group")), "Cấp công trình");
+                    var popup = PopupOf(picker);
+                    var lines = popup.Controls.OfType<ListBox>().Single().Items.Cast<string>().ToList();
+                    string HeaderOf(string name) => lines.Take(lines.FindIndex(s => s.StartsWith(name))).LastOrDefault(s => s.StartsWith("Cấp công trình: "));
+                    Assert.Equal(("Cấp công trình: 3", "Cấp công trình: 4"), (HeaderOf(three.Name), HeaderOf(four.Name)));
+                    ClickLine(popup, "Cấp công trình: 4");
+                    Assert.True(picker.IsPopupOpen && parent.EditValue == three.Id, "a header line was picked");
+                    ClickLine(popup, four.Name);
+                    Assert.Equal(four.Id, parent.EditValue);
+                }
+            });
+        }
+
         static List<ContractorDto> Rows(uc_Contractor uc) =>
             Ui.Get<TreeList>(uc, "tl_data").GetNodeList().Select(n => (ContractorDto)Ui.Get<TreeList>(uc, "tl_data").GetDataRecordByNode(n)).ToList();
 

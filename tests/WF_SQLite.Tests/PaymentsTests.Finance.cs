@@ -85,7 +85,7 @@ namespace WF_SQLite.Tests
         /// <summary>
         /// uc_Finance: "add contract" opens ucEdit_HopDong; a contract without contractor is refused with
         /// a warning and nothing stored, a complete one is created and listed; "add" on its row adds a
-        /// payment instalment under it; edit saves a change; view opens without saving; a contract with
+        /// payment instalment under it; edit saves a change; view opens without saving, and its "Hủy bỏ" closes it only when answered Yes; a contract with
         /// instalments is not deleted, the instalment is.
         /// </summary>
         [Fact]
@@ -146,17 +146,23 @@ namespace WF_SQLite.Tests
                 TreeAction(uc, hd.Id, "Edit");
                 UiThread.WaitUntil(() => FinanceContracts(projectId).Any(x => x.Name == "Hợp đồng thi công cống D600"), 60000);
 
-                // View the instalment: nothing to save; closed with "Hủy bỏ".
-                bool? canSave = null;
+                // View the instalment: nothing to save; "Hủy bỏ" answered No keeps the dialog, Yes closes it.
+                bool? canSave = null, keptOnNo = null;
                 Drive("Đợt thanh toán - Hợp đồng thi công cống D600", form =>
                 {
                     var ed = ContractEditor(form);
                     canSave = Ui.Get<SimpleButton>(ed, "bt_update").Enabled;
+                    var answer = UiThread.Answer;
+                    UiThread.Answer = f => f == form ? (DialogResult?)null : DialogResult.No;
+                    Ui.Get<SimpleButton>(ed, "bt_Cancel").PerformClick();
+                    keptOnNo = !ed.IsDisposed && form.DialogResult == DialogResult.None;
+                    UiThread.Answer = answer;
                     Ui.Get<SimpleButton>(ed, "bt_Cancel").PerformClick();
                 }, DialogResult.Yes);
                 UiThread.WaitUntil(() => FinanceRows(uc).Any(x => x.Name == "Hợp đồng thi công cống D600"), 60000);
                 TreeAction(uc, dot.Id, "View");
                 Assert.False(canSave);
+                Assert.True(keptOnNo, "No closed the dialog");
 
                 // Delete: the contract still has an instalment; the instalment goes.
                 Drive("-", f => { }, DialogResult.Yes);

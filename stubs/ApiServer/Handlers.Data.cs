@@ -274,15 +274,22 @@ public static partial class Handlers
         return Arr(list);
     }
 
-    /// <summary>Categories or subcategories with TotalDocument / TotalDoneDocument counted from their records; a subcategory carries its category's current name, as a server joining them gives it.</summary>
+    /// <summary>A copy of a subcategory with its category's current name, as a server joining them gives it.</summary>
+    static JsonObject WithCategoryName(Ctx c, JsonObject sub)
+    {
+        var x = J.Clone(sub);
+        J.Set(x, "CategoryName", J.Str(c.Db.Find("JobCategory", J.Str(sub, "CategoryId")), "Name"));
+        return x;
+    }
+
+    /// <summary>Categories or subcategories (with their category's current name) with TotalDocument / TotalDoneDocument counted from their records.</summary>
     static IEnumerable<JsonObject> Counted(Ctx c, List<JsonObject> rows, string link)
     {
         return rows.Select(r =>
         {
             var subIds = link == "CategoryId" ? By(c, "JobSubCategory", "CategoryId", J.Str(r, "Id")).Select(s => J.Str(s, "Id")).ToList() : new List<string> { J.Str(r, "Id") };
             var recs = c.Rows("BienBan").Where(b => subIds.Any(s => J.Same(J.F(b, "SubCategoryId"), s))).ToList();
-            var x = J.Clone(r);
-            if (link == "SubCategoryId") J.Set(x, "CategoryName", J.Str(c.Db.Find("JobCategory", J.Str(r, "CategoryId")), "Name"));
+            var x = link == "SubCategoryId" ? WithCategoryName(c, r) : J.Clone(r);
             J.Set(x, "TotalDocument", recs.Count);
             J.Set(x, "TotalDoneDocument", recs.Count(b => J.Bool(b, "IsDone")));
             return x;
@@ -417,7 +424,7 @@ public static partial class Handlers
         On("BienBan/GetByProcessId", c => R.Ok(MinutesList(c, "ProcessId", c.Arg(0))));
         On("JobCategory/getallbyprojectId", c => R.List(Counted(c, MinutesOf(c, "ProjectId", c.Arg(0)).Cates, "CategoryId")));
         On("JobCategory/getallbyprocessId", c => R.List(Counted(c, MinutesOf(c, "ProcessId", c.Arg(0)).Cates, "CategoryId")));
-        On("JobSubCategory/GetById", c => { var sub = c.Db.Find("JobSubCategory", c.Arg(0)); return R.One(sub == null ? null : Counted(c, new List<JsonObject> { sub }, "SubCategoryId").First()); });
+        On("JobSubCategory/GetById", c => { var sub = c.Db.Find("JobSubCategory", c.Arg(0)); return R.One(sub == null ? null : WithCategoryName(c, sub)); });
         On("JobSubCategory/getallbycategoryId", c => R.List(Counted(c, By(c, "JobSubCategory", "CategoryId", c.Arg(0)).OrderBy(r => J.Num(r, "SortId")).ToList(), "SubCategoryId")));
         On("Job/GetDefaultByProject", c =>
         {

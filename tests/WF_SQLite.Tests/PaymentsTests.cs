@@ -96,8 +96,13 @@ namespace WF_SQLite.Tests
         }
 
         /// <summary>Clicks a group ("Nghiệm thu", "Thanh toán") of the stage form's footer menu.</summary>
-        static void FooterGroup(Form form, string caption) =>
-            ((DevExpress.XtraBars.BarButtonItem)Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter").ItemLinks.First(l => l.Item.Caption == caption).Item).PerformClick();
+        static void FooterGroup(Form form, string caption)
+        {
+            var bar = Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter");
+            // The footer's groups load on their own, after the form opens.
+            UiThread.WaitUntil(() => bar.ItemLinks.Any(l => l.Item.Caption == caption), 60000);
+            ((DevExpress.XtraBars.BarButtonItem)bar.ItemLinks.First(l => l.Item.Caption == caption).Item).PerformClick();
+        }
 
         static T Find<T>(Control root) where T : Control
         {
@@ -288,7 +293,8 @@ namespace WF_SQLite.Tests
                             try
                             {
                                 var sc = Ui.Get<DevExpress.XtraSpreadsheet.SpreadsheetControl>(form, "spreadsheetControl1");
-                                UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục"), 60000);
+                                // The footer's groups load on their own: the active one is opened once they are in.
+                                UiThread.WaitUntil(() => LastShown().Contains("Hợp đồng chưa có phụ lục") && Ui.Get<DevExpress.XtraBars.Bar>(Find<Uc_MenuTT>(form), "barMenuFooter")?.ItemLinks.Count > 0, 60000);
                                 Ui.Get<SimpleButton>(form, "btn_ImportExcel").PerformClick();
                                 UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Phụ lục HĐ"), 60000);
                                 var pl = sc.Document.Worksheets["Phụ lục HĐ"];

@@ -119,6 +119,7 @@ namespace WF_SQLite.Tests
                 var hd = Assert.Single(FinanceContracts(projectId));
                 Assert.Equal(("HĐ-01/2025", "Hợp đồng thi công cống", contractorId, "Trọn gói", 1200000000m, (Guid?)null),
                     (hd.Code, hd.Name, hd.ContractorId.Value, hd.Type, hd.TotalValue.Value, hd.ParentId));
+                Assert.Equal("Đợt thanh toán", Ui.Get<DevExpress.XtraTreeList.TreeList>(uc, "tl_data").FindNodeByKeyID(hd.Id).GetDisplayText(Ui.Get<DevExpress.XtraTreeList.Columns.TreeListColumn>(uc, "colCategory")));
 
                 // Add an instalment under it.
                 Drive("Đợt thanh toán - Hợp đồng thi công cống", form =>

@@ -90,6 +90,7 @@ namespace DevExpress.XtraGrid.Internal
             }
         }
 
+        /// <summary>A cell's text; an enum value shows its [Display(Name)] where it has one, as DevExpress's cells do.</summary>
         public static string Format(object value, string formatString)
         {
             if (value == null || value is DBNull) return "";
@@ -101,6 +102,8 @@ namespace DevExpress.XtraGrid.Internal
                 }
                 catch (FormatException) { }
             }
+            if (value is Enum) return value.GetType().GetField(value.ToString())?.GetCustomAttributes(typeof(System.ComponentModel.DataAnnotations.DisplayAttribute), false)
+                .Cast<System.ComponentModel.DataAnnotations.DisplayAttribute>().FirstOrDefault()?.GetName() ?? value.ToString();
             return value.ToString();
         }
 

@@ -24,7 +24,8 @@ namespace DevExpress.XtraBars.Alerter
             int open = Application.OpenForms.OfType<AlertForm>().Count();
             form.Location = new Point(area.Right - form.Width - 8, area.Bottom - (form.Height + 8) * (open + 1));
             var timer = new Timer { Interval = Math.Max(500, AutoFormDelay) };
-            timer.Tick += (s, e) => { timer.Dispose(); if (!form.IsDisposed) form.Close(); };
+            // A question open now has disabled the notice (a modal dialog disables the other forms), and Mono closes no disabled form.
+            timer.Tick += (s, e) => { timer.Dispose(); if (!form.IsDisposed) { form.Enabled = true; form.Close(); } };
             form.FormClosed += (s, e) => timer.Dispose();
             form.Show();
             timer.Start();

@@ -60,6 +60,7 @@ namespace WF_SQLite.App.Controls.Edit
         /// </summary>
         private async void ucEdit_BidPackage_Load(object sender, EventArgs e)
         {
+            bool waitShown = false;
             try
             {
                 var resSource = await _biddingTypeService.GetAll(_cts.Token);
@@ -72,9 +73,11 @@ namespace WF_SQLite.App.Controls.Edit
                 if (_BidPackageId != null)
                 {
                     WaitFormHelper.ShowWaitForm("Đang tải thông tin gói thầu", "Vui lòng chờ");
+                    waitShown = true;
                     var ret = await _BidPackageService.GetById(_BidPackageId.Value, _cts.Token);
                     _cts.Token.ThrowIfCancellationRequested();
                     WaitFormHelper.CloseWaitForm();
+                    waitShown = false;
                     if (ret.MESSAGE_TYPECODE == false)
                     {
                         MessageShower.ShowWarning($"Không thể tải thông tin gói thầu");
@@ -91,6 +94,7 @@ namespace WF_SQLite.App.Controls.Edit
                 }
                 var Bpk = BidPackageBindingSource.DataSource as BidPackageDto;
                 WaitFormHelper.ShowWaitForm("Đang tải danh sách nhà thầu", "Vui lòng chờ");
+                waitShown = true;
                 QueryParameter queryParams = new QueryParameter()
                 {
                     SortDirection = SortDirectionEnum.ASC,
@@ -99,6 +103,7 @@ namespace WF_SQLite.App.Controls.Edit
                 var retCtts = await _contractorService.GetPagingByProjectId(_projectId, queryParams, _cts.Token);
                 _cts.Token.ThrowIfCancellationRequested();
                 WaitFormHelper.CloseWaitForm();
+                waitShown = false;
                 if (retCtts.MESSAGE_TYPECODE == false)
                 {
                     MessageShower.ShowWarning($"Không thể tải thông tin nhà thầu");
@@ -127,9 +132,18 @@ namespace WF_SQLite.App.Controls.Edit
             catch (OperationCanceledException) { }
             catch (Exception ex)
             {
+                if (waitShown)
+                {
+                    WaitFormHelper.CloseWaitForm();
+                    waitShown = false;
+                }
                 if (IsDisposed) return;
 
                 MessageShower.ShowError($"Lỗi: {ex.Message}", "Cảnh báo lỗi");
+            }
+            finally
+            {
+                if (waitShown) WaitFormHelper.CloseWaitForm();
             }
         }
         [Category("SYVILIO"), Description("SYVILIOMode")]

@@ -351,6 +351,7 @@ namespace WF_SQLite.App.Controls
             // gridColumn2
             // 
             gridColumn2.Caption = "Mã";
+            gridColumn2.FieldName = "Code";
             gridColumn2.Name = "gridColumn2";
             gridColumn2.Visible = true;
             gridColumn2.VisibleIndex = 1;

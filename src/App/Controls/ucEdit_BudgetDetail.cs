@@ -84,6 +84,8 @@ namespace WF_SQLite.App.Controls
                 // Set only after the cost list is filled, which turns on GetSubCost for later
                 // changes.
                 _isLoaded = true;
+                if (_period.CostId != null)
+                    await GetSubCost();
             }
             catch (ObjectDisposedException)
             {
@@ -158,6 +160,8 @@ namespace WF_SQLite.App.Controls
                 }
 
                 subCostDtoBindingSource.DataSource = res.Dto;
+                if (_period != null && !res.Dto.Any(x => x.Id == _period.SubCostId))
+                    _period.SubCostId = null;
             }
             catch (ObjectDisposedException)
             {

@@ -41,6 +41,8 @@ namespace WF_SQLite.App.Controls
         {
             InitializeComponent();
             AddImageButtonToPeriodEdit();
+            foreach (var edit in dataLayoutControl1.Controls.OfType<BaseEdit>())
+                edit.TextChanged += custemTexes_TextChanged;
         }
 
         private void InitEHs()
@@ -159,65 +161,80 @@ namespace WF_SQLite.App.Controls
         private void SuccessAction()
         {
             WaitDialogHelper.ShowWaitForm("Đang cập nhật dữ liệu");
-            dataLayoutControl1.Update();
-            if (validationProvider1.Validate() != false)
+            apiResult = null;
+            try
             {
-                var slke = (List<ProjectManagementProcessDto>)slke_Process.GetMultiSelectValue<ProjectManagementProcessDto>();
-                // The picker allows several processes, but only the last selected one becomes
-                // ProjectManagementProcessId. All selected ids go to GroupProcessIds.
-                var managementProcess = slke.LastOrDefault();
-                // If nothing is selected, GroupProcessIds and ProjectManagementProcessId keep
-                // their previous values and are not cleared.
-                if (slke != null && slke.Any())
+                dataLayoutControl1.Update();
+                if (validationProvider1.Validate() != false)
                 {
-                    var ids = slke.Select(j => j.Id).ToArray();
-                    getData.GroupProcessIds = ids;
-                    getData.ProjectManagementProcessId = managementProcess?.Id;
-                }
-                // The state picker also allows several choices, but only the last one is stored as
-                // ProjectStateId. If nothing is picked, the value becomes null.
-                var sltEState = slke_StateInProject.GetMultiSelectValue<ProjectStateDto>().LastOrDefault();
-                // An empty Id marks a new project. InitValidate and LoadData both set a non-empty
-                // Id, so those paths go to Update instead of Create.
-                if (getData.Id == Guid.Empty)
-                {
-                    //Validate dự án
-                    ProjectService projectService = new ProjectService();
-                    // Validation runs while Id is still Guid.Empty. The new Guid is assigned only
-                    // after it passes, so a rejected project never gets an Id.
-                    ValidationResult reusult = projectService.Validator(getData);
-                    if (!reusult.IsValid)
+                    var slke = (List<ProjectManagementProcessDto>)slke_Process.GetMultiSelectValue<ProjectManagementProcessDto>();
+                    // The picker allows several processes, but only the last selected one becomes
+                    // ProjectManagementProcessId. All selected ids go to GroupProcessIds.
+                    var managementProcess = slke.LastOrDefault();
+                    // If nothing is selected, GroupProcessIds and ProjectManagementProcessId keep
+                    // their previous values and are not cleared.
+                    if (slke != null && slke.Any())
                     {
-                        // The wait form must be closed before returning, or it would stay on
-                        // screen behind the message box.
-                        WaitDialogHelper.CloseWaitForm();
-                        XtraMessageBox.Show(String.Join("\n", reusult.Errors.Select(e => e.ErrorMessage)), "Thông báo");
-                        return;
+                        var ids = slke.Select(j => j.Id).ToArray();
+                        getData.GroupProcessIds = ids;
+                        getData.ProjectManagementProcessId = managementProcess?.Id;
                     }
+                    // The state picker also allows several choices, but only the last one is stored as
+                    // ProjectStateId. If nothing is picked, the value becomes null.
+                    var sltEState = slke_StateInProject.GetMultiSelectValue<ProjectStateDto>().LastOrDefault();
+                    // An empty Id marks a new project. InitValidate and LoadData both set a non-empty
+                    // Id, so those paths go to Update instead of Create.
+                    if (getData.Id == Guid.Empty)
+                    {
+                        //Validate dự án
+                        ProjectService projectService = new ProjectService();
+                        // Validation runs while Id is still Guid.Empty. The new Guid is assigned only
+                        // after it passes, so a rejected project never gets an Id.
+                        ValidationResult reusult = projectService.Validator(getData);
+                        if (!reusult.IsValid)
+                        {
+                            // The wait form must be closed before returning, or it would stay on
+                            // screen behind the message box.
+                            WaitDialogHelper.CloseWaitForm();
+                            XtraMessageBox.Show(String.Join("\n", reusult.Errors.Select(e => e.ErrorMessage)), "Thông báo");
+                            return;
+                        }
 
 
-                    getData.ProjectStateId = sltEState?.Id;
-                    getData.Id = Guid.NewGuid();
-                    apiResult = projectwebService.Create(getData);
-                    if (apiResult.Success)
-                    {
-                        // The log entry is written only when the service reports success. It holds
-                        // the whole DTO as JSON, including the Id generated above.
-                        LogHelper.AppLog(LogEventEnum.createPROJECT, getData.Id, JsonConvert.SerializeObject(getData));
-                        XtraMessageBox.Show("Cập nhật thành công", "Thông báo");
+                        getData.ProjectStateId = sltEState?.Id;
+                        getData.Id = Guid.NewGuid();
+                        apiResult = projectwebService.Create(getData);
+                        if (apiResult.Success)
+                        {
+                            // The log entry is written only when the service reports success. It holds
+                            // the whole DTO as JSON, including the Id generated above.
+                            LogHelper.AppLog(LogEventEnum.createPROJECT, getData.Id, JsonConvert.SerializeObject(getData));
+                            XtraMessageBox.Show("Cập nhật thành công", "Thông báo");
+                        }
                     }
+                    else
+                    {
+                        getData.ProjectStateId = sltEState?.Id;
+                        apiResult = projectwebService.Update(getData);
+                        if (apiResult.Success)
+                        {
+                            LogHelper.AppLog(LogEventEnum.updatePROJECT, getData.Id, JsonConvert.SerializeObject(getData));
+                            XtraMessageBox.Show("Cập nhật thành công", "Thông báo");
+                        }
+                    }
+                    if (!apiResult.Success)
+                        XtraMessageBox.Show("Cập nhật không thành công", "Thông báo");
+                    WaitDialogHelper.CloseWaitForm();
                 }
                 else
                 {
-                    getData.ProjectStateId = sltEState?.Id;
-                    apiResult = projectwebService.Update(getData);
-                    if (apiResult.Success)
-                    {
-                        LogHelper.AppLog(LogEventEnum.updatePROJECT, getData.Id, JsonConvert.SerializeObject(getData));
-                        XtraMessageBox.Show("Cập nhật thành công", "Thông báo");
-                    }
+                    WaitDialogHelper.CloseWaitForm();
                 }
+            }
+            catch
+            {
                 WaitDialogHelper.CloseWaitForm();
+                throw;
             }
         }
 
@@ -239,6 +256,8 @@ namespace WF_SQLite.App.Controls
                         if (XtraMessageBox.Show("Bạn có muốn cập nhật thông tin?", "Thông báo", MessageBoxButtons.YesNo) == DialogResult.Yes)
                         {
                             SuccessAction();
+                            if (apiResult == null || !apiResult.Success)
+                                return;
                             if (OnUpdateHandle != null)
                             {
                                 OnUpdateHandle(null, null);
@@ -255,6 +274,8 @@ namespace WF_SQLite.App.Controls
                     if (validationProvider1.Validate() != false)
                     {
                         SuccessAction();
+                        if (apiResult == null || !apiResult.Success)
+                            return;
                         if (OnUpdateHandle != null)
                         {
                             OnUpdateHandle(null, null);
@@ -266,6 +287,7 @@ namespace WF_SQLite.App.Controls
             catch (Exception ex)
             {
                 LogHelper.SaveLog(ex);
+                XtraMessageBox.Show("Cập nhật không thành công", "Thông báo");
             }
         }
 

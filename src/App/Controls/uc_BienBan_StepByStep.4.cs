@@ -307,10 +307,10 @@ namespace WF_SQLite.App.Controls
                                                     BookmarkHelper.replaceBookmark(des.Document, des.DpiX, bookmarks, rd);
                                                 }
                                                 // Records with the same cleaned name in one
-                                                // subcategory map to the same file path.
+                                                // subcategory get a numbered suffix on the file name.
                                                 var fileName = bb.Name.RemoveInvalidChars().Trim();
                                                 var shortName = fileName.SubStringByLength(0, 100);
-                                                des.SaveDocument(Path.Combine(path2, $"{shortName}.docx"), DocumentFormat.OpenXml);
+                                                des.SaveDocument(GetUniqueFilePath(path2, shortName, ".docx"), DocumentFormat.OpenXml);
                                             }
                                         }
                                     }
@@ -364,7 +364,7 @@ namespace WF_SQLite.App.Controls
                                             des.LoadDocument(stream);
                                             var fileName = bb.Name.RemoveInvalidChars().Trim();
                                             var name11 = fileName.SubStringByLength(0, 200);
-                                            des.SaveDocument(Path.Combine(path2, $"{name11}.docx"), DocumentFormat.OpenXml);
+                                            des.SaveDocument(GetUniqueFilePath(path2, name11, ".docx"), DocumentFormat.OpenXml);
                                         }
                                     }
                                 }
@@ -392,6 +392,16 @@ namespace WF_SQLite.App.Controls
                 // the wait form keyed "Export" never stays open.
                 WaitFormHelper.CloseWaitForm("Export");
             }
+        }
+
+        private static string GetUniqueFilePath(string dir, string baseName, string ext)
+        {
+            var path = Path.Combine(dir, baseName + ext);
+            for (int i = 1; File.Exists(path); i++)
+            {
+                path = Path.Combine(dir, $"{baseName} ({i}){ext}");
+            }
+            return path;
         }
 
         private void rg_option_SelectedIndexChanged(object sender, EventArgs e)

@@ -86,6 +86,7 @@ namespace WF_SQLite.App.Controls
             }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm();
                 MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi");
             }
         }
@@ -325,6 +326,8 @@ namespace WF_SQLite.App.Controls
                 name = name.Substring(0, 100);
             }
             var path = Path.Combine(folderBrowser.SelectedPath, name + "_" + currentDate + ".xlsx");
+            try
+            {
             var options = new XlsxExportOptionsEx()
             {
                 TextExportMode = TextExportMode.Value,
@@ -407,6 +410,14 @@ namespace WF_SQLite.App.Controls
 
             }
             workbook.SaveDocument(path);
+            }
+            catch (Exception ex)
+            {
+                colId.Visible = false;
+                WaitFormHelper.CloseWaitForm();
+                MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi");
+                return;
+            }
             WaitFormHelper.CloseWaitForm();
             var traloi = DevExpress.XtraEditors.XtraMessageBox.Show("Xuất file thành công. Bạn có muốn mở file không???", "QUẢN LÝ THI CÔNG - THÔNG BÁO", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (traloi == DialogResult.Yes)
@@ -420,7 +431,7 @@ namespace WF_SQLite.App.Controls
 
         private void bbi_reImport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if(_type == null)
+            if(_type == null || ParentEditValue == null)
             {
                 MessageShower.ShowWarning("Thông tin khởi tạo không hợp lệ", "Lưu ý");
                 return;
@@ -518,6 +529,7 @@ namespace WF_SQLite.App.Controls
             }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm();
                 MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi");
             }
         }
@@ -610,6 +622,7 @@ namespace WF_SQLite.App.Controls
             }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm(this);
                 MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi"); ;
             }
         }

@@ -301,8 +301,23 @@ namespace WF_SQLite.App.Controls
                     // The wait form is tied to this control because the handler runs after the
                     // picker closes, outside the outer try.
                     WaitFormHelper.ShowWaitForm(this, "Đang sao chép biên bản", "Vui lòng chờ");
-                    ResultMessage<bool> ret = await _bbService.CloneBienBanSameProject(dto, _cts.Token);
-                    WaitFormHelper.CloseWaitForm(this);
+                    ResultMessage<bool> ret;
+                    try
+                    {
+                        ret = await _bbService.CloneBienBanSameProject(dto, _cts.Token);
+                    }
+                    catch (ObjectDisposedException) { return; }
+                    catch (OperationCanceledException) { return; }
+                    catch (Exception ex)
+                    {
+                        WaitFormHelper.CloseWaitForm(this);
+                        MessageShower.ShowError($"Lỗi: {ex.Message}");
+                        return;
+                    }
+                    finally
+                    {
+                        WaitFormHelper.CloseWaitForm(this);
+                    }
                     if (!ret.MESSAGE_TYPECODE)
                     {
                         MessageShower.ShowError($"Không thể sao chép biên bản.\r\n{ret.MESSAGE_SHOWINGCONTENT}");
@@ -326,12 +341,18 @@ namespace WF_SQLite.App.Controls
         }
 
         /// <summary>
-        /// Picker mode confirm: needs exactly one checked subcategory. SingleOrDefault throws if
+        /// Picker mode confirm: needs exactly one checked subcategory. A warning is shown if
         /// more than one level-1 node is checked.
         /// </summary>
         private void simpleButton2_Click(object sender, EventArgs e)
         {
-            var node = tl_data.GetAllCheckedNodes().Where(x => x.Level == 1).SingleOrDefault();
+            var checkedSubs = tl_data.GetAllCheckedNodes().Where(x => x.Level == 1).ToList();
+            if (checkedSubs.Count > 1)
+            {
+                MessageShower.ShowWarning("Vui lòng chọn danh mục con để sao chép");
+                return;
+            }
+            var node = checkedSubs.SingleOrDefault();
             // The auto-filter row is a tree node with no record behind it, so it is ignored.
             if (node is null || tl_data.IsAutoFilterNode(node)) return;
             var id = (Guid)node.GetValue(nameof(JobDto.Id));

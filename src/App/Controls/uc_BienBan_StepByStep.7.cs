@@ -28,9 +28,9 @@ namespace WF_SQLite.App.Controls
                 var node = (tl_data.GetFocusedRow()) as BienBanDto;
                 // Repair-report jobs open the editor in folder mode.
                 var isFolder = _type == JobTypeEnum.BaoCaoSuaChua;
-                // The editor is built before the switch for every action, so a focused row is
-                // required and its SubCategoryId must have a value.
-                var formUI = new ucEdit_BienBan(node.SubCategoryId.Value, null, node.Name, node.Id, isFolder);
+                // The editor is built before the switch only for Add, which then requires a
+                // focused row whose SubCategoryId has a value.
+                var formUI = e == ButtonActionTypeEnum.Add ? new ucEdit_BienBan(node.SubCategoryId.Value, null, node.Name, node.Id, isFolder) : null;
                 var crNode = tl_data.FocusedNode;
                 var listPrevEvalJob = new List<BienBanDto>();
                 switch (e)
@@ -92,7 +92,7 @@ namespace WF_SQLite.App.Controls
                         break;
                     default:
                         // Unhandled actions release the unused editor.
-                        formUI.Dispose();
+                        formUI?.Dispose();
                         break;
                 }
             }

@@ -304,31 +304,29 @@ public partial class uc_BienBan_StepByStep : XtraUserControl
             spb_cate.SelectedItemChanged += (s, e1) =>
             {
                 // The step item Name holds the category Id as text (set when the items are built).
-                // If it is missing or does not parse, TryParse leaves id as Guid.Empty, which is
-                // stored in _cateId before the check below throws.
+                // If it is missing or does not parse, TryParse leaves id as Guid.Empty, and the
+                // check below returns without changing _cateId.
                 var e = Guid.TryParse(e1.SelectedItems.LastOrDefault()?.Name??"", out Guid id);
-                _cateId = id;
                 if (id == Guid.Empty)
                 {
-                    // Throwing here stops LoadSubCategories from running with an empty Id. The
-                    // exception is raised inside the event handler, not inside uc_Job_Load's try
-                    // block, so that method's catch does not handle it.
-                    throw new Exception("Không thể lấy thông tin");
+                    // Returning here stops LoadSubCategories from running with an empty Id.
+                    return;
                 }
+                _cateId = id;
                 LoadSubCategories(id);
             };
 
             spb_subcate.SelectedItemChanged += (s, e1) =>
             {
                 // Same rule as for categories: the subcategory Id is read from the selected item's
-                // Name, and an unparsable name gives Guid.Empty, which is stored in _subCateId
-                // before the throw below.
+                // Name, and an unparsable name gives Guid.Empty, for which the check below returns
+                // without changing _subCateId.
                 var e = Guid.TryParse(e1.SelectedItems.LastOrDefault()?.Name ?? "", out Guid id);
-                _subCateId = id;
                 if (id == Guid.Empty)
                 {
-                    throw new Exception("Không thể lấy thông tin");
+                    return;
                 }
+                _subCateId = id;
                 // Data is loaded only after _subCateId has been set, so LoadData sees the newly
                 // picked subcategory.
                 LoadData();

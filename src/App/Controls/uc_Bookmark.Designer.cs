@@ -174,6 +174,7 @@ namespace WF_SQLite.App.Controls
             {
                 BookmarkDto Bookmark = tl_data.GetFocusedRow() as BookmarkDto;
                 var uc = new ucEdit_CustomBookmark(Bookmark);
+                uc.ActionSucceed += Handler_ComponentChanged;
                 switch (e)
                 {
                     case ButtonActionTypeEnum.Edit:

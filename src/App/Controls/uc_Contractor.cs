@@ -331,6 +331,9 @@ namespace WF_SQLite.App.Controls
             {
                 string time = DateTime.Now.ToString("dd-MM-yyyy_hh-mm-ss");
                 WaitFormHelper.ShowWaitForm(this, "Đang xuất dữ liệu?Vui lòng chờ !!!!", "Vui lòng chờ");
+                string pathF;
+                try
+                {
                 // The project name is cleaned of characters that are not allowed in file names and
                 // cut to 100 characters to keep the path short. The timestamp uses a 12-hour clock
                 // with no AM/PM marker, so morning and evening exports in the same minute can give
@@ -340,7 +343,7 @@ namespace WF_SQLite.App.Controls
                 {
                     fileName = fileName.Substring(0, 100);
                 }
-                string pathF = Path.Combine(folderBrowser.SelectedPath, fileName + "_" + time + ".xlsx");
+                pathF = Path.Combine(folderBrowser.SelectedPath, fileName + "_" + time + ".xlsx");
                 // The Id column is made visible only for the export, so the exported sheet gets an
                 // Id column. It is hidden again straight after.
                 colId.Visible = true;
@@ -381,6 +384,14 @@ namespace WF_SQLite.App.Controls
                 titleRange.Font.Bold = true;
 
                 workbook.SaveDocument(pathF);
+                }
+                catch (Exception ex)
+                {
+                    colId.Visible = false;
+                    WaitFormHelper.CloseWaitForm();
+                    MessageShower.ShowError($"Lỗi: {ex.Message}", "Cảnh báo lỗi");
+                    return;
+                }
                 WaitFormHelper.CloseWaitForm();
                 var r = DevExpress.XtraEditors.XtraMessageBox.Show("Xuất file thành công. Bạn có muốn mở file không???", "QUẢN LÝ THI CÔNG - THÔNG BÁO", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (r == DialogResult.Yes)

@@ -206,6 +206,7 @@ namespace WF_SQLite.App.Controls
             catch (OperationCanceledException) { return; }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm();
                 MessageShower.ShowError("Lỗi: " + ex.Message);
             }
         }
@@ -549,6 +550,7 @@ namespace WF_SQLite.App.Controls
             catch (OperationCanceledException) { return; }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm(this);
                 MessageShower.ShowError("Lỗi: " + ex.Message);
             }
         }

@@ -585,6 +585,7 @@ namespace WF_SQLite.Controls.BienBan
                     {
                         throw new Exception("Lỗi khi thêm danh mục công việc!");
                     }
+                    this.Categories.ForEach(x => x.IsNew = false);
                 }
                 // At Subcategory level the parent rows are already stored, so nothing but files is
                 // sent.
@@ -597,6 +598,7 @@ namespace WF_SQLite.Controls.BienBan
                     {
                         throw new Exception("Lỗi khi thêm phân loại công việc!");
                     }
+                    this.Subcategories.ForEach(x => x.IsNew = false);
                 }
                 var bbCount = this.Files.Count;
                 var crCount = 0;

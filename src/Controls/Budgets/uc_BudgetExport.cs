@@ -218,7 +218,7 @@ namespace WF_SQLite.Controls.Budgets
                                     subCell.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Center;
                                     subCell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
                                     subCell.FillColor = Color.FromArgb(1, 255, 230, 153);
-                                    string s_key = $"bg_{period.Id}_subcost_{subNames[i]}";
+                                    string s_key = $"bg_{period.Id}_subcost_{costName}_{subNames[i]}";
                                     dicCombineId.Add(s_key, tempSumCol + i);
                                 }
                             }
@@ -374,7 +374,7 @@ namespace WF_SQLite.Controls.Budgets
                                 var costSubcostCombineId = dicCombineId.First(d => d.Value == i).Key;
                                 if (costSubcostCombineId.Contains("subcost"))
                                 {
-                                    var subcostIds = subCosts.Where(sc => costSubcostCombineId.Contains(sc.Name)).Select(sc => sc.Id);
+                                    var subcostIds = subCosts.Where(sc => costs.Any(c => c.Id == sc.CostId && costSubcostCombineId == $"bg_{period.Id}_subcost_{c.Name}_{sc.Name}")).Select(sc => sc.Id);
 
                                     var b = budgetD_Of_item?.Where(x => subcostIds.Any(sc => sc == x.SubCostId));
                                     decimal value = budgetD_Of_item?.Where(x => subcostIds.Any(sc => sc == x.SubCostId)).Sum(x => x.Value) ?? default;
@@ -382,7 +382,7 @@ namespace WF_SQLite.Controls.Budgets
                                 }
                                 else if (costSubcostCombineId.Contains("cost"))
                                 {
-                                    var costIds = costs.Where(sc => costSubcostCombineId.Contains(sc.Name)).Select(sc => sc.Id);
+                                    var costIds = costs.Where(sc => costSubcostCombineId == $"bg_{period.Id}_cost_{sc.Name}").Select(sc => sc.Id);
 
                                     var a = budgetD_Of_item?.Where(x => costIds.Any(sc => sc == x.CostId)); //Cost có thể không cha
                                     var b = budgetD_Of_item?.Where(x => subCosts.Where(sub => costIds.Any(cid => cid == sub.CostId)).Any(sub => sub.Id == x.SubCostId));
@@ -402,8 +402,8 @@ namespace WF_SQLite.Controls.Budgets
                                     continue;
                                 }
 
-                                int startCol = dicCombineId.Where(d => d.Key.Contains($"bg_{period.Id}") && subcostNamesOfCost.Any(n => d.Key.Contains(n))).Select(x => x.Value).Min();
-                                int endCol = dicCombineId.Where(d => d.Key.Contains($"bg_{period.Id}") && subcostNamesOfCost.Any(n => d.Key.Contains(n))).Select(x => x.Value).Max();
+                                int startCol = dicCombineId.Where(d => subcostNamesOfCost.Any(n => d.Key == $"bg_{period.Id}_subcost_{cost.Name}_{n}")).Select(x => x.Value).Min();
+                                int endCol = dicCombineId.Where(d => subcostNamesOfCost.Any(n => d.Key == $"bg_{period.Id}_subcost_{cost.Name}_{n}")).Select(x => x.Value).Max();
 
                                 // Tạo merge range từ startCol → endCol
                                 var subRange = worksheet.Range.FromLTRB(
@@ -510,7 +510,7 @@ namespace WF_SQLite.Controls.Budgets
                                     subCell.Alignment.Vertical = SpreadsheetVerticalAlignment.Center;
                                     subCell.FillColor = Color.FromArgb(1, 255, 230, 153);
 
-                                    string s_key = $"d_{period.Id}_subcost_{subNames[i]}";
+                                    string s_key = $"d_{period.Id}_subcost_{costName}_{subNames[i]}";
                                     dicCombineId.Add(s_key, tempSumCol + i);
                                 }
                             }
@@ -620,7 +620,7 @@ namespace WF_SQLite.Controls.Budgets
                                 var costSubcostCombineId = dicCombineId.First(d => d.Value == i).Key;
                                 if (costSubcostCombineId.Contains("subcost"))
                                 {
-                                    var subcostIds = subCosts.Where(sc => costSubcostCombineId.Contains(sc.Name)).Select(sc => sc.Id);
+                                    var subcostIds = subCosts.Where(sc => costs.Any(c => c.Id == sc.CostId && costSubcostCombineId == $"d_{period.Id}_subcost_{c.Name}_{sc.Name}")).Select(sc => sc.Id);
 
                                     var b = disbursementD_Of_item?.Where(x => subcostIds.Any(sc => sc == x.SubCostId));
                                     decimal value = disbursementD_Of_item?.Where(x => subcostIds.Any(sc => sc == x.SubCostId)).Sum(x => x.Value) ?? default;
@@ -628,7 +628,7 @@ namespace WF_SQLite.Controls.Budgets
                                 }
                                 else if (costSubcostCombineId.Contains("cost"))
                                 {
-                                    var costIds = costs.Where(sc => costSubcostCombineId.Contains(sc.Name)).Select(sc => sc.Id);
+                                    var costIds = costs.Where(sc => costSubcostCombineId == $"d_{period.Id}_cost_{sc.Name}").Select(sc => sc.Id);
 
                                     var a = disbursementD_Of_item?.Where(x => costIds.Any(sc => sc == x.CostId));
                                     var b = disbursementD_Of_item?.Where(x => subCosts.Where(sub => costIds.Any(cid => cid == sub.CostId)).Any(sub => sub.Id == x.SubCostId));
@@ -648,8 +648,8 @@ namespace WF_SQLite.Controls.Budgets
                                     continue;
                                 }
 
-                                int startCol = dicCombineId.Where(d => d.Key.Contains($"d_{period.Id}") && subcostNamesOfCost.Any(n => d.Key.Contains(n))).Select(x => x.Value).Min();
-                                int endCol = dicCombineId.Where(d => d.Key.Contains($"d_{period.Id}") && subcostNamesOfCost.Any(n => d.Key.Contains(n))).Select(x => x.Value).Max();
+                                int startCol = dicCombineId.Where(d => subcostNamesOfCost.Any(n => d.Key == $"d_{period.Id}_subcost_{cost.Name}_{n}")).Select(x => x.Value).Min();
+                                int endCol = dicCombineId.Where(d => subcostNamesOfCost.Any(n => d.Key == $"d_{period.Id}_subcost_{cost.Name}_{n}")).Select(x => x.Value).Max();
 
                                 // Tạo merge range từ startCol → endCol
                                 var subRange = worksheet.Range.FromLTRB(

@@ -106,6 +106,7 @@ namespace WF_SQLite.Controls.CDE
             catch (OperationCanceledException) { }
             catch (Exception exception)
             {
+                WaitFormHelper.CloseWaitForm();
                 // Errors that arrive after the control is disposed are not shown.
                 if (this.IsDisposed) { return; }
                 MessageShower.ShowError("Lỗi: " + exception.Message);
@@ -276,6 +277,7 @@ namespace WF_SQLite.Controls.CDE
                     }
                 }
 
+                WaitFormHelper.CloseWaitForm();
                 // If the order is unchanged, nothing is sent, but the mode is still left and the
                 // data reloaded.
                 if (lsBb.Any())
@@ -283,6 +285,7 @@ namespace WF_SQLite.Controls.CDE
                     WaitFormHelper.ShowWaitForm("Đang cập nhật tham số");
                     var ret = await _cDEAttributeService.ReArrange(lsBb, _cts.Token);
                     _cts.Token.ThrowIfCancellationRequested();
+                    WaitFormHelper.CloseWaitForm();
                     if (ret.MESSAGE_TYPECODE == false)
                     {
                         MessageShower.ShowWarning("Không thể cập nhật trình tự tham số." + "\r\n" + ret.MESSAGE_SHOWINGCONTENT);
@@ -299,6 +302,7 @@ namespace WF_SQLite.Controls.CDE
             catch (OperationCanceledException) { }
             catch (Exception exception)
             {
+                WaitFormHelper.CloseWaitForm();
                 if (this.IsDisposed) { return; }
                 MessageShower.ShowError("Lỗi: " + exception.Message);
             }
@@ -337,6 +341,7 @@ namespace WF_SQLite.Controls.CDE
             catch (OperationCanceledException) { }
             catch (Exception exception)
             {
+                WaitFormHelper.CloseWaitForm();
                 if (this.IsDisposed) { return; }
                 MessageShower.ShowError("Lỗi: " + exception.Message);
             }

@@ -123,7 +123,7 @@ namespace WF_SQLite.Controls.ThanhToan
                     barManager1.EndUpdate();
 
                     // Mặc định giá trị bắt đầu mở form sẽ call ở đây
-                    barButtonItem.PerformClick();
+                    barButtonItem?.PerformClick();
                 }
             }
             catch (ObjectDisposedException) { return; }

@@ -453,7 +453,7 @@ namespace WF_SQLite.Controls.ThanhToan
                             // this period gives a total of 80. The new stage then gets 20
                             // remaining, 80 accumulated before and 100 accumulated at its end.
                             // Once the total reaches 100 or more, the remaining quantity is 0.
-                            double tong = (sanLuong + item.KLLuyKeHetKyTrc).GetValueOrDefault();
+                            double tong = sanLuong + item.KLLuyKeHetKyTrc.GetValueOrDefault();
                             if (tong < item.KhoiLuongHD.Value)
                             {
                                 item.KhoiLuongTT = item.KhoiLuongHD.Value - tong;
@@ -587,7 +587,7 @@ namespace WF_SQLite.Controls.ThanhToan
                 // starting with "HD". For example, "HD1" and "HD5" give 6. With no such codes it
                 // starts at 1.
                 List<FHopDongDto> alls = datas.FindAll(x => !string.IsNullOrEmpty(x.Code) && x.Code.StartsWith("HD"));
-                if (alls.Any()) index = alls.Max(x => int.Parse(x.Code.Replace("HD", string.Empty))) + 1;
+                if (alls.Any()) index = alls.Max(x => int.TryParse(x.Code.Replace("HD", string.Empty), out int n) ? n : 0) + 1;
             }
             uc_EditHopDongTT f = new uc_EditHopDongTT(projectId.Value, index)
             {

@@ -156,9 +156,9 @@ namespace WF_SQLite.Controls
                     // Keys are "GlobalId:GlobalName", so an element already met on an earlier
                     // sheet gets this sheet's table added under its existing key. A repeated tab
                     // name for the same element throws.
-                    if (CustomData.Any(x => x.Key.Contains(GlobalId)))
+                    if (CustomData.Any(x => x.Key.StartsWith(GlobalId + ":", StringComparison.Ordinal)))
                     {
-                        var dicpset = CustomData.Where(x => x.Key.Contains(GlobalId)).FirstOrDefault().Value;
+                        var dicpset = CustomData.Where(x => x.Key.StartsWith(GlobalId + ":", StringComparison.Ordinal)).FirstOrDefault().Value;
                         var dicvalue = new Dictionary<string, object>();
                         foreach (var prop in Propeties)
                         {

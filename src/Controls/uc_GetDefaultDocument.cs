@@ -94,7 +94,13 @@ namespace WF_SQLite.Controls
             catch (OperationCanceledException) { }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm(this);
                 MessageShower.ShowError("Lỗi: " + ex.Message);
+            }
+            finally
+            {
+                WaitFormHelper.CloseWaitForm(this);
+                WaitFormHelper.CloseWaitForm();
             }
         }
 
@@ -124,7 +130,13 @@ namespace WF_SQLite.Controls
             catch (OperationCanceledException) { }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm(this);
                 MessageShower.ShowError("Lỗi: " + ex.Message);
+            }
+            finally
+            {
+                WaitFormHelper.CloseWaitForm(this);
+                WaitFormHelper.CloseWaitForm();
             }
         }
 

@@ -69,7 +69,7 @@ namespace WF_SQLite
             // EndsWith is case-sensitive, so ".DOC" is kept. For example, "a.doc" becomes "a".
             if (NameOld != null && NameOld.EndsWith(".doc"))
                 _NameNew = System.IO.Path.GetFileNameWithoutExtension(_NameNew);
-            txtName.Text = _NameNew + "..doc";
+            txtName.Text = _NameNew;
         }
 
         private void ShowHideGroup()

@@ -35,10 +35,13 @@ namespace WF_SQLite.Helpers
                     MessageShower.ShowError($"Lỗi xác thực người dùng: \"{ret.MESSAGE_SHOWINGCONTENT}\"", "Cảnh báo lỗi");
                 }
             }
-            // This runs after success and after failure alike. The user and the stored token both
+            // This runs only after success. The user and the stored token both
             // take ret.Dto, or its token.
-            BaseFrom.User = ret.Dto;
-            AuthHelper.SaveToken("TBTQLDA", BaseFrom.User?.Token);
+            if (ret.MESSAGE_TYPECODE)
+            {
+                BaseFrom.User = ret.Dto;
+                AuthHelper.SaveToken("TBTQLDA", BaseFrom.User?.Token);
+            }
             if (PushUser)
             {
                 // PushUser lets the caller tell listeners about the new user through
@@ -59,8 +62,11 @@ namespace WF_SQLite.Helpers
                 BaseFrom.User = null;
                 MessageShower.ShowWarning($"Không thể đồng bộ bản quyền");
             }
-            BaseFrom.User = ret.Dto;
-            AuthHelper.SaveToken("TBTQLDA", BaseFrom.User?.Token);
+            else
+            {
+                BaseFrom.User = ret.Dto;
+                AuthHelper.SaveToken("TBTQLDA", BaseFrom.User?.Token);
+            }
             return ret.Dto;
         }
         /// <summary>

@@ -37,6 +37,8 @@ namespace WF_SQLite.Helpers
 
                     // Hiển thị trình soạn thảo
                     view.ShowEditor();
+                    if (!(view.ActiveEditor is ButtonEdit))
+                        return;
 
                     // Lấy thông tin chi tiết về vị trí nút
                     GridViewInfo viewInfo = view.GetViewInfo() as GridViewInfo;

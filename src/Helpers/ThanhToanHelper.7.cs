@@ -402,10 +402,9 @@ namespace WF_SQLite.Helpers
                                 var hashSetHms = new HashSet<string>(listNhomIns.FindAll(f => f.SortId == 2).Select(m => m.RowSource.Ma));
                                 var hashSetMoTa = new HashSet<string>(listNhomIns.FindAll(f => f.SortId == 3).Select(m => m.RowSource.Ma));
 
-                                // Numbering starts at the block's first body row, so the first
-                                // item gets the row below it. This is one lower than the formula
-                                // range above.
-                                var start = rangeSheet.TopRowIndex;
+                                // Numbering starts so that the first item gets the block's first
+                                // body row, matching the formula range above.
+                                var start = rangeSheet.TopRowIndex - 1;
                                 listNhomIns.ForEach(row =>
                                 {
                                     start++;
@@ -453,7 +452,7 @@ namespace WF_SQLite.Helpers
                                 var hashSetHms = new HashSet<string>(listNhoms.FindAll(f => f.SortId == 2).Select(m => m.RowSource.Ma));
                                 var hashSetMoTa = new HashSet<string>(listNhoms.FindAll(f => f.SortId == 3).Select(m => m.RowSource.Ma));
 
-                                var start = rangeSheet.TopRowIndex;
+                                var start = rangeSheet.TopRowIndex - 1;
                                 listNhoms.ForEach(row =>
                                 {
                                     start++;

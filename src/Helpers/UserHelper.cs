@@ -49,17 +49,22 @@ namespace WF_SQLite.Helpers
         public static async Task<AppUserDto> GetCurrentUser(CancellationToken token)
         {
             WaitFormHelper.ShowWaitForm($"Đang tải thông tin tài khoản");
+            try
+            {
+                var databaseSettings = CusHttpClient.InstanceBase;
+                var res = await databaseSettings.MGetAsync<AppUserDto>(
+                    $"{ApiRoutes.AuthControllerRoute.Base}/RefreshToken",
+                    cancellationToken: token);
+                // If cancellation throws here, the wait form opened above is closed by the finally block.
+                token.ThrowIfCancellationRequested();
+                if (res.MESSAGE_TYPECODE == false) return null;
 
-            var databaseSettings = CusHttpClient.InstanceBase;
-            var res = await databaseSettings.MGetAsync<AppUserDto>(
-                $"{ApiRoutes.AuthControllerRoute.Base}/RefreshToken",
-                cancellationToken: token);
-            // If cancellation throws here, the wait form opened above is not closed.
-            token.ThrowIfCancellationRequested();
-            WaitFormHelper.CloseWaitForm();
-            if (res.MESSAGE_TYPECODE == false) return null;
-
-            return (res?.MESSAGE_TYPECODE ?? false) ? res.Dto : null;
+                return (res?.MESSAGE_TYPECODE ?? false) ? res.Dto : null;
+            }
+            finally
+            {
+                WaitFormHelper.CloseWaitForm();
+            }
 
         }
 
@@ -152,10 +157,10 @@ namespace WF_SQLite.Helpers
             Settings.Default.Save();
             BaseFrom.User = null;
             BaseFrom.Subscription = null;
-            // The wait form is opened only after the request has completed; if the token is
-            // cancelled here the exception leaves it open, since CloseWaitForm is skipped.
-            WaitFormHelper.ShowWaitForm($"Đang tải thông tin tài khoản");
+            // The wait form is opened only after the request has completed and the token has
+            // been checked, so a cancellation here leaves no wait form open.
             token.ThrowIfCancellationRequested();
+            WaitFormHelper.ShowWaitForm($"Đang tải thông tin tài khoản");
             WaitFormHelper.CloseWaitForm();
             // A false result only reports that the server call failed; local credentials are
             // already gone at this point.
@@ -167,19 +172,25 @@ namespace WF_SQLite.Helpers
 
         /// <summary>
         /// Deletes a user by id and returns true only when the server reports success. Cancellation
-        /// after the call throws before the wait form is closed.
+        /// after the call throws; the wait form is closed in either case.
         /// </summary>
         public static async Task<bool> DeleteById(Guid id, CancellationToken token)
         {
             WaitFormHelper.ShowWaitForm($"Đang xóa người dùng");
-            var res = await CusHttpClient.InstanceCustomer.MGetAsync<bool>(
-                $"{ApiRoutes.UserControllerRoute.Base}/Delete/{id}",
-                cancellationToken: token);
-            token.ThrowIfCancellationRequested();
-            WaitFormHelper.CloseWaitForm();
-            if (!res.MESSAGE_TYPECODE) return false;
+            try
+            {
+                var res = await CusHttpClient.InstanceCustomer.MGetAsync<bool>(
+                    $"{ApiRoutes.UserControllerRoute.Base}/Delete/{id}",
+                    cancellationToken: token);
+                token.ThrowIfCancellationRequested();
+                if (!res.MESSAGE_TYPECODE) return false;
 
-            return true;
+                return true;
+            }
+            finally
+            {
+                WaitFormHelper.CloseWaitForm();
+            }
         }
     }
 }

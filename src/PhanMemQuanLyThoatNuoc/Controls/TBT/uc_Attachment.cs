@@ -276,6 +276,7 @@ namespace PhanMemQuanLyThoatNuoc.Controls.TBT
                                     MessageShower.ShowError("Lỗi cập nhật File!r\n" + resRep.MESSAGE_SHOWINGCONTENT);
                                     break;
                                 }
+                                WaitFormHelper.CloseWaitForm();
                                 MessageShower.ShowInformation("Đã cập nhật file", "Thông báo");
                                 crFile.FileName = newFile.FileNameFromPath;
                                 tl_data.RefreshDataSource();

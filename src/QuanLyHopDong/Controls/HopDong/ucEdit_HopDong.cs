@@ -150,6 +150,7 @@ namespace QuanLyHopDong.Controls.HopDong
 
                         // The Id is assigned here before Create is called.
                         cpn.Id = Guid.NewGuid();
+                        bt_update.Enabled = false;
                         var ret = await _contractService.Create(cpn, _cts.Token);
                         // The control may have been disposed while awaiting. Throwing here skips
                         // the messages, and the catch ignores it.
@@ -161,7 +162,10 @@ namespace QuanLyHopDong.Controls.HopDong
                             Dispose();
                         }
                         else
+                        {
                             MessageShower.ShowInformation("Thêm mới không thành công.\r\n", "Thông báo");
+                            bt_update.Enabled = true;
+                        }
                     }
                 }
                 else if (_Mode == SYVILIOEnum.ActionTypeEnum.Edit)
@@ -188,6 +192,7 @@ namespace QuanLyHopDong.Controls.HopDong
                 // Errors that arrive after disposal are dropped rather than shown on a dead
                 // control.
                 if (this.IsDisposed) return;
+                bt_update.Enabled = true;
                 MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi");
             }
         }
@@ -434,8 +439,8 @@ namespace QuanLyHopDong.Controls.HopDong
                 WaitFormHelper.ShowWaitForm("Đang lấy Công tác mặc định", "Vui lòng chờ");
                 var ret = await _contractService.GetDefaultByProject(_item.Id, _cts.Token);
                 _cts.Token.ThrowIfCancellationRequested();
-                // The wait form is closed only after the cancellation check, so cancellation
-                // leaves it to the caller.
+                // The wait form is closed after the cancellation check; a failed or cancelled
+                // call closes it in the catch blocks, before any message.
                 WaitFormHelper.CloseWaitForm();
                 if (!ret.MESSAGE_TYPECODE)
                 {
@@ -445,10 +450,11 @@ namespace QuanLyHopDong.Controls.HopDong
                 MessageShower.ShowInformation("Đã khôi phục Công tác mặc định", "Thông báo");
                 _ucGantt.LoadDataExternal();
             }
-            catch (ObjectDisposedException) { }
-            catch (OperationCanceledException) { }
+            catch (ObjectDisposedException) { WaitFormHelper.CloseWaitForm(); }
+            catch (OperationCanceledException) { WaitFormHelper.CloseWaitForm(); }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm();
                 if (this.IsDisposed) return;
                 MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi");
             }

@@ -375,6 +375,10 @@ namespace WF_SQLite
                                     type = TypeCongTac.HangMuc;
                                     currentHangMucId = newFIRow.Id;
                                 }
+                                else
+                                { // bo qua
+                                    continue;
+                                }
                             }
                             else if (tenValue.HasValue() && dictPLHDs.ContainsKey("TenCongTac") && sheet.Rows[i][dictPLHDs["TenCongTac"]].Font.Bold)
                             {
@@ -727,10 +731,20 @@ namespace WF_SQLite
                 dxValidationProvider.SetValidationRule(txt, new Helpers.CustomValidationRule.CustomValidationTextEditColumnNameExcelRule
                 { ErrorText = "Nhập tên cột Excel phù hợp", ErrorType = DevExpress.XtraEditors.DXErrorProvider.ErrorType.Critical });
             }
-            var res = await _giaiDoanService.GetGiaiDoanActiveByHopDongId(_hopDongDto.Id, _cts.Token);
-            if (res.MESSAGE_TYPECODE)
+            try
             {
-                _giaiDoanDto = res.Dto;
+                var res = await _giaiDoanService.GetGiaiDoanActiveByHopDongId(_hopDongDto.Id, _cts.Token);
+                if (res.MESSAGE_TYPECODE)
+                {
+                    _giaiDoanDto = res.Dto;
+                }
+            }
+            catch (ObjectDisposedException) { }
+            catch (OperationCanceledException) { }
+            catch (Exception ex)
+            {
+                var err = CusLogHelper.GetLogStringFromException(ex);
+                Logging.Error(err, "InitValidate", "default");
             }
         }
     }

@@ -274,6 +274,8 @@ namespace WF_SQLite.App.Controls
             string fileName = "Gói thầu_Dự án_" + FileHelper.RemoveInvalidChars(slke_parent.DisplayText ?? "").Trim();
             if (fileName.Length > 100) fileName = fileName.Substring(0, 100);
             string pathF = Path.Combine(folderBrowser.SelectedPath, fileName + "_" + time + ".xlsx");
+            try
+            {
             // Cột Id chỉ hiện khi xuất để file mang Id, dùng cho cập nhật từ Excel.
             colId.Visible = true;
             tl_data.ExportToXlsx(pathF);
@@ -294,6 +296,14 @@ namespace WF_SQLite.App.Controls
             titleRange.Alignment.Horizontal = SpreadsheetHorizontalAlignment.Center;
             titleRange.SetValue("DANH SÁCH GÓI THẦU THUỘC DỰ ÁN: " + slke_parent.DisplayText);
             workbook.SaveDocument(pathF);
+            }
+            catch (Exception ex)
+            {
+                colId.Visible = false;
+                WaitFormHelper.CloseWaitForm();
+                MessageShower.ShowError("Lỗi: " + ex.Message);
+                return;
+            }
             WaitFormHelper.CloseWaitForm();
             var r = XtraMessageBox.Show("Xuất file thành công. Bạn có muốn mở file không???", "QUẢN LÝ THI CÔNG - THÔNG BÁO", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (r == DialogResult.Yes)

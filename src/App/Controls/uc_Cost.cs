@@ -792,6 +792,8 @@ namespace WF_SQLite.App.Controls
 
                 // The Id column is shown only for the export so each row carries its key into the
                 // file. It is hidden again right after.
+                try
+                {
                 this.colId.Visible = true; // show xong export
                 this.tl_data.ExportToXlsx(savedPath);
                 this.colId.Visible = false; // ẩn lại
@@ -803,6 +805,14 @@ namespace WF_SQLite.App.Controls
                 Worksheet worksheet = wb.Worksheets[0];
                 worksheet.GetUsedRange().Alignment.WrapText = true;
                 wb.SaveDocument(savedPath);
+                }
+                catch (Exception ex)
+                {
+                    this.colId.Visible = false;
+                    WaitFormHelper.CloseWaitForm();
+                    MessageShower.ShowError("Lỗi: " + ex.Message);
+                    return;
+                }
                 WaitFormHelper.CloseWaitForm();
 
                 DialogResult result = XtraMessageBox.Show("Xuất file thành công. Bạn có muốn mở file không???", "QUẢN LÝ THI CÔNG - THÔNG BÁO", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

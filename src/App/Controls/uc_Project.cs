@@ -423,6 +423,8 @@ namespace WF_SQLite.App.Controls
                 WaitFormHelper.ShowWaitForm(this, "Đang xuất dữ liệu?Vui lòng chờ !!!!");
                 string path = Path.Combine(folderBrowser.SelectedPath, "Danh sách dự án_" + curDateTime + ".xlsx");
                 XlsxExportOptionsEx options = new XlsxExportOptionsEx() { TextExportMode = TextExportMode.Value, RawDataMode = false, ShowGridLines = true };
+                try
+                {
                 // The Id column is shown only for the export so its values reach the file, and it
                 // is hidden again straight after.
                 colId.Visible = true;
@@ -471,6 +473,14 @@ namespace WF_SQLite.App.Controls
                 // The file is first written by ExportToXlsx, then reloaded, restyled and saved
                 // over the same path.
                 wb.SaveDocument(path);
+                }
+                catch (Exception ex)
+                {
+                    colId.Visible = false;
+                    WaitFormHelper.CloseWaitForm();
+                    MessageShower.ShowError("Lỗi: " + ex.Message);
+                    return;
+                }
                 WaitFormHelper.CloseWaitForm();
                 var dialogResult = DevExpress.XtraEditors.XtraMessageBox.Show("Xuất file thành công. Bạn có muốn mở file không???", "QUẢN LÝ THI CÔNG - THÔNG BÁO", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dialogResult == DialogResult.Yes)

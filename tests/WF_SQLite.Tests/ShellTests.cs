@@ -163,6 +163,19 @@ namespace WF_SQLite.Tests
                 }
                 finally { CloseMain(main); }
             });
+
+            // The next start can't reach the server: the refresh fails and the login is offered, but the
+            // stored token of the valid login is kept (Dispose puts the address back and signs in again).
+            var token = AuthHelper.GetToken("TBTQLDA");
+            CusHttpClient.InstanceBase.BaseAddress = "http://127.0.0.1:1/api/";
+            UiThread.Run(() =>
+            {
+                var main = OpenMain();
+                try { UiThread.WaitUntil(() => Shown().Any(s => s.StartsWith("Đăng nhập"))); }
+                finally { CloseMain(main); }
+            });
+            Assert.Null(BaseFrom.User);
+            Assert.Equal(token, AuthHelper.GetToken("TBTQLDA"));
         }
 
         [Fact]

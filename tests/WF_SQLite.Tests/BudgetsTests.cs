@@ -427,6 +427,11 @@ namespace WF_SQLite.Tests
             Call(ct => Service<ICostService>().Create(cost, ct));
             var sub = new SubCostDto { Id = Guid.NewGuid(), CostId = cost.Id, Name = "BG detail sub" };
             Call(ct => Service<ISubCostService>().Create(sub, ct));
+            var cost2 = new CostDto { Id = Guid.NewGuid(), ProjectId = prj.Id, Name = "BG detail cost 2" };
+            Call(ct => Service<ICostService>().Create(cost2, ct));
+            var sub2 = new SubCostDto { Id = Guid.NewGuid(), CostId = cost2.Id, Name = "BG detail sub 2" };
+            Call(ct => Service<ISubCostService>().Create(sub2, ct));
+            var budget2 = NewBudget(prj.Id, "BG detail budget 2", period.Id, source.Id, 0);
             UiThread.Run(() =>
             {
                 // As ucEdit_Budget opens it (bt_AddBudgetDetail_Click): a new detail of the budget, Mode Add.
@@ -444,11 +449,29 @@ namespace WF_SQLite.Tests
                     Ui.Get<SimpleButton>(d, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => d.IsDisposed);
                 });
+                // A sub-cost picked, then another cost: the line must not keep the first cost's sub-cost.
+                var uc2 = new ucEdit_BudgetDetail(budget2.Id, null) { Mode = ActionTypeEnum.Add };
+                var dlg2 = WF_SQLite.App.UcHelper.CustomControlHelper.CreateFormToShowControl(uc2, "Thêm ngân sách");
+                InDialog<ucEdit_BudgetDetail>(() => dlg2.ShowDialog(), (d, f) =>
+                {
+                    UiThread.WaitUntil(() => d.Enabled && Ui.Get<BindingSource>(d, "costDtoBindingSource").DataSource is List<CostDto>);
+                    Set(Ui.Get<BaseEdit>(d, "slke_cost"), cost.Id);
+                    UiThread.WaitUntil(() => (Ui.Get<BindingSource>(d, "subCostDtoBindingSource").DataSource as List<SubCostDto>)?.Any(s => s.Id == sub.Id) == true);
+                    Set(Ui.Get<BaseEdit>(d, "slke_subcost"), sub.Id);
+                    Set(Ui.Get<BaseEdit>(d, "slke_cost"), cost2.Id);
+                    UiThread.WaitUntil(() => (Ui.Get<BindingSource>(d, "subCostDtoBindingSource").DataSource as List<SubCostDto>)?.Any(s => s.Id == sub2.Id) == true);
+                    Set(Ui.Get<BaseEdit>(d, "NameTextEdit"), 5m);
+                    Ui.Get<SimpleButton>(d, "bt_update").PerformClick();
+                    UiThread.WaitUntil(() => d.IsDisposed);
+                });
             });
             var detail = Call(ct => Service<IBudgetDetailService>().GetAll(ct)).Single(x => x.BudgetId == budget.Id);
             Assert.Equal(sub.Id, detail.SubCostId);
             Assert.Null(detail.CostId);
             Assert.Equal(321m, detail.Value);
+            var detail2 = Call(ct => Service<IBudgetDetailService>().GetAll(ct)).Single(x => x.BudgetId == budget2.Id);
+            Assert.Contains(detail2.SubCostId, new Guid?[] { null, sub2.Id });
+            Assert.Equal(detail2.SubCostId == null ? cost2.Id : (Guid?)null, detail2.CostId);
         }
 
         static (ProjectDto prj, CostDto cost, SubCostDto sub1, SubCostDto sub2) ProjectWithCosts(string name)
@@ -603,6 +626,11 @@ namespace WF_SQLite.Tests
             NewBudget(prj1.Id, "EX b2", period.Id, srcB.Id, 300);
             NewBudget(prj2.Id, "EX b3", period.Id, srcA.Id, 45);
             Call(ct => Service<IBudgetDetailService>().Create(new BudgetDetailDto { Id = Guid.NewGuid(), BudgetId = b1.Id, CostId = cost1.Id, Value = 600 }, ct));
+            // A second cost whose name holds the first one's, with a sub-cost named as one of the first cost's.
+            var cost2 = new CostDto { Id = Guid.NewGuid(), ProjectId = prj1.Id, Name = "EX one cost khác", SortId = 2 };
+            Call(ct => Service<ICostService>().Create(cost2, ct));
+            Call(ct => Service<ISubCostService>().Create(new SubCostDto { Id = Guid.NewGuid(), CostId = cost2.Id, Name = sub11.Name, SortId = 1 }, ct));
+            Call(ct => Service<IBudgetDetailService>().Create(new BudgetDetailDto { Id = Guid.NewGuid(), BudgetId = b1.Id, CostId = cost2.Id, Value = 50 }, ct));
             var d1 = new DisbursementDto { Id = Guid.NewGuid(), ProjectId = prj1.Id, PeriodId = period.Id, SourceId = srcA.Id, Value = 200 };
             Call(ct => Service<IDisbursementService>().Create(d1, ct));
             // A second disbursement of the same period and source: their cell holds the sum.
@@ -667,6 +695,7 @@ namespace WF_SQLite.Tests
                 var costCol = Col("EX one cost", budgetBlock);
                 Assert.False(ws.Column(costCol).IsHidden);
                 Assert.Equal(600m, TotalAt(costCol));
+                Assert.Equal(50m, TotalAt(Col("EX one cost khác", budgetBlock)));
                 Assert.True(ws.Column(Col("EX one sub 1", budgetBlock)).IsHidden);
             }
             Directory.Delete(outDir, true);

@@ -799,20 +799,36 @@ namespace WF_SQLite.Tests
             var s = Seed("Nhà máy nước Tân Hiệp", 2);
             var dest = new JobSubCategoryDto { Id = Guid.NewGuid(), CategoryId = s.Cate, Name = s.Name + " PL đích", SortId = 2 };
             Call(ct => Svc<IJobSubCategoryService>().Create(dest, ct));
+            var cate2 = new JobCategoryDto { Id = Guid.NewGuid(), ProjectId = s.Project, Name = s.Name + " DM2", SortId = 2 };
+            Call(ct => Svc<IJobCategoryService>().Create(cate2, ct));
+            var other = new JobSubCategoryDto { Id = Guid.NewGuid(), CategoryId = cate2.Id, Name = s.Name + " PL khác", SortId = 1 };
+            Call(ct => Svc<IJobSubCategoryService>().Create(other, ct));
+            bool twoTried = false;
             var script = new Script().On<uc_BienBan_StepByStep>(picker =>
             {
                 // The picker lists categories and subcategories only; one subcategory is chosen.
                 var node = Node(picker, dest.Name);
                 if (node == null) return false;
                 Assert.DoesNotContain(Nodes(picker), n => Row(picker, n).IsJob);
-                Tl(picker).SetNodeCheckState(node, CheckState.Checked);
+                if (!twoTried)
+                {
+                    // First two subcategories of different categories: a warning, nothing copied.
+                    Tl(picker).SetNodeCheckState(node, CheckState.Checked);
+                    Tl(picker).SetNodeCheckState(Node(picker, other.Name), CheckState.Checked);
+                    twoTried = true;
+                    Later(Ui.Get<SimpleButton>(picker, "simpleButton2"));
+                    return false;
+                }
+                if (!Told("Lưu ý: Vui lòng chọn danh mục con để sao chép")) return false;
+                Assert.DoesNotContain(Tree(s), x => x.Id != Guid.Empty && (x.SubCategoryId == dest.Id || x.SubCategoryId == other.Id));
+                Tl(picker).SetNodeCheckState(Node(picker, other.Name), CheckState.Unchecked);
                 Later(Ui.Get<SimpleButton>(picker, "simpleButton2"));
                 return true;
             });
             Run(script, host =>
             {
                 var uc = OpenMinutes(host, s.Project);
-                WaitRow(uc, dest.Name);
+                WaitRow(uc, other.Name);
                 Tl(uc).SetNodeCheckState(Node(uc, s.Name + " BB1"), CheckState.Checked);
                 Tl(uc).SetNodeCheckState(Node(uc, s.Name + " BB2"), CheckState.Checked);
                 BarClick(uc, "bbi_copy");
@@ -965,6 +981,9 @@ namespace WF_SQLite.Tests
         public void ExportWord_EachLayoutFillsBookmarks_PlainCopyKeepsThem_RefusedWithoutExport()
         {
             var s = Seed("Cầu Cần Thơ 2", 2);
+            // A third record in the same subcategory, named as BB1.
+            var dup = new BienBanDto { Id = Guid.NewGuid(), SubCategoryId = s.Sub, CategoryId = s.Cate, Name = s.Name + " BB1", SortId = 3, StartDate = new DateTime(2024, 3, 21), EndDate = new DateTime(2024, 3, 25) };
+            Call(ct => Svc<IBienBanService>().AddFile(dup, Docx("Biên bản 3 của dự án "), ct));
             var bm = "TenDuAn";
             if (!Call(ct => Svc<IBookmarkService>().GetAll(ct)).Any(x => x.TenBookmark == bm))
                 Call(ct => Svc<IBookmarkService>().Create(new BookmarkDto { Id = Guid.NewGuid(), TenBookmark = bm, TenHienThi = "Tên dự án", Content = "{Project.Name}" }, ct));
@@ -975,7 +994,7 @@ namespace WF_SQLite.Tests
                 var uc = OpenMinutes(host, s.Project);
                 Ui.Get<DevExpress.XtraBars.BarCheckItem>(uc, "bci_CheckAll").Checked = true;
                 Tl(uc).CheckAll();
-                Assert.Equal(2, Tl(uc).GetAllCheckedNodes().Count(n => n.Level == 2));
+                Assert.Equal(3, Tl(uc).GetAllCheckedNodes().Count(n => n.Level == 2));
                 var rg = Ui.Get<RadioGroup>(uc, "rg_option");
                 // The export page of the side pane.
                 var np = Ui.Get<DevExpress.XtraBars.Navigation.NavigationPane>(uc, "np_System");
@@ -1005,6 +1024,11 @@ namespace WF_SQLite.Tests
             var one = files.Single(f => !f.Contains("/"));
             Assert.Contains(files, f => f.EndsWith("/" + cate + ".docx") && f.Count(c => c == '/') == 1);
             Assert.Contains(files, f => f.EndsWith("/" + cate + "/" + sub + ".docx"));
+            // Both records named BB1 are written, filled and plain: neither file overwrites the other.
+            var inSub = files.Where(f => f.Contains("/" + cate + "/" + sub + "/")).Select(f => DocxText(Path.Combine(outDir, f))).ToList();
+            Assert.Equal(6, inSub.Count);
+            Assert.Contains("Biên bản 3 của dự án " + s.Name, inSub);
+            Assert.Contains("Biên bản 3 của dự án [Tên dự án]", inSub);
             var perRecord = files.Where(f => f.EndsWith("/" + cate + "/" + sub + "/" + s.Name + " BB1.docx")).ToList();
             Assert.Equal(2, perRecord.Count); // filled, and the plain copy
             var merged = DocxText(Path.Combine(outDir, one));

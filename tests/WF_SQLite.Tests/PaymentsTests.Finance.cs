@@ -112,6 +112,8 @@ namespace WF_SQLite.Tests
                     UiThread.WaitUntil(() => LastShown().Contains("Vui lòng chọn nhà thầu"), 60000);
                     Assert.Empty(FinanceContracts(projectId));
                     Enter(ed, "slke_Contractor", contractorId);
+                    // Save clicked twice in a row, the second time before the first save has answered.
+                    Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                     Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
                 });
                 Ui.Get<SimpleButton>(uc, "bt_AddContract").PerformClick();

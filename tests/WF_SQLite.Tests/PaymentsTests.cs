@@ -258,6 +258,22 @@ namespace WF_SQLite.Tests
                     RowAction(uc, added.Id, "delete");
                     UiThread.WaitUntil(() => Rows(uc).Count == 1, 60000);
                     Assert.DoesNotContain(Contracts(projectId), x => x.Code == "HD5");
+
+                    // A code typed outside the plain "HD" numbering ("HD01/2025"): the next add still opens, as HD5, and stores.
+                    foreach (var (code, name) in new[] { ("HD01/2025", "Hợp đồng tư vấn"), (null, "Hợp đồng giám sát") })
+                    {
+                        Drive("Tạo mới hợp đồng", form =>
+                        {
+                            var ed = Find<uc_EditHopDongTT>(form);
+                            UiThread.WaitUntil(() => Ui.Get<TextEdit>(ed, "txt_Code").EditValue != null, 60000);
+                            if (code != null) Ui.Get<TextEdit>(ed, "txt_Code").EditValue = code;
+                            Ui.Get<TextEdit>(ed, "txt_Name").EditValue = name;
+                            Ui.Get<SimpleButton>(ed, "bt_update").PerformClick();
+                        });
+                        Ui.Get<Button>(uc, "btn_AddHopDong").PerformClick();
+                        UiThread.WaitUntil(() => Rows(uc).Any(x => x.Name == name), 60000);
+                    }
+                    Assert.Equal(new[] { "HD01/2025", "HD4", "HD5" }, Contracts(projectId).Select(x => x.Code).OrderBy(x => x).ToArray());
                     host.Close();
                 });
             }

@@ -790,10 +790,10 @@ namespace WF_SQLite.App.Controls
                 options.RawDataMode = false;// giu nguyen cai hien thi tren tree list
                 options.ShowGridLines = true;
 
-                // The Id column is shown only for the export so each row carries its key into the
-                // file. It is hidden again right after.
                 try
                 {
+                // The Id column is shown only for the export so each row carries its key into the
+                // file. It is hidden again right after.
                 this.colId.Visible = true; // show xong export
                 this.tl_data.ExportToXlsx(savedPath);
                 this.colId.Visible = false; // ẩn lại

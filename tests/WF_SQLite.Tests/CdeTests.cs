@@ -625,6 +625,18 @@ namespace WF_SQLite.Tests
                 EditCell(tl, node, attCol, "");
                 UiThread.WaitUntil(() => !Call(t => S<ICDEFileMetadataService>().GetByFileId(fileId, t)).Any(m => m.AttributeId == attId));
                 Assert.DoesNotContain(UiThread.Shown, s => s.Contains("Lỗi"));
+
+                // A save that fails puts the old value back; the next edit is then sent once, not once more per failure.
+                UiThread.Pump(300);
+                Call(t => S<ICDEFileService>().Delete(fileId, t));
+                int Failed() { lock (UiThread.Shown) return UiThread.Shown.Count(s => s.Contains("Lỗi cập nhật trạng thái file")); }
+                EditCell(tl, node, Ui.Get<TreeListColumn>(uc, "tlc_Version"), "C03");
+                UiThread.WaitUntil(() => Failed() == 1);
+                UiThread.Pump(300);
+                EditCell(tl, node, Ui.Get<TreeListColumn>(uc, "tlc_Version"), "C04");
+                UiThread.WaitUntil(() => Failed() >= 2);
+                UiThread.Pump(500);
+                Assert.Equal(2, Failed());
                 CloseAll(uc);
             });
         }

@@ -1484,9 +1484,10 @@ namespace WF_SQLite.Controls.CDE
                         {
                             WF_SQLite.App.UcHelper.MessageShower.ShowError($"Lỗi xóa thông tin file: {ret.MESSAGE_SHOWINGCONTENT}",context:  "tl_data_CellValueChanged");
 
-                            // These inner -=/+= pairs are balanced by the finally block, which
-                            // adds the handler once more. Any new early exit must still pass
-                            // through that finally, or the grid stops saving edits.
+                            // These inner -=/+= pairs leave the handler attached; the finally
+                            // block removes it before adding it again, so it ends up attached
+                            // exactly once. Any new early exit must still pass through that
+                            // finally, or the grid stops saving edits.
                             tl_data.CellValueChanged -= tl_data_CellValueChanged;
                             fn.SetValue(col, e.OldValue);
                             tl_data.CellValueChanged += tl_data_CellValueChanged;
@@ -1596,6 +1597,7 @@ namespace WF_SQLite.Controls.CDE
             }
             finally
             {
+                tl_data.CellValueChanged -= tl_data_CellValueChanged;
                 tl_data.CellValueChanged += tl_data_CellValueChanged;
             }
         }

@@ -754,6 +754,7 @@ namespace WF_SQLite.App
                     Settings.Default.url = versions.url;
                     Settings.Default.Save();
 
+                    string oldAddress = CusHttpClient.InstanceCustomer.BaseAddress;
                     CusHttpClient.InstanceCustomer.BaseAddress = Settings.Default.url;
 
                     var cpuInfo = await CusHttpClient.InstanceCustomer.MGetAsync<string>("Extension/GetCPUInfo");
@@ -763,6 +764,7 @@ namespace WF_SQLite.App
                         MessageShower.ShowError("Không thể lấy thông tin máy chủ");
                         Settings.Default.url = string.Empty;
                         Settings.Default.Save();
+                        CusHttpClient.InstanceCustomer.BaseAddress = oldAddress;
                         return;
                     }
 
@@ -771,6 +773,7 @@ namespace WF_SQLite.App
                         MessageShower.ShowError("Server không hợp lệ");
                         Settings.Default.url = string.Empty;
                         Settings.Default.Save();
+                        CusHttpClient.InstanceCustomer.BaseAddress = oldAddress;
                         return;
                     }
                 }

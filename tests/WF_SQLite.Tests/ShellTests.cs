@@ -492,7 +492,7 @@ namespace WF_SQLite.Tests
                         other.BeginGetContext(ar =>
                         {
                             var ctx = other.EndGetContext(ar);
-                            var xml = Encoding.UTF8.GetBytes($"<?xml version=\"1.0\"?><ServerInfoDto><url>{_api.ApiUrl}</url><cpuInfo>another-machine</cpuInfo></ServerInfoDto>");
+                            var xml = Encoding.UTF8.GetBytes($"<?xml version=\"1.0\"?><ServerInfoDto><url>{_api.ApiUrl}/</url><cpuInfo>another-machine</cpuInfo></ServerInfoDto>");
                             ctx.Response.ContentType = "application/xml";
                             ctx.Response.OutputStream.Write(xml, 0, xml.Length);
                             ctx.Response.Close();
@@ -502,6 +502,8 @@ namespace WF_SQLite.Tests
                         UiThread.WaitUntil(() => Shown().Any(s => s.Contains("Server không hợp lệ")));
                     }
                     Assert.Equal("", Settings.Default.url);
+                    // The refused address is not kept for the requests that follow.
+                    Assert.Equal(_api.ApiUrl, CusHttpClient.InstanceCustomer.BaseAddress);
                 }
                 finally { CloseMain(main); }
             });

@@ -312,19 +312,20 @@ namespace WF_SQLite
                         // SingleOrDefault throws if the list holds the same Id twice; the general
                         // catch then shows the message. Matched items are changed in place in the
                         // caller's list, even if the later save fails. If the file repeats an Id,
-                        // the last row wins.
+                        // the last row wins. Only the mapped columns are written, so an unmapped
+                        // one keeps the stored value.
                         JobDto newCt = _jobs.SingleOrDefault(x => x.Id == idInfile);
                         if (newCt == null) continue;
                         newCt.Code = MaHieu;
                         newCt.Name = Ten;
-                        newCt.PlannedVolume = KLKH;
-                        newCt.ConstructionVolume = KLTC;
-                        newCt.ContractVolume = KLHD;
-                        newCt.StartDate = NgayBatDau;
-                        newCt.FinishDate = NgayKetThuc;
-                        newCt.Price = DonGia;
-                        newCt.Unit = DonVi;
-                        newCt.State = TrangThai;
+                        if (hasKLKH) newCt.PlannedVolume = KLKH;
+                        if (hasKLTC) newCt.ConstructionVolume = KLTC;
+                        if (hasKLHD) newCt.ContractVolume = KLHD;
+                        if (hasNgayBatDau) newCt.StartDate = NgayBatDau;
+                        if (hasNgayKetThuc) newCt.FinishDate = NgayKetThuc;
+                        if (hasDonGia) newCt.Price = DonGia;
+                        if (hasDonVi) newCt.Unit = DonVi;
+                        if (hasTrangThai) newCt.State = TrangThai;
                     }
                     else
                     {

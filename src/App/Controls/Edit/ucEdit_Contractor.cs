@@ -150,7 +150,8 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
                 }
             }
             // The grids bind to sorted copies, not to _Contractor's own lists. Every add or delete
-            // below therefore changes _Contractor's list and then rebinds a fresh sorted copy. If
+            // below therefore rebuilds _Contractor's list from the grid's rows and then rebinds a
+            // fresh sorted copy. If
             // the DTO list is null, OrderBy throws and the load fails.
             detailThanhPhanDtosBindingSource.DataSource = _Contractor.DetailThanhPhanDtos.OrderBy(x => x.SortId).ToList() ??
                 new();
@@ -196,7 +197,7 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
     {
         if (detail != null)
         {
-            _Contractor.ContractorCapacityDtos.Add(detail);
+            _Contractor.ContractorCapacityDtos = ((List<ContractorCapacityDto>)contractorCapacityDtoBindingSource.DataSource).Append(detail).ToList();
             contractorCapacityDtoBindingSource.DataSource = _Contractor.ContractorCapacityDtos.OrderBy(x => x.SortId).ToList();
             tl_Capacity.RefreshDataSource();
         }
@@ -217,7 +218,7 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
     {
         if (detail != null)
         {
-            _Contractor.ContractorMachineDtos.Add(detail);
+            _Contractor.ContractorMachineDtos = ((List<ContractorMachineDto>)contractorMachineDtoBindingSource.DataSource).Append(detail).ToList();
             contractorMachineDtoBindingSource.DataSource = _Contractor.ContractorMachineDtos.OrderBy(x => x.SortId).ToList();
             tl_Machine.RefreshDataSource();
         }
@@ -285,7 +286,7 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
     {
         if (detail != null)
         {
-            _Contractor.DetailThanhPhanDtos.Add(detail);
+            _Contractor.DetailThanhPhanDtos = ((List<DetailThanhPhanDto>)detailThanhPhanDtosBindingSource.DataSource).Append(detail).ToList();
             detailThanhPhanDtosBindingSource.DataSource = _Contractor.DetailThanhPhanDtos.OrderBy(x => x.SortId).ToList();
             tl_data.RefreshDataSource();
         }
@@ -713,30 +714,40 @@ public class ucEdit_Contractor : DevExpress.XtraEditors.XtraUserControl
     /// </summary>
     private async void rbThauChinhPhu_SelectedIndexChanged(object sender, EventArgs e)
     {
-        if (_Contractor != null &&
-            rbThauChinhPhu.SelectedIndex == 0
-            && _Contractor.ContractorTypeId != null
-            && !string.IsNullOrEmpty(comboBoxEdit1.Text))
+        try
         {
-            ContractorRequestDto requestDto = new();
-            requestDto.ProjectId = _Contractor.ProjectId;
-            requestDto.ContractorTypeId = (Guid)_Contractor.ContractorTypeId;
-
-            //Kiểm tra đã tồn tại nhà thầu chính của loại nhà thầu trong dự án chưa
-            ResultMessage<List<ContractorDto>> resSource = await _contractorService.GetAllThiCongMainByProjectId(requestDto, _cts.Token);
-            _cts.Token.ThrowIfCancellationRequested();
-            if (resSource.MESSAGE_TYPECODE)
+            if (_Contractor != null &&
+                rbThauChinhPhu.SelectedIndex == 0
+                && _Contractor.ContractorTypeId != null
+                && !string.IsNullOrEmpty(comboBoxEdit1.Text))
             {
-                var allChinhs = resSource.Dto.FindAll(x => x.HasMain && x.Id != _Contractor.Id);
-                if (allChinhs.Any())
+                ContractorRequestDto requestDto = new();
+                requestDto.ProjectId = _Contractor.ProjectId;
+                requestDto.ContractorTypeId = (Guid)_Contractor.ContractorTypeId;
+
+                //Kiểm tra đã tồn tại nhà thầu chính của loại nhà thầu trong dự án chưa
+                ResultMessage<List<ContractorDto>> resSource = await _contractorService.GetAllThiCongMainByProjectId(requestDto, _cts.Token);
+                _cts.Token.ThrowIfCancellationRequested();
+                if (resSource.MESSAGE_TYPECODE)
                 {
-                    MessageShower.ShowError("Dự án đã có " + comboBoxEdit1.Text + " chính rồi: [" + allChinhs.Select(x => x.Name).FirstOrDefault() + "].", "Cảnh báo lỗi");
-                    // Setting index 1 fires this handler again, and with "Phụ" selected it returns
-                    // without calling the service.
-                    rbThauChinhPhu.SelectedIndex = 1;
-                    return;
+                    var allChinhs = resSource.Dto.FindAll(x => x.HasMain && x.Id != _Contractor.Id);
+                    if (allChinhs.Any())
+                    {
+                        MessageShower.ShowError("Dự án đã có " + comboBoxEdit1.Text + " chính rồi: [" + allChinhs.Select(x => x.Name).FirstOrDefault() + "].", "Cảnh báo lỗi");
+                        // Setting index 1 fires this handler again, and with "Phụ" selected it returns
+                        // without calling the service.
+                        rbThauChinhPhu.SelectedIndex = 1;
+                        return;
+                    }
                 }
             }
+        }
+        catch (ObjectDisposedException) { /* Form đã bị đóng, bỏ qua */ }
+        catch (OperationCanceledException) { /* Task đã bị huỷ, bỏ qua */ }
+        catch (Exception ex)
+        {
+            if (IsDisposed) return;
+            MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi");
         }
     }
 

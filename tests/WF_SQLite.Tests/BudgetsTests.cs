@@ -502,6 +502,8 @@ namespace WF_SQLite.Tests
             var year = NewPeriod("DB add 2029", new DateTime(2029, 1, 1), new DateTime(2029, 12, 31));
             var quarter = NewPeriod("DB add Q1 2029", new DateTime(2029, 1, 1), new DateTime(2029, 3, 31));
             var source = NewSource("DB add source");
+            var month = NewPeriod("DB add 01/2029", new DateTime(2029, 1, 1), new DateTime(2029, 1, 31));
+            Call(ct => Service<IDisbursementService>().Create(new DisbursementDto { Id = Guid.NewGuid(), ProjectId = prj.Id, PeriodId = month.Id, SourceId = source.Id, Value = 1 }, ct));
             UiThread.Run(() =>
             {
                 var screen = new uc_Disbursement();
@@ -510,7 +512,7 @@ namespace WF_SQLite.Tests
                 Assert.Contains(((IEnumerable<ParentDto>)parent.DataSource), p => p.Id == prj.Id);
                 PickProject(screen, prj.Id);
                 UiThread.Pump(500);
-                foreach (var (period, values) in new[] { (year, new[] { 100m, 250m }), (quarter, new[] { 30m, 0m }) })
+                foreach (var (period, values) in new[] { (quarter, new[] { 30m, 0m }), (year, new[] { 100m, 250m }) })
                 {
                     InDialog<ucEdit_Disbursement>(() => Ui.Get<SimpleButton>(screen, "bt_Add").PerformClick(), (uc, dlg) =>
                     {
@@ -529,11 +531,12 @@ namespace WF_SQLite.Tests
                         UiThread.WaitUntil(() => uc.IsDisposed);
                     });
                 }
-                // Listed by period: the quarter sits under the year.
+                // Listed by period: the quarter sits under the year, and the month under the quarter.
                 var tl = Ui.Get<TreeList>(screen, "tl_data");
-                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
+                UiThread.WaitUntil(() => Rows(tl, prj.Id) == 3);
                 var q = NodeOf(tl, r => ((DisbursementDto)r).PeriodId == quarter.Id);
                 Assert.Equal("1.1", q.GetValue("STT"));
+                Assert.Equal("1.1.1", NodeOf(tl, r => ((DisbursementDto)r).PeriodId == month.Id).GetValue("STT"));
                 Assert.Equal("DB add Q1 2029", q.GetValue("PeriodNameWithPeriod"));
                 Assert.Equal("DB add source", q.GetValue("SourceName"));
                 form.Close();

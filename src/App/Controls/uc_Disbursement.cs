@@ -89,12 +89,12 @@ namespace WF_SQLite.App.Controls
                     throw new Exception("Lỗi lấy dữ liệu từ server");
                 }
                 // Each entry becomes the child of every other entry whose date range encloses its
-                // own. Later enclosing entries overwrite earlier ones, so the ParentId that
-                // remains comes from the last encloser in res.Dto order. Entries with identical
+                // own. The enclosers are visited from the widest range to the narrowest, so the
+                // ParentId that remains comes from the narrowest encloser. Entries with identical
                 // ranges are excluded, so an entry is never its own parent. Example: a year
-                // 1/1–31/12 and a quarter 1/1–31/3 give the quarter the year's Id, and the year
-                // stays where its ParentId puts it.
-                foreach (DisbursementDto dto in res.Dto)
+                // 1/1–31/12, a quarter 1/1–31/3 and a month 1/1–31/1 give the quarter the year's
+                // Id and the month the quarter's, and the year stays where its ParentId puts it.
+                foreach (DisbursementDto dto in res.Dto.OrderByDescending(x => x.FinishDateByType - x.StartDateByType))
                 {
                     var childrent = res.Dto.Where(x => x.StartDateByType >= dto.StartDateByType && x.FinishDateByType <= dto.FinishDateByType &&
                          (x.StartDateByType != dto.StartDateByType || x.FinishDateByType != dto.FinishDateByType));

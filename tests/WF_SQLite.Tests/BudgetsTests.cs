@@ -292,11 +292,13 @@ namespace WF_SQLite.Tests
         [Fact]
         public void EditViewAndDeleteButtonsOfABudgetRow()
         {
-            var prj = NewProject("BG rows project");
+            var (prj, cost, sub1, sub2) = ProjectWithCosts("BG rows project");
             var period = NewPeriod("BG rows 2026", new DateTime(2026, 1, 1), new DateTime(2026, 12, 31));
             var source = NewSource("BG rows source");
             var keep = NewBudget(prj.Id, "BG rows keep", period.Id, source.Id, 10);
             var gone = NewBudget(prj.Id, "BG rows gone", period.Id, source.Id, 20);
+            Call(ct => Service<IBudgetDetailService>().Create(new BudgetDetailDto { Id = Guid.NewGuid(), BudgetId = keep.Id, SubCostId = sub1.Id, Value = 5 }, ct));
+            decimal? Amount(TreeList grid, Guid? id) => ((SubCostDto)grid.GetDataRecordByNode(NodeOf(grid, r => ((SubCostDto)r).Id == id))).TotalInvestmentCost;
             UiThread.Run(() =>
             {
                 var screen = new uc_Budget();
@@ -310,11 +312,15 @@ namespace WF_SQLite.Tests
                     Assert.Equal(ActionTypeEnum.Edit, uc.Mode);
                     WaitLoaded(uc);
                     UiThread.WaitUntil(() => "BG rows keep".Equals(Ui.Get<BaseEdit>(uc, "txt_Name").EditValue));
+                    // The budget's details come back on the (hidden) cost tree, so the save sends them again.
+                    var grid = Ui.Get<TreeList>(uc, "tl_data");
+                    UiThread.WaitUntil(() => grid.AllNodesCount == 3 && Amount(grid, sub1.Id) == 5m);
                     Set(Ui.Get<BaseEdit>(uc, "ValueTextEdit"), 15m);
                     Ui.Get<SimpleButton>(uc, "bt_update").PerformClick();
                     UiThread.WaitUntil(() => uc.IsDisposed);
                 });
                 Assert.Equal(15m, BudgetsOf(prj.Id).Single(b => b.Id == keep.Id).Value);
+                Assert.Equal(5m, Call(ct => Service<IBudgetDetailService>().GetAll(ct)).Single(d => d.BudgetId == keep.Id && d.SubCostId == sub1.Id).Value);
 
                 UiThread.WaitUntil(() => Rows(tl, prj.Id) == 2);
                 InDialog<ucEdit_Budget>(() => ClickRowButton(screen, "col_Action", tl, NodeOf(tl, r => ((BudgetDto)r).Id == keep.Id), ButtonActionTypeEnum.View), (uc, dlg) =>

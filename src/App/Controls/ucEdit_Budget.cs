@@ -153,6 +153,7 @@ namespace WF_SQLite.App.Controls
                     }
 
                     _Budget = retPrj.Dto;
+                    _projectId = _Budget.ProjectId;
                 }
                 budgetDtoBindingSource1.DataSource = _lstDataSoures;
                 budgetDtoBindingSource.DataSource = _Budget;
@@ -164,9 +165,11 @@ namespace WF_SQLite.App.Controls
                 this.Enabled = true;
 
                 // Periods and sources load after the budget is bound, so the bound PeriodId and
-                // SourceId can find their rows once the lists arrive.
+                // SourceId can find their rows once the lists arrive. The detail tree follows, so
+                // a save sends the budget's details back and a reload shows added or deleted ones.
                 await GetPeriods();
                 await GetSources();
+                await LoadBudgetDetail();
             }
             catch (ObjectDisposedException)
             {
@@ -808,8 +811,9 @@ namespace WF_SQLite.App.Controls
         {
             try
             {
-                // Takes the footer Sum of the value column, which counts both parent and child
-                // rows. EndEdit pushes the total into the bound BudgetDto.
+                // Takes the footer Sum of the value column, which counts the top-level cost rows
+                // only (AllNodesSummary is off); each of them already holds the sum of its
+                // children. EndEdit pushes the total into the bound BudgetDto.
                 decimal total = (decimal)tl_data.GetSummaryValue(tlColValue);
                 ValueTextEdit.EditValue = total;
                 budgetDtoBindingSource.EndEdit();

@@ -17,7 +17,7 @@ namespace WF_SQLite.Helpers
         /// <summary>
         /// Rebuilds the worksheet named after the form from column, row and cell data. Everything
         /// runs between BeginUpdate and EndUpdate so the control redraws once; any exception
-        /// cancels the whole batch, and the caller is not told.
+        /// cancels the whole batch and is passed on to the caller.
         /// </summary>
         public static void handerLoadAny(SpreadsheetControl spreadsheet, FFormCTDto form, Worksheet sheetPLSoure, FGiaiDoanDto gdIndex, List<FColumnDto> allColumnSoures, List<FColumnDto> allColumns, List<FRowDto> allRows, List<FCellDataDto> allCellDatas, HashSet<string> hashSetHMs, HashSet<string> hashSetNhoms, HashSet<string> hashSetMoTas)
         {
@@ -278,6 +278,7 @@ namespace WF_SQLite.Helpers
             catch (Exception)
             {
                 isSuccess = false;
+                throw;
             }
             finally
             {

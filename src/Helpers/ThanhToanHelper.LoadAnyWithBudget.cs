@@ -308,8 +308,9 @@ namespace WF_SQLite.Helpers
             }
             catch (Exception)
             {
-                // The exception is swallowed; the only sign of failure is the cancelled update.
+                // The update is cancelled and the exception passed on to the caller.
                 isSuccess = false;
+                throw;
             }
             finally
             {

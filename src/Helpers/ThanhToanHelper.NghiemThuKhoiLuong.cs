@@ -374,8 +374,9 @@ namespace WF_SQLite.Helpers
             catch (Exception ex)
             {
                 // Any exception leaves isSuccess false, so the finally block cancels the update
-                // instead of committing partial changes.
+                // instead of committing partial changes; the exception then reaches the caller.
                 isSuccess = false;
+                throw;
             }
             finally
             {

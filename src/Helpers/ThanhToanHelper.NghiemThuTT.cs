@@ -699,6 +699,7 @@ namespace WF_SQLite.Helpers
             catch (Exception)
             {
                 check = false;
+                throw;
             }
             finally
             {

@@ -487,6 +487,7 @@ namespace WF_SQLite.Helpers
             catch (Exception)
             {
                 result = false;
+                throw;
             }
             finally
             {

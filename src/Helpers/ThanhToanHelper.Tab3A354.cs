@@ -830,8 +830,9 @@ namespace WF_SQLite.Helpers
             catch (Exception)
             {
                 // Any failure falls through to CancelUpdate, which drops the partial sheet
-                // changes. The exception is not passed on, so the caller gets no error.
+                // changes. The exception is then passed on to the caller.
                 isSuccess = false;
+                throw;
             }
             finally
             {

@@ -476,6 +476,7 @@ namespace WF_SQLite.Helpers
             catch (Exception)
             {
                 complete = false;
+                throw;
             }
             finally
             {

@@ -406,7 +406,7 @@ namespace WF_SQLite.Tests
         /// <summary>
         /// "Quyết toán 3c-254.2025": the contract items under their heading, linked to the acceptance
         /// form's item rows (each item's amount there is its contract quantity times its price), and
-        /// their total.
+        /// their total. Forms whose stored layout lacks what they are built around are reported.
         /// </summary>
         [Fact]
         public void SettlementFormListsTheContractItemsWithTheirAmountsAndTotal()
@@ -430,6 +430,20 @@ namespace WF_SQLite.Tests
                 "|0|0",
                 "Tổng cộng|0|150000000",
             }, seen.ToArray());
+
+            // Another stage, its settlement layout stored without the contract items' heading cell and its
+            // acceptance layout without its last column: neither form can be built, and the window says so.
+            var p2 = NewProject("PAY-QT2");
+            var hd2 = NewContract(p2, "HD13", "Hợp đồng cống hộp");
+            var stage2 = NewFirstStage(hd2);
+            var forms = Call(() => Resolve<IFGiaiDoanService>().GetById(stage2.Id, None)).Dto.FFormCTs;
+            Assert.True(Call(() => Resolve<IFCellDataService>().DeleteByVM(forms.Single(f => f.Name == "Quyết toán 3c-254.2025").FCellDatas.Single(c => c.TitleName == "TKKT2_TENHANGMUC"), None)).MESSAGE_TYPECODE);
+            Assert.True(Call(() => Resolve<IFColumnService>().DeleteByVM(forms.Single(f => f.Name == "Nghiệm thu khối lượng").FColumns.Single(c => c.TitleName == "LuyKeKLConLaiChuaTT"), None)).MESSAGE_TYPECODE);
+            var shown = UiThread.Shown.Count;
+            // The footer group opens its first form, the acceptance form; the settlement is picked after it.
+            PickForms(p2, hd2, stage2, new string[0], sc => Ui.Get<ComboBoxEdit>(sc.FindForm(), "cbb_Form").EditValue = "Quyết toán 3c-254.2025");
+            lock (UiThread.Shown)
+                Assert.Equal(new[] { "Nghiệm thu khối lượng", "Quyết toán 3c-254.2025" }, UiThread.Shown.Skip(shown).Where(s => s.StartsWith("Cảnh báo lỗi: Lỗi tạo biểu mẫu ")).Select(s => s.Substring(0, s.IndexOf('!')).Replace("Cảnh báo lỗi: Lỗi tạo biểu mẫu ", "")).ToArray());
         }
     }
 }

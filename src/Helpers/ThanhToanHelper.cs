@@ -291,8 +291,9 @@ namespace WF_SQLite.Helpers
 
                                 // Which KeyId range a cell falls in decides how its stored value
                                 // is written. Inside these ranges, a formatted cell is written
-                                // only when it has a value. Outside them, text that is neither
-                                // numeric nor date goes through ToThongTinDuAn.
+                                // only when it has a value. Outside them, a cell without a format
+                                // or a value, and text that is neither numeric nor date, goes
+                                // through ToThongTinDuAn.
                                 if ((cellData.KeyId.Value > 226L && cellData.KeyId.Value < 297L) || cellData.KeyId.Value > 307L)
                                 {
                                     if (!String.IsNullOrEmpty(cellData.NumberFormat))
@@ -325,7 +326,11 @@ namespace WF_SQLite.Helpers
                                 }
                                 else
                                 {
-                                    if (cellData.NumberFormat.Contains("%") || cellData.NumberFormat.Contains("_-* #,##0_-"))
+                                    if (String.IsNullOrEmpty(cellData.NumberFormat) || String.IsNullOrEmpty(cellData.Value))
+                                    {
+                                        cell.Value = ToThongTinDuAn(cellData, gdIndex);
+                                    }
+                                    else if (cellData.NumberFormat.Contains("%") || cellData.NumberFormat.Contains("_-* #,##0_-"))
                                     {
                                         cell.Value = double.Parse(cellData.Value);
                                     }

@@ -28,6 +28,7 @@ namespace WF_SQLite.Tests
             var item = stage.FIRows.Single(x => x.Type == TypeCongTac.Le);
             item.DonGia = 1500123;
             Assert.True(Call(() => Resolve<IFIRowService>().Update(item, None)).MESSAGE_TYPECODE);
+            StorePlainLayout(stage, "Phụ lục HĐ");
             var seen = new List<string>();
             Exception fault = null;
             try
@@ -48,7 +49,7 @@ namespace WF_SQLite.Tests
                             picker.EditValue = "Mẫu 02.cTT";
                             UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Mẫu 02.cTT"), 60000);
                             var ws = sc.Document.Worksheets["Mẫu 02.cTT"];
-                            seen.Add(Text(ws, "A1") + "|" + Text(ws, "A2") + "|" + Num(ws, "B3") + "|" + sc.Document.Worksheets.ActiveWorksheet.Name);
+                            seen.Add(Text(ws, "A1") + "|" + Text(ws, "A2") + "|" + Num(ws, "B3") + "|" + sc.Document.Worksheets.ActiveWorksheet.Name + "|" + Text(sc.Document.Worksheets["Phụ lục HĐ"], "A2"));
                             // What the window shows of row 3: every column of the form's used range.
                             UiThread.Pump(500);
                             var grid = Find<DataGridView>(sc);
@@ -68,7 +69,7 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[]
             {
                 "Mẫu 02.aTT,Mẫu 02.bTT,Mẫu 02.cTT",
-                "BẢNG XÁC ĐỊNH GIÁ TRỊ THANH TOÁN|Thanh toán lần thứ: 1|150012000|Mẫu 02.cTT",
+                "BẢNG XÁC ĐỊNH GIÁ TRỊ THANH TOÁN|Thanh toán lần thứ: 1|150012000|Mẫu 02.cTT|Hợp đồng số: HD12",
                 "Giá trị hợp đồng (phụ lục, đã làm tròn)|150,012,000",
             }, seen.ToArray());
         }

@@ -176,6 +176,24 @@ namespace WF_SQLite.Tests
             return stage;
         }
 
+        /// <summary>
+        /// The stage's form stored as a layout may hold it: its text header cells without a number
+        /// format, and on its second row, right of its columns, a note without a key and a figure (key 170)
+        /// formatted as money but not filled in.
+        /// </summary>
+        static void StorePlainLayout(FGiaiDoanDto stage, string form)
+        {
+            var f = Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(x => x.Name == form);
+            var heads = f.FCellDatas.Where(c => c.NumberFormat == "@").ToList();
+            heads.ForEach(c => c.NumberFormat = null);
+            if (heads.Any()) Assert.True(Call(() => Resolve<IFCellDataService>().UpdateMulti(heads, None)).MESSAGE_TYPECODE);
+            Assert.True(Call(() => Resolve<IFCellDataService>().CreateMulti(new List<FCellDataDto>
+            {
+                new FCellDataDto { FormId = f.Id, RowIndex = 1, ColumnIndex = 16, Value = "Đơn vị tính: đồng", ValueText = "Đơn vị tính: đồng" },
+                new FCellDataDto { FormId = f.Id, RowIndex = 1, ColumnIndex = 17, KeyId = 170, TitleName = "ChapThuanDauTu", NumberFormat = "_-* #,##0_-" },
+            }, None)).MESSAGE_TYPECODE);
+        }
+
         /// <summary>Types a value into a grid cell as a user does: focus, open the editor, type, leave.</summary>
         static bool Type(DevExpress.XtraGrid.Views.Grid.GridView view, int row, string field, object value)
         {

@@ -220,7 +220,8 @@ namespace WF_SQLite.Helpers
                                     }
                                     else
                                     {
-                                        if (cell.NumberFormat.Contains("%") || cell.NumberFormat.Contains("_-* #,##0_-"))
+                                        if (string.IsNullOrEmpty(cell.NumberFormat) || string.IsNullOrEmpty(cell.Value)) cellIndex.Value = cell.ToThongTinDuAn(gdIndex);
+                                        else if (cell.NumberFormat.Contains("%") || cell.NumberFormat.Contains("_-* #,##0_-"))
                                         {
                                             cellIndex.Value = double.Parse(cell.Value);
                                         }

@@ -149,6 +149,7 @@ namespace WF_SQLite.Tests
             var projectId = NewProject("PAY-SLNT");
             var hd = NewContract(projectId, "HD15", "Hợp đồng kênh tiêu");
             var stage = NewFirstStage(hd);
+            StorePlainLayout(stage, "Nghiệm thu khối lượng");
             var seen = new List<string>();
             Exception fault = null;
             try

@@ -189,9 +189,9 @@ namespace WF_SQLite.Helpers
                                 cellFirst.Tag = infoKey;
                                 // Key ids from 227 to 296, and from 308 up, take the typed value
                                 // only when both a number format and a non-empty value are
-                                // present. All other keys with a number format parse the value
-                                // unconditionally, and a blank or non-numeric value there throws,
-                                // which cancels the whole load.
+                                // present. All other keys with a number format parse a non-empty
+                                // value, and a non-numeric value there throws, which cancels the
+                                // whole load.
                                 if (cell.KeyId.Value >= 227L && cell.KeyId.Value <= 296L || cell.KeyId.Value >= 308L)
                                 {
                                     if (!string.IsNullOrEmpty(cell.NumberFormat))
@@ -222,7 +222,9 @@ namespace WF_SQLite.Helpers
                                 {
                                     if (!string.IsNullOrEmpty(cell.NumberFormat))
                                     {
-                                        if (cell.NumberFormat.Contains("%") || cell.NumberFormat.Contains("_-* #,##0_-"))
+                                        if (string.IsNullOrEmpty(cell.Value))
+                                            cellFirst.Value = ToThongTinDuAn(cell, gdIndex);
+                                        else if (cell.NumberFormat.Contains("%") || cell.NumberFormat.Contains("_-* #,##0_-"))
                                         {
                                             cellFirst.Value = double.Parse(cell.Value);
                                         }

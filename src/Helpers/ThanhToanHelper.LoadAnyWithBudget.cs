@@ -214,12 +214,14 @@ namespace WF_SQLite.Helpers
                                         (c).Value = cell.Value;
                                 } else
                                 {
-                                    // Outside that KeyId range there is no empty check, so an
-                                    // empty value with a numeric or date format throws during
-                                    // parsing.
+                                    // Outside that KeyId range an empty value is not parsed; like
+                                    // text that is neither numeric nor date, it goes through
+                                    // ToThongTinDuAn.
                                     if (!string.IsNullOrEmpty(cell.NumberFormat))
                                     {
-                                        if (cell.NumberFormat.Contains("%") || cell.NumberFormat.Contains("_-* #,##0_-"))
+                                        if (string.IsNullOrEmpty(cell.Value))
+                                            (c).Value = ToThongTinDuAn(cell, new SYVILIO.Application.Dtos.ThanhToan.FGiaiDoanDto());
+                                        else if (cell.NumberFormat.Contains("%") || cell.NumberFormat.Contains("_-* #,##0_-"))
                                         {
                                             (c).Value = double.Parse(cell.Value);
                                         }

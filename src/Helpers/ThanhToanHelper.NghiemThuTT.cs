@@ -221,11 +221,10 @@ namespace WF_SQLite.Helpers
                                     else
                                     {
                                         // FromMbdt
-                                        if (!string.IsNullOrEmpty(cellData.NumberFormat))
+                                        if (!string.IsNullOrEmpty(cellData.NumberFormat) && !string.IsNullOrEmpty(cellData.Value))
                                         {
-                                            // Unlike the branch above, the value is parsed without
-                                            // an empty check, so an empty value with a numeric or
-                                            // date format throws.
+                                            // Only a stored value is parsed; an empty one is
+                                            // filled from project data as an unformatted cell is.
                                             if (cellData.NumberFormat.Contains("%") || cellData.NumberFormat.Contains("_-* #,##0_-"))
                                                 cell.Value = double.Parse(cellData.Value);
                                             else if (cellData.NumberFormat.Contains("dd/MM/yyyy"))

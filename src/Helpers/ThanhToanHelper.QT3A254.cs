@@ -164,7 +164,7 @@ namespace WF_SQLite.Helpers
                                     cell.Tag = key;
 
                                     // Keys from 227 to 296 and keys above 307 are left empty when
-                                    // the stored value is empty. Every other key always parses its
+                                    // the stored value is empty. Every other key parses a stored
                                     // value whenever a percent, number or date format is set.
                                     if ((cellData.KeyId.Value > 226 && cellData.KeyId.Value < 297)
                                         || cellData.KeyId.Value > 307)
@@ -191,7 +191,7 @@ namespace WF_SQLite.Helpers
                                     }
                                     else
                                     {
-                                        if (!string.IsNullOrEmpty(cellData.NumberFormat))
+                                        if (!string.IsNullOrEmpty(cellData.NumberFormat) && !string.IsNullOrEmpty(cellData.Value))
                                         {
                                             if (cellData.NumberFormat.Contains("%") || cellData.NumberFormat.Contains("_-* #,##0_-"))
                                             {

@@ -265,11 +265,10 @@ namespace WF_SQLite.Helpers
                                         cell.Value = cellData.Value;
                                     }
                                 }
-                                else if (!string.IsNullOrEmpty(cellData.NumberFormat))
+                                else if (!string.IsNullOrEmpty(cellData.NumberFormat) && !string.IsNullOrEmpty(cellData.Value))
                                 {
-                                    // Unlike the input-value branch, this one has no empty-value
-                                    // guard. An empty Value with a numeric or date format makes
-                                    // the parse throw.
+                                    // Only a stored value is parsed; an empty one goes through
+                                    // ToThongTinDuAn below, as an unformatted cell does.
                                     if (cellData.NumberFormat.Contains("%") || cellData.NumberFormat.Contains("_-* #,##0_-"))
                                     {
                                         cell.Value = double.Parse(cellData.Value);

@@ -389,6 +389,7 @@ namespace WF_SQLite.Tests
             var projectId = NewProject("PAY-3A");
             var hd = NewContract(projectId, "HD12", "Hợp đồng kè bờ");
             var stage = NewFirstStage(hd);
+            StorePlainLayout(stage, "TT 3A-254.2025");
             Func<string, List<FCellDataDto>> cells = name => Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == name).FCellDatas;
             var inputs = cells("Nghiệm thu thanh toán").Where(c => c.KeyId == 308 || c.KeyId == 309).ToList();
             inputs.ForEach(c => c.Value = c.ValueText = c.KeyId == 308 ? "15000000" : "0.3");
@@ -415,6 +416,7 @@ namespace WF_SQLite.Tests
             var projectId = NewProject("PAY-QT");
             var hd = NewContract(projectId, "HD13", "Hợp đồng cống hộp");
             var stage = NewFirstStage(hd);
+            StorePlainLayout(stage, "Quyết toán 3c-254.2025");
             var seen = new List<string>();
             PickForms(projectId, hd, stage, new[] { "Quyết toán 3c-254.2025" }, sc =>
             {

@@ -641,9 +641,9 @@ namespace WF_SQLite.Helpers
                                 // Keys in this list are never passed back for saving; 186 is among
                                 // them because its content is text, not a number.
                                 var lstNotSaves = new List<long>() { 148, 149, 168, 169, 170, 357, 172, 173, 327, 186 };
-                                // KeyId.Value throws for any cell without a key, so every entry in
-                                // allCellDatas is expected to carry one here.
-                                var cellNoFormulas = allCellDatas.FindAll(c => !lstNotSaves.Contains(c.KeyId.Value));
+                                // A cell without a key reads as key 0, which is not in the list;
+                                // the loop below skips it.
+                                var cellNoFormulas = allCellDatas.FindAll(c => !lstNotSaves.Contains(c.KeyId.GetValueOrDefault()));
                                 foreach (var item in cellNoFormulas)
                                 {
                                     if (item.KeyId != null)

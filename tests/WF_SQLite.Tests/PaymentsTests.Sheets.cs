@@ -25,6 +25,7 @@ namespace WF_SQLite.Tests
             var projectId = NewProject("PAY-NTTT");
             var hd = NewContract(projectId, "HD11", "Hợp đồng trạm bơm");
             var stage = NewFirstStage(hd);
+            StorePlainLayout(stage, "Nghiệm thu thanh toán");
             Func<List<FCellDataDto>> cells = () => Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == "Nghiệm thu thanh toán").FCellDatas;
             Func<string> stored = () => cells().Single(c => c.KeyId == 184).ValueText;
             var seen = new List<string>();

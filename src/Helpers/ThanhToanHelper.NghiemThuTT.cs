@@ -559,9 +559,9 @@ namespace WF_SQLite.Helpers
                                         {
                                             var column = sheetIndex.Columns[dicTitles["ThanhTienHD"] + i];
                                             // The row above the first group heading, the PLHD row,
-                                            // adds the group heading totals, e.g. "K20 + K27" when
+                                            // adds the group heading totals, e.g. "=K20 + K27" when
                                             // B.1 and B.2 headings are on rows 20 and 27.
-                                            sheetIndex.Rows[rindexF.Min() - 1][colStart + i].Formula = string.Join(" + ", rindexF.Select(c => column.Heading + (c + 1).ToString()).ToArray()) ?? "";
+                                            sheetIndex.Rows[rindexF.Min() - 1][colStart + i].Formula = "=" + string.Join(" + ", rindexF.Select(c => column.Heading + (c + 1).ToString()).ToArray()) ?? "";
                                         }
                                     }
                                 }

@@ -716,7 +716,7 @@ namespace WF_SQLite.Helpers
                             }
                             // These keys are matched by the cell's text against the stored value,
                             // trimmed and case-insensitive, and not by tag.
-                            IEnumerable<Cell> matchedCells = filteredCells.Where((Cell c) => c.Value.TextValue.Trim().ToLower() == cellDataItem.Value.Trim().ToLower());
+                            IEnumerable<Cell> matchedCells = filteredCells.Where((Cell c) => c.Value.TextValue?.Trim().ToLower() == cellDataItem.Value.Trim().ToLower());
                             if (!matchedCells.Any())
                             {
                                 continue;

@@ -395,6 +395,11 @@ namespace WF_SQLite.Tests
             var inputs = cells("Nghiệm thu thanh toán").Where(c => c.KeyId == 308 || c.KeyId == 309).ToList();
             inputs.ForEach(c => c.Value = c.ValueText = c.KeyId == 308 ? "15000000" : "0.3");
             Assert.True(Call(() => Resolve<IFCellDataService>().UpdateMulti(inputs, None)).MESSAGE_TYPECODE);
+            // The section row kept as a row of the acceptance form (key 311), and a figure of keys 312-318 with a stored value.
+            var hm = stage.FIRows.Single(x => x.MaCongTac == "HM");
+            (hm.KeyId, hm.FormId) = (311, inputs[0].FormId);
+            Assert.True(Call(() => Resolve<IFIRowService>().Update(hm, None)).MESSAGE_TYPECODE);
+            Assert.True(Call(() => Resolve<IFCellDataService>().Create(new FCellDataDto { FormId = cells("TT 3A-254.2025")[0].FormId, RowIndex = 3, ColumnIndex = 3, KeyId = 312, TitleName = "GiaTriTamUng", Value = "0", ValueText = "0", NumberFormat = "#,##0" }, None)).MESSAGE_TYPECODE);
             Func<string> stored = () => string.Join("|", cells("TT 3A-254.2025").Where(c => c.KeyId == 326 || c.KeyId == 330).OrderBy(c => c.KeyId).Select(c => c.Value));
             var seen = "";
             PickForms(projectId, hd, stage, new[] { "Nghiệm thu thanh toán", "TT 3A-254.2025" }, sc =>

@@ -504,8 +504,8 @@ namespace WF_SQLite.Tests
         /// <summary>
         /// Daily output of a stage ("Sản lượng ngày" on the stage form): dates are added through the
         /// option popup, only item rows take values, saving stores them as inserts, a change saved again in
-        /// the same window updates them; reopened, the values are read back, and a changed and a cleared
-        /// value are saved as an update and a delete.
+        /// the same window updates them; reopened, the values are read back (a day's two entries as their
+        /// sum), and a changed and a cleared value are saved as an update and a delete.
         /// </summary>
         [Fact]
         public void DailyOutputIsAddedSavedAndReadBack()
@@ -589,11 +589,15 @@ namespace WF_SQLite.Tests
                     {
                         var rows = stored().OrderBy(x => x.CurrentDate).ToList();
                         Assert.Equal(new[] { (item.Id, d1, 12.5), (item.Id, d2, 7d) }, rows.Select(x => (x.FIRowId, x.CurrentDate, x.SanLuong.Value)).ToArray());
+                        // A second entry for each day, later that day: the window shows the sums.
+                        var more = new FDailyResultDto();
+                        more.Inserts.AddRange(new[] { (d1, 2.5), (d2, 3d) }.Select(x => new FDailyOutputDto { Id = Guid.NewGuid(), FIRowId = item.Id, CurrentDate = x.Item1.AddHours(8), SanLuong = x.Item2 }));
+                        Assert.True(Call(() => Resolve<IFDailyOutputService>().SysData(more, None)).MESSAGE_TYPECODE);
                     }
                 }
             }
             finally { UiThread.Answer = form => DialogResult.OK; }
-            Assert.Equal(new[] { "section editable: False", "item editable: True", "read: 12.5, 7, section empty" }, seen.ToArray());
+            Assert.Equal(new[] { "section editable: False", "item editable: True", "read: 15, 10, section empty" }, seen.ToArray());
             var after = Assert.Single(stored());
             Assert.Equal((item.Id, d1, 20d), (after.FIRowId, after.CurrentDate, after.SanLuong.Value));
             var dates = Call(() => Resolve<IFDailyOutputService>().GetAllDateDailyByGiaiDoanId(new RequestDto { GiaiDoanId = stage.Id }, None)).Dto;

@@ -414,10 +414,10 @@ namespace WF_SQLite.Controls.ThanhToan
             try
             {
                 FDailyResultDto resultDto = new FDailyResultDto();
-                // Tạo sẵn Dictionary để tra nhanh thông tin cũ
-                var dictDaily = _dailyOutputDto.ToDictionary(
+                // Tạo sẵn Dictionary để tra nhanh thông tin cũ (a row and day loaded as several entries: its first)
+                var dictDaily = _dailyOutputDto.GroupBy(
                     x => (x.FIRowId, x.CurrentDate.Date)
-                );
+                ).ToDictionary(g => g.Key, g => g.First());
 
                 // So sánh "mới so với cũ"
                 foreach (var kv in _outputByRowDate)
@@ -459,6 +459,8 @@ namespace WF_SQLite.Controls.ThanhToan
                                     SanLuong = val,          // giá trị mới
                                     Type = oldDto.Type,   // giữ nguyên
                                 });
+                                // The other entries of that row and day are deleted, so the stored sum is the new value.
+                                resultDto.Deletes.AddRange(_dailyOutputDto.Where(x => x.Id != oldDto.Id && x.FIRowId == oldDto.FIRowId && x.CurrentDate.Date == oldDto.CurrentDate.Date));
                             }
                         }
                     }
@@ -484,6 +486,7 @@ namespace WF_SQLite.Controls.ThanhToan
                                 SanLuong = oldDto.SanLuong,
                                 Type = oldDto.Type
                             });
+                            resultDto.Deletes.AddRange(_dailyOutputDto.Where(x => x.Id != oldDto.Id && x.FIRowId == oldDto.FIRowId && x.CurrentDate.Date == oldDto.CurrentDate.Date));
                         }
                     }
                 }

@@ -415,9 +415,10 @@ namespace WF_SQLite.Controls.ThanhToan
             {
                 FDailyResultDto resultDto = new FDailyResultDto();
                 // Tạo sẵn Dictionary để tra nhanh thông tin cũ (a row and day loaded as several entries: its first)
-                var dictDaily = _dailyOutputDto.GroupBy(
+                var dailyByKey = _dailyOutputDto.ToLookup(
                     x => (x.FIRowId, x.CurrentDate.Date)
-                ).ToDictionary(g => g.Key, g => g.First());
+                );
+                var dictDaily = dailyByKey.ToDictionary(g => g.Key, g => g.First());
 
                 // So sánh "mới so với cũ"
                 foreach (var kv in _outputByRowDate)
@@ -460,7 +461,7 @@ namespace WF_SQLite.Controls.ThanhToan
                                     Type = oldDto.Type,   // giữ nguyên
                                 });
                                 // The other entries of that row and day are deleted, so the stored sum is the new value.
-                                resultDto.Deletes.AddRange(_dailyOutputDto.Where(x => x.Id != oldDto.Id && x.FIRowId == oldDto.FIRowId && x.CurrentDate.Date == oldDto.CurrentDate.Date));
+                                resultDto.Deletes.AddRange(dailyByKey[(key.RowId, key.Date.Date)].Skip(1));
                             }
                         }
                     }
@@ -486,7 +487,7 @@ namespace WF_SQLite.Controls.ThanhToan
                                 SanLuong = oldDto.SanLuong,
                                 Type = oldDto.Type
                             });
-                            resultDto.Deletes.AddRange(_dailyOutputDto.Where(x => x.Id != oldDto.Id && x.FIRowId == oldDto.FIRowId && x.CurrentDate.Date == oldDto.CurrentDate.Date));
+                            resultDto.Deletes.AddRange(dailyByKey[(key.RowId, key.Date.Date)].Skip(1));
                         }
                     }
                 }

@@ -265,15 +265,18 @@ namespace WF_SQLite
                 // Reached when the form is disposed during an await: Dispose cancels and then
                 // disposes _cts, so reading _cts.Token afterwards throws ObjectDisposedException
                 // instead of touching disposed controls.
+                WaitFormHelper.CloseWaitForm();
                 return;
             }
             catch (OperationCanceledException)
             {
+                WaitFormHelper.CloseWaitForm();
                 return;
             }
             catch (Exception ex)
             {
                 // Any other failure is shown to the user, and the form stays open.
+                WaitFormHelper.CloseWaitForm();
                 MessageShower.ShowError("Lỗi: " + ex.Message);
             }
         }
@@ -352,9 +355,9 @@ namespace WF_SQLite
             var range = ws.GetDataRange();
             var cells = range.Search("STT", MyConstant.MySearchOptions);
             // RowIndex is 0-based, so +1 gives the sheet row of the "STT" header and +1 more gives
-            // the first data row. "STT" at index 4 (sheet row 5) sets From to 6. First() throws
-            // InvalidOperationException when no cell matches.
-            nud_TuDong.Value = cells.First().RowIndex + 2;
+            // the first data row. "STT" at index 4 (sheet row 5) sets From to 6. With no "STT"
+            // cell the header is row 1 and From is 2.
+            nud_TuDong.Value = (cells.FirstOrDefault()?.RowIndex ?? 0) + 2;
             var row = ws.Rows[cells.FirstOrDefault()?.RowIndex ?? 0];
             for (int ic = range.LeftColumnIndex; ic <= range.RightColumnIndex; ic++)
             {

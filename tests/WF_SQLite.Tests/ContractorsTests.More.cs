@@ -267,6 +267,18 @@ namespace WF_SQLite.Tests
             Assert.Equal("Nhà thầu nguồn NT-copy", ContractorsOf(other).Single().Name);
         }
 
+        /// <summary>"Đọc" on rows past the sheet's end: the read fails, the error is shown and the wait form closed; the rows are then put back.</summary>
+        static async Task ReadPastTheSheetsEnd(Form frm)
+        {
+            var rows = new[] { Ui.Get<NumericUpDown>(frm, "nud_TuDong"), Ui.Get<NumericUpDown>(frm, "nud_DenDong") };
+            var picked = rows.Select(n => n.Value).ToArray();
+            foreach (var n in rows) n.Value = 1048577;
+            Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
+            await Until(() => Shown().Any(t => t.Contains("Lỗi: ")));
+            Assert.False(DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible ?? false);
+            rows[0].Value = picked[0]; rows[1].Value = picked[1];
+        }
+
         static string Sheet(string tag, params object[][] rows)
         {
             var file = Path.Combine(NewDir(tag), tag + ".xlsx");
@@ -296,7 +308,8 @@ namespace WF_SQLite.Tests
             Assert.True(Call(() => Svc<IContractorService>().Update(old, None)).MESSAGE_TYPECODE);
             var header = new object[] { "STT", "Id", "Mã nhà thầu", "Tên nhà thầu", "Phân loại", "Địa chỉ" };
             var update = Sheet("capnhat", header, new object[] { 1, old.Id.ToString(), "C-SUA", "Tên sau cập nhật", "Thi công", "5 Trần Phú" });
-            var create = Sheet("themmoi", header, new object[] { 1, "", "M-1", "Nhà thầu từ Excel 1", "Thi công", "1 Hàng Bài" },
+            // The new file has no "STT" heading: auto-fill reads the headings from row 1.
+            var create = Sheet("themmoi", header.Skip(1).Prepend("TT").ToArray(), new object[] { 1, "", "M-1", "Nhà thầu từ Excel 1", "Thi công", "1 Hàng Bài" },
                 new object[] { 2, "", "M-2", "Nhà thầu từ Excel 2", "Tư vấn", "2 Hàng Bài" }, new object[] { 3, "", "M-3", "Nhà thầu từ Excel 3", "Tư vấn", "3 Hàng Bài" });
             foreach (var (button, file) in new[] { ("bt_Reimport", update), ("bt_import", create) })
             {
@@ -311,6 +324,7 @@ namespace WF_SQLite.Tests
                         Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
                         Assert.Equal("B", Ui.Get<TextEdit>(frm, "txtId").Text);
                         Assert.Equal("D", Ui.Get<TextEdit>(frm, "txt_Ten").Text);
+                        await ReadPastTheSheetsEnd(frm);
                         Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
                         await Until(() => Shown().Any(t => t.Contains("Cập nhật hoàn tất")));
                         await Until(() => frm.IsDisposed || !frm.Visible);

@@ -387,10 +387,11 @@ namespace WF_SQLite
 
 
             }
-            catch (ObjectDisposedException) { }
-            catch (OperationCanceledException) { }
+            catch (ObjectDisposedException) { WaitFormHelper.CloseWaitForm(); }
+            catch (OperationCanceledException) { WaitFormHelper.CloseWaitForm(); }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm();
                 MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi");
             }
 

@@ -252,6 +252,7 @@ namespace WF_SQLite.Tests
                         Ui.Get<SimpleButton>(frm, "bt_AutoFill").PerformClick();
                         Assert.Equal("B", Ui.Get<TextEdit>(frm, "txt_Id").Text);
                         Assert.Equal("E", Ui.Get<TextEdit>(frm, "txt_Type").Text);
+                        await ReadPastTheSheetsEnd(frm);
                         Ui.Get<SimpleButton>(frm, "bt_Ok").PerformClick();
                         await Until(() => Shown().Any(t => t.Contains("hoàn tất")));
                         await Until(() => frm.IsDisposed || !frm.Visible);

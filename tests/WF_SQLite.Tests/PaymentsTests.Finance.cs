@@ -207,6 +207,8 @@ namespace WF_SQLite.Tests
             return path;
         }
 
+        static bool WaitFormLeftOpen;
+
         /// <summary>Fills XtraForm_ImportJob as a user does (the file, the column letters, the rows) and reads in.</summary>
         static void ImportJobs(Form form, string path)
         {
@@ -222,6 +224,10 @@ namespace WF_SQLite.Tests
             Ui.Get<LinkLabel>(form, "link_file").Text = path;
             foreach (var (field, letter) in new[] { ("txt_MaHieu", "B"), ("txt_TenCongTac", "C"), ("txt_DonVi", "D"), ("txt_KLHD", "E"), ("txt_DonGia", "F") })
                 Ui.Get<TextEdit>(form, field).EditValue = letter;
+            // Rows past the sheet's end can't be read: the error is shown and the wait form closed.
+            Ui.Get<NumericUpDown>(form, "nud_TuDong").Value = Ui.Get<NumericUpDown>(form, "nud_DenDong").Value = 1048577;
+            Ui.Get<SimpleButton>(form, "bt_Ok").PerformClick();
+            WaitFormLeftOpen |= DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible ?? false;
             Ui.Get<NumericUpDown>(form, "nud_TuDong").Value = 2;
             Ui.Get<NumericUpDown>(form, "nud_DenDong").Value = 7;
             Ui.Get<SimpleButton>(form, "bt_Ok").PerformClick();
@@ -281,6 +287,8 @@ namespace WF_SQLite.Tests
             finally { File.Delete(path); }
             Assert.True(fault == null, fault?.ToString() + " // " + string.Join(" // ", UiThread.Shown));
             Assert.Equal(ImportedTree, tree);
+            Assert.Contains(UiThread.Shown, s => s.Contains("Lỗi: Row number"));
+            Assert.False(WaitFormLeftOpen);
             var tasks = Call(() => Resolve<IConstructionTaskService>().GetAll(None)).Dto.Where(x => x.ContractId == hd.Id).ToList();
             Assert.Equal(new[] { "Cống D600", "Hố ga" }, tasks.OrderBy(x => x.SortId).Select(x => x.Name).ToArray());
             var jobs = Call(() => Resolve<IJobService>().GetAll(None)).Dto.Where(x => tasks.Any(t => t.Id == x.ConstructionTaskId)).ToList();

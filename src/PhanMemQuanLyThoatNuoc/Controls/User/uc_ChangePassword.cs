@@ -1,4 +1,4 @@
-using DevExpress.XtraEditors;
+﻿using DevExpress.XtraEditors;
 using QLTN.Application.Dtos;
 using System;
 using System.Threading;
@@ -82,13 +82,15 @@ namespace PhanMemQuanLyThoatNuoc.Controls.User
             }
             catch (ObjectDisposedException)
             {
+                WaitFormHelper.CloseWaitForm();
             }
             catch (OperationCanceledException)
             {
-
+                WaitFormHelper.CloseWaitForm();
             }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm();
                 MessageShower.ShowError("Lỗi: " + ex.Message, "Cảnh báo lỗi", null, null, "bt_Ok_Click");
             }
         }

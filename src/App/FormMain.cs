@@ -283,9 +283,9 @@ namespace WF_SQLite.App
                 BindingList<NotificationDto> data = (SharedControls.uc_noti.DataSource as BindingList<NotificationDto>);
                 data.Insert(0, b);
                 AlertShower.ShowInfo(b.Content, typeDes);
+                badge_Noti.Properties.Text = $"{BaseFrom.count_noti += 1}";
+                badge_Noti.Visible = true;
             }));
-            badge_Noti.Properties.Text = $"{BaseFrom.count_noti += 1}";
-            badge_Noti.Visible = true;
         }
 
         private void InitSharedControls()
@@ -505,6 +505,7 @@ namespace WF_SQLite.App
             catch (OperationCanceledException) { /* bỏ qua */ }
             catch (Exception ex)
             {
+                WaitFormHelper.CloseWaitForm(this);
                 MessageShower.ShowError("Lỗi: " + ex.Message);
             }
             finally

@@ -730,6 +730,20 @@ namespace WF_SQLite.Tests
                 Assert.Equal("zip one v2", entries["DỮ LIỆU CHUNG CDE/Gói/z1.txt"]);
                 Assert.Equal("zip two", entries["DỮ LIỆU CHUNG CDE/Gói/Con/z2.txt"]);
                 Assert.Equal(2, entries.Count);
+
+                // A subfolder and a file added since the reload are packed at their tree paths too.
+                var user = new User();
+                user.Inputs.Enqueue("Mới");
+                Answer(user);
+                tl.FocusedNode = Node(tl, "Gói");
+                Click(uc, "bt_AddFolder");
+                UiThread.WaitUntil(() => Node(tl, "Mới") != null);
+                Upload(uc, "Mới", LocalFile("z3.txt", "zip three"));
+                Answer(new User { SaveAs = zip, Question = DialogResult.No });
+                tl.FocusedNode = Node(tl, "Gói");
+                Click(uc, "simpleButton3");
+                UiThread.WaitUntil(() => WasShown("Đã đóng gói thành công 3 file"));
+                Assert.Equal("zip three", ZipEntries(zip)["DỮ LIỆU CHUNG CDE/Gói/Mới/z3.txt"]);
                 CloseAll(uc);
             });
         }

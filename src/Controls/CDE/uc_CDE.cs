@@ -672,6 +672,7 @@ namespace WF_SQLite.Controls.CDE
                             newRow["FilePath"] = retUpload.Dto.FilePath;
                             newRow["VersionNumber"] = retUpload.Dto.VersionNumber;
                             newRow["ParentId"] = newFile.FolderId ?? Guid.Empty;
+                            newRow["FilePathCDE"] = Path.Combine((string)fd["FilePathCDE"], newFile.Name);
                             newRow["StateId"] = fd["StateId"];
                             newRow["StateName"] = (object)_states.SingleOrDefault(s => s.Id == newFile.StateId)?.Name ?? DBNull.Value;
 
@@ -825,6 +826,7 @@ namespace WF_SQLite.Controls.CDE
                 newRow["FilePath"] = retCreateDefault.Dto;
                 newRow["FileNameInDb"] = newFolder;  
                 newRow["FileNameDisplay"] = newFolder; 
+                newRow["FilePathCDE"] = Path.Combine((string)fd["FilePathCDE"], newFolder);
                 fd.Table.Rows.Add(newRow);
                 
                 tl_data.RefreshDataSource();
@@ -1288,8 +1290,9 @@ namespace WF_SQLite.Controls.CDE
                             }
                         }
                         // The entry path inside the zip comes from the FilePathCDE column built in
-                        // tl_data_DataSourceChanged. Leading slashes are trimmed and backslashes
-                        // become forward slashes, so the archive keeps the tree's folder layout.
+                        // tl_data_DataSourceChanged, or set when a row is added without a reload. Leading
+                        // slashes are trimmed and backslashes become forward slashes, so the archive
+                        // keeps the tree's folder layout.
                         string pathInZip = ((string)fd["FilePathCDE"]).TrimStart('/').Replace("\\", "/");
 
                         var entry = archive.CreateEntry(pathInZip, CompressionLevel.Optimal);

@@ -204,6 +204,8 @@ namespace WF_SQLite.Tests
             return uc;
         }
 
+        private static bool Waiting => DevExpress.XtraSplashScreen.SplashScreenManager.Default?.IsSplashFormVisible == true;
+
         private static TreeList Tree(Control screen) => Ui.Get<TreeList>(screen, "tl_data");
 
         /// <summary>Does something that reloads the tree, and waits for the new data.</summary>
@@ -529,7 +531,17 @@ namespace WF_SQLite.Tests
                 UiThread.WaitUntil(() => tl.DataSource != old && Stored(prj).Files.Single().FolderId == target);
                 Reloads(uc, () => Click(uc, "bt_Refresh"));
                 Assert.Equal(Node(tl, "Đích"), Node(tl, "di.txt").ParentNode);
+
+                // The screen closed while a move is under way: no error and no wait window is left.
+                user = new User();
+                PickFolder(user, "Nguồn");
+                Answer(user);
+                Node(tl, "Đích").Expanded = true;
+                ContextMenu(tl, Node(tl, "di.txt"), "Di chuyển");
                 CloseAll(uc);
+                UiThread.Pump(1000);
+                Assert.False(Waiting);
+                Assert.Empty(UiThread.Shown);
             });
         }
 

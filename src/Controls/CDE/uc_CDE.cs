@@ -1879,7 +1879,7 @@ namespace WF_SQLite.Controls.CDE
                 // as the target. CopyToDataTable throws when the sequence is empty. Here the
                 // sequence is never empty, because the root row is a folder.
                 uc_CDE uc = new uc_CDE(ForSeletedFolder: true, data: newDt);
-                uc.SelectedFolderChanged += new DE_OnSelectedFolder(async (Guid? id) =>
+                Func<Guid?, Task> move = async (Guid? id) =>
                 {
                     // The move is done inside the picker's callback. The handler runs before the
                     // picker disposes itself.
@@ -1893,9 +1893,9 @@ namespace WF_SQLite.Controls.CDE
                         };
                         WaitFormHelper.ShowWaitForm("Đang sao chép biên bản");
                         var ret = await _cdeFolderService.UpdateByFieldName(f, nameof(CDEFolderDto.ParentId), _cts.Token);
+                        WaitFormHelper.CloseWaitForm();
                         _cts.Token.ThrowIfCancellationRequested();
 
-                        WaitFormHelper.CloseWaitForm();
                         if (!ret.MESSAGE_TYPECODE)
                         {
                             WF_SQLite.App.UcHelper.MessageShower.ShowError($"Lỗi di chuyển thư mục: {ret.MESSAGE_SHOWINGCONTENT}",context : "Cut_Click");
@@ -1912,9 +1912,9 @@ namespace WF_SQLite.Controls.CDE
                         };
                         WaitFormHelper.ShowWaitForm("Đang di chuyển file");
                         var ret = await _cdeFileService.UpdateByFieldName(f, nameof(CDEFileDto.FolderId), _cts.Token);
+                        WaitFormHelper.CloseWaitForm();
                         _cts.Token.ThrowIfCancellationRequested();
 
-                        WaitFormHelper.CloseWaitForm();
                         if (!ret.MESSAGE_TYPECODE)
                         {
                             WF_SQLite.App.UcHelper.MessageShower.ShowError($"Lỗi di chuyển file: {ret.MESSAGE_SHOWINGCONTENT}",context : "Cut_Click");
@@ -1922,12 +1922,15 @@ namespace WF_SQLite.Controls.CDE
                         }
                         focusedNode.SetValue("ParentId", id);
                     }
-                });
+                };
+                Task moving = Task.CompletedTask;
+                uc.SelectedFolderChanged += id => moving = move(id);
                 XtraForm form = CustomControlHelper.CreateFormToShowControl(uc, $"Chọn thư mục đích để di chuyển {fd["FileName"]}");
                 form.ShowDialog();
+                await moving;
 
-                // After the dialog closes, the tree is reloaded from the server, which replaces
-                // the local ParentId edits.
+                // After the dialog closes and the move has ended, the tree is reloaded from the
+                // server, which replaces the local ParentId edits.
                 await LoadData();
             }
             catch (ObjectDisposedException)
@@ -1961,16 +1964,16 @@ namespace WF_SQLite.Controls.CDE
                 var drs = dt.AsEnumerable().Where(x => (bool)x["IsFolder"]);
                 DataTable newDt = drs.CopyToDataTable();
                 uc_CDE uc = new uc_CDE(ForSeletedFolder: true, data: newDt);
-                uc.SelectedFolderChanged += new DE_OnSelectedFolder(async (Guid? id) =>
+                Func<Guid?, Task> copy = async (Guid? id) =>
                 {
                     Guid? prjId = uc_Parent1.EditValue;
                     if (IsFolder)
                     {
                         WaitFormHelper.ShowWaitForm("Đang Sao chép thư mục");
                         var ret = await _cdeFolderService.Copy((Guid)fd["Id"], id, _cts.Token);
+                        WaitFormHelper.CloseWaitForm();
                         _cts.Token.ThrowIfCancellationRequested();
 
-                        WaitFormHelper.CloseWaitForm();
                         if (!ret.MESSAGE_TYPECODE)
                         {
                             WF_SQLite.App.UcHelper.MessageShower.ShowError($"Lỗi Sao chép thư mục: {ret.MESSAGE_SHOWINGCONTENT}",context : "Copy_Click");
@@ -1982,9 +1985,9 @@ namespace WF_SQLite.Controls.CDE
                     {
                         WaitFormHelper.ShowWaitForm("Đang Sao chép file");
                         var ret = await _cdeFileService.Copy((Guid)fd["Id"], id, _cts.Token);
+                        WaitFormHelper.CloseWaitForm();
                         _cts.Token.ThrowIfCancellationRequested();
 
-                        WaitFormHelper.CloseWaitForm();
                         if (!ret.MESSAGE_TYPECODE)
                         {
                             WF_SQLite.App.UcHelper.MessageShower.ShowError($"Lỗi Sao chép file: {ret.MESSAGE_SHOWINGCONTENT}",context : "Copy_Click");
@@ -1992,12 +1995,15 @@ namespace WF_SQLite.Controls.CDE
                         }
                         focusedNode.SetValue("ParentId", id);
                     }
-                });
+                };
+                Task copying = Task.CompletedTask;
+                uc.SelectedFolderChanged += id => copying = copy(id);
                 XtraForm form = CustomControlHelper.CreateFormToShowControl(uc, $"Chọn thư mục đích để sao chép {fd["FileName"]}");
                 form.ShowDialog();
+                await copying;
 
-                // As with a move, the reload rebuilds the tree, so the copied item appears under
-                // its new parent.
+                // As with a move, the reload waits for the copy and rebuilds the tree, so the
+                // copied item appears under its new parent.
                 await LoadData();
             }
             catch (ObjectDisposedException)

@@ -445,6 +445,15 @@ namespace WF_SQLite.Tests
                 var head = versions.Single(n => (Guid)n.GetValue("Id") == newest.Id);
                 Assert.Equal(Node(tl, "Hồ sơ"), head.ParentNode);
                 Assert.Equal(head, versions.Single(n => n != head).ParentNode);
+
+                // A file over the size limit is skipped with a notice, and no wait window is left.
+                var big = LocalFile("lon.bin", "");
+                using (var fs = File.OpenWrite(big)) fs.SetLength(500000001);
+                Answer(new User { Files = new[] { big } });
+                tl.FocusedNode = Node(tl, "Hồ sơ");
+                Click(uc, "bt_AddFile");
+                UiThread.WaitUntil(() => WasShown("vượt quá dung lượng"));
+                Assert.False(Waiting);
                 CloseAll(uc);
             });
         }

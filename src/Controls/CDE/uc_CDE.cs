@@ -709,6 +709,8 @@ namespace WF_SQLite.Controls.CDE
                         }
 
                     }
+                    // Skipped and failed files leave the last wait form open; it closes before the notices.
+                    WaitFormHelper.CloseWaitForm();
                     if (filesFail.Any())
                     {
                         var noti = $"Tải không thành công: Lỗi {filesFail.Count}/{filesCount}\r\n" + string.Join("\r\n", filesFail);

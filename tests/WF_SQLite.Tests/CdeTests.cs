@@ -352,7 +352,15 @@ namespace WF_SQLite.Tests
                 UiThread.WaitUntil(() => (fileNode.GetValue(attId.ToString()) as string) == "BV");
                 Assert.Contains("BV", (string)fileNode.GetValue("CombineName"));
                 Assert.Equal(Path.Combine("DỮ LIỆU CHUNG CDE", "Thiết kế", "mat-bang.pdf"), fileNode.GetValue("FilePathCDE"));
-                CloseAll(uc);
+
+                // The screen closed while a project's tree loads leaves no wait window.
+                System.Configuration.SettingsSavingEventHandler leave = (s, e) => uc.BeginInvoke(new Action(() => CloseAll(uc)));
+                WF_SQLite.Properties.Settings.Default.SettingsSaving += leave;
+                Ui.Get<uc_Parent>(uc, "uc_Parent1").EditValue = prjB;
+                UiThread.WaitUntil(() => uc.IsDisposed);
+                WF_SQLite.Properties.Settings.Default.SettingsSaving -= leave;
+                UiThread.Pump(500);
+                Assert.False(Waiting);
             });
         }
 

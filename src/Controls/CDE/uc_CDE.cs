@@ -244,10 +244,10 @@ namespace WF_SQLite.Controls.CDE
 
                 WaitFormHelper.ShowWaitForm("Đang tải thư mục CDE dự án");
                 var retGetAllFileAndFolderByProjectId = await _cdeSevice.GetAllFileAndFolderByProjectId(projectId.Value, _cts.Token);
-                _cts.Token.ThrowIfCancellationRequested();
-                // The wait form is closed only on success. If the call throws, the exception skips
-                // this line.
+                // The wait form is closed before the cancellation check, so a screen closed while
+                // the tree loads does not leave it up.
                 WaitFormHelper.CloseWaitForm();
+                _cts.Token.ThrowIfCancellationRequested();
 
                 if (!retGetAllFileAndFolderByProjectId.MESSAGE_TYPECODE)
                 {

@@ -604,6 +604,55 @@ namespace WF_SQLite.Tests
             Assert.Equal(new[] { d1 }, dates.ToArray());
         }
 
+        /// <summary>Holds the async continuations posted to it, for a test to run one at a time.</summary>
+        sealed class Held : SynchronizationContext
+        {
+            readonly System.Collections.Concurrent.BlockingCollection<Action> posts = new System.Collections.Concurrent.BlockingCollection<Action>();
+            public override void Post(SendOrPostCallback d, object state) => posts.Add(() => d(state));
+            public void Step(Action first = null)
+            {
+                var ui = Current;
+                SetSynchronizationContext(this);
+                try
+                {
+                    if (first != null) first();
+                    else { Assert.True(posts.TryTake(out var next, 60000)); next(); }
+                }
+                finally { SetSynchronizationContext(ui); }
+            }
+        }
+
+        /// <summary>Daily output over two pages of days (five a page): a value typed on the first page while the second loads is kept.</summary>
+        [Fact]
+        public void DailyOutputTypedWhileLaterDaysLoadIsKept()
+        {
+            var hd = NewContract(NewProject("PAY-SLP"), "HD22", "Hợp đồng rãnh");
+            var stage = NewFirstStage(hd);
+            var daily = new FDailyResultDto();
+            daily.Inserts.AddRange(Enumerable.Range(1, 6).Select(d => new FDailyOutputDto { Id = Guid.NewGuid(), FIRowId = stage.FIRows[1].Id, CurrentDate = new DateTime(2025, 4, d), SanLuong = 1 }));
+            Assert.True(Call(() => Resolve<IFDailyOutputService>().SysData(daily, None)).MESSAGE_TYPECODE);
+            var seen = "";
+            UiThread.Run(() =>
+            {
+                // As the stage form's "Sản lượng ngày" opens it.
+                var form = new XtraForm_PLHopDongDetail(hd, Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto, TypeDailyOutput.SanLuongKeHoach);
+                var held = new Held();
+                try
+                {
+                    held.Step(() => form.Show());
+                    var view = Ui.Get<DevExpress.XtraGrid.Views.Grid.GridView>(form, "gridView");
+                    held.Step(); // the days: their columns, then the first page asked for
+                    held.Step(); // the first page shown, the second asked for
+                    seen = view.GetRowCellValue(1, "D_20250401") + ", " + view.GetRowCellValue(1, "D_20250406");
+                    Type(view, 1, "D_20250401", 9d);
+                    held.Step(); // the second page
+                    seen += "; " + view.GetRowCellValue(1, "D_20250401") + ", " + view.GetRowCellValue(1, "D_20250406");
+                }
+                finally { form.Close(); }
+            });
+            Assert.Equal("1, ; 9, 1", seen);
+        }
+
         /// <summary>
         /// Typing into the stage form's appendix: a click on a quantity cell, the editor opens, the typed
         /// number lands in the sheet and the row's amount formula computes from it.

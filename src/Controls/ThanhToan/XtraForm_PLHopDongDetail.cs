@@ -221,8 +221,8 @@ namespace WF_SQLite.Controls.ThanhToan
                                 .ToDictionary(g => (g.Key.FIRowId, g.Key.Date),
                                               g => g.Sum(x => x.SanLuong.GetValueOrDefault()));
                     gridView.RefreshData();
-                    // The loop starts at 1 because page 0 was loaded above. Both dictionaries are
-                    // rebuilt from the full accumulated list after each page.
+                    // The loop starts at 1 because page 0 was loaded above. Each later page's days
+                    // are added to both dictionaries, so values typed meanwhile on loaded days stay.
                     for (int i = 1; i < TotalPage; i++)
                     {
                         sw.Restart();
@@ -235,14 +235,8 @@ namespace WF_SQLite.Controls.ThanhToan
                         if (res2.MESSAGE_TYPECODE)
                         {
                             _dailyOutputDto.AddRange(res2.Dto);
-                            _outputByRowDate = _dailyOutputDto
-                                .GroupBy(x => (x.FIRowId, Date: x.CurrentDate.Date))
-                                .ToDictionary(g => (g.Key.FIRowId, g.Key.Date),
-                                              g => g.Sum(x => x.SanLuong.GetValueOrDefault()));
-                            _outputByRowDateOld = _dailyOutputDto
-                                .GroupBy(x => (x.FIRowId, Date: x.CurrentDate.Date))
-                                .ToDictionary(g => (g.Key.FIRowId, g.Key.Date),
-                                              g => g.Sum(x => x.SanLuong.GetValueOrDefault()));
+                            foreach (var g in res2.Dto.GroupBy(x => (x.FIRowId, Date: x.CurrentDate.Date)))
+                                _outputByRowDate[g.Key] = _outputByRowDateOld[g.Key] = g.Sum(x => x.SanLuong.GetValueOrDefault());
                             gridView.RefreshData();
                         }
                     }

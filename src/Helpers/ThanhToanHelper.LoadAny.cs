@@ -71,15 +71,14 @@ namespace WF_SQLite.Helpers
 
                 if (allRows.Any())
                 {
-                    // Walks every row index from 0 to the highest one present. Each index in that
-                    // span must exist in allRows, or Find returns null and reading RowIndex
-                    // throws.
+                    // Walks every row index from 0 to the highest one present; the cells are
+                    // taken by index, so an index with no stored row (a gap) is no fault.
                     for (int i = 0; i <= allRows.Max(x => x.RowIndex); i++)
                     {
                         var rowIndex = allRows.Find(x => x.RowIndex == i);
                         // Each row costs a full scan of allCellDatas, so the time grows with the
                         // number of rows times the number of cells.
-                        var cells = allCellDatas.FindAll(x => x.RowIndex == rowIndex.RowIndex);
+                        var cells = allCellDatas.FindAll(x => x.RowIndex == i);
                         foreach (var cell in cells)
                         {
                             Cell cellFirst = worksheet.Cells[cell.RowIndex, cell.ColumnIndex];

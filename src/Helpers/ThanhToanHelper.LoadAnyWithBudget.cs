@@ -73,12 +73,11 @@ namespace WF_SQLite.Helpers
                 }
                 if (allRows.Any())
                 {
-                    // Walks every index from 0 to the highest RowIndex. Find returns null for an
-                    // index with no row, and reading RowIndex from it throws, which cancels the
-                    // whole load; the row list is expected to have no gaps.
+                    // Walks every index from 0 to the highest RowIndex; the cells are taken by
+                    // index, so an index with no row (a gap) is no fault.
                     for (int i = 0; i <= allRows.Max(x => x.RowIndex); i++)
                     {
-                        int rowIndex = allRows.Find(x => x.RowIndex == i).RowIndex;
+                        int rowIndex = i;
                         var cells = allCellDatas.FindAll(x => x.RowIndex == rowIndex);
                         foreach (var cell in cells)
                         {

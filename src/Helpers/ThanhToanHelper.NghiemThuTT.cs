@@ -86,13 +86,12 @@ namespace WF_SQLite.Helpers
                     //Set Dữ liệu ||=============
                     if (allRows.Any())
                     {
-                        // Rows are walked by index from 0 to the highest stored RowIndex. If an
-                        // index has no stored row, Find returns null and the next line throws,
-                        // which aborts the whole build through the catch.
+                        // Rows are walked by index from 0 to the highest stored RowIndex; the
+                        // cells are taken by index, so an index with no stored row is no fault.
                         for (var i = 0; i <= allRows.Max(r => r.RowIndex); i++)
                         {
                             var rowIndex = allRows.Find(r => r.RowIndex == i);
-                            var cellDatas = allCellDatas.FindAll(c => c.RowIndex == rowIndex.RowIndex);
+                            var cellDatas = allCellDatas.FindAll(c => c.RowIndex == i);
                             foreach (var cellData in cellDatas)
                             {
                                 var cell = sheetIndex.Cells[cellData.RowIndex, cellData.ColumnIndex];

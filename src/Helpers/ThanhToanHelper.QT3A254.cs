@@ -73,13 +73,12 @@ namespace WF_SQLite.Helpers
                     // handler cell
                     if (allRows.Any())
                     {
-                        // Walks layout rows by RowIndex from 0 to the largest one. Find returns
-                        // null for a missing index, and the next line then reads IndexRow on it,
-                        // so the stored rows are expected to have no gaps.
+                        // Walks layout rows by RowIndex from 0 to the largest one; the cells are
+                        // taken by index, so a missing index (a gap) is no fault.
                         for (int i = 0; i <= allRows.Max(m => m.RowIndex); i++)
                         {
                             var rowIndex = allRows.Find(f => f.RowIndex == i);
-                            var cellDatas = allCellDatas.FindAll(f => f.RowIndex == rowIndex.RowIndex);
+                            var cellDatas = allCellDatas.FindAll(f => f.RowIndex == i);
                             foreach (var cellData in cellDatas)
                             {
                                 var cell = sheetIndex.Cells[cellData.RowIndex, cellData.ColumnIndex];

@@ -67,13 +67,12 @@ namespace WF_SQLite.Helpers
                 }
                 if (allRows.Any())
                 {
-                    // Rows are walked from 0 up to the highest stored RowIndex. When an index has
-                    // no stored row, row is null and the lambda on the next line throws, so the
-                    // stored row indexes must be contiguous.
+                    // Rows are walked from 0 up to the highest stored RowIndex; the cells are
+                    // taken by index, so an index with no stored row is no fault.
                     for (int i = 0; i <= allRows.Max((FRowDto p) => p.RowIndex); i++)
                     {
                         FRowDto row = allRows.Find((FRowDto p) => p.RowIndex == i);
-                        List<FCellDataDto> rowCellDatas = allCellDatas.FindAll((FCellDataDto p) => p.RowIndex == row.RowIndex);
+                        List<FCellDataDto> rowCellDatas = allCellDatas.FindAll((FCellDataDto p) => p.RowIndex == i);
                         foreach (FCellDataDto cellData in rowCellDatas)
                         {
                             Cell cell = worksheet.Cells[cellData.RowIndex, cellData.ColumnIndex];

@@ -115,7 +115,7 @@ namespace WF_SQLite.Helpers
                     for (int i = 0; i <= allRows.Max(x => x.RowIndex); i++)
                     {
                         var rowIndex = allRows.Find(x => x.RowIndex == i);
-                        var listCellData = allCellDatas.FindAll(x => x.RowIndex == rowIndex.RowIndex);
+                        var listCellData = allCellDatas.FindAll(x => x.RowIndex == i);
 
                         foreach (var cellData in listCellData)
                         {

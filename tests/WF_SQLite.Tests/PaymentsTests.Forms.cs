@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using SYVILIO.Application.Dtos.ThanhToan;
 using SYVILIO.Domain.Enums.ThanhToan;
 using WF_SQLite.Controls.ThanhToan;
 using WF_SQLite.Interfaces.ThanhToan;
@@ -29,6 +30,10 @@ namespace WF_SQLite.Tests
             item.DonGia = 1500123;
             Assert.True(Call(() => Resolve<IFIRowService>().Update(item, None)).MESSAGE_TYPECODE);
             StorePlainLayout(stage, "Phụ lục HĐ");
+            // The 02.c form's own layout rows, its second row deleted: the stored rows have a gap.
+            var formC = Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == "Mẫu 02.cTT");
+            var rows = Call(() => Resolve<IFRowService>().GetRowDefaultByFormId(formC.FormCategoryId, None)).Dto.Where(r => r.RowIndex != 1).Select(r => new FRowDto { FormId = formC.Id, FormCategoryId = r.FormCategoryId, RowIndex = r.RowIndex, RowHeight = r.RowHeight, Visible = r.Visible }).ToList();
+            Assert.True(Call(() => Resolve<IFRowService>().CreateMulti(rows, None)).MESSAGE_TYPECODE);
             var seen = new List<string>();
             Exception fault = null;
             try

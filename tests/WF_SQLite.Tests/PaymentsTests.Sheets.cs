@@ -26,6 +26,9 @@ namespace WF_SQLite.Tests
             var hd = NewContract(projectId, "HD11", "Hợp đồng trạm bơm");
             var stage = NewFirstStage(hd);
             StorePlainLayout(stage, "Nghiệm thu thanh toán");
+            // A layout row deleted: the stored rows have a gap at row 2.
+            var gap = Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == "Nghiệm thu thanh toán").FRows.Single(r => r.RowIndex == 1);
+            Assert.True(Call(() => Resolve<IFRowService>().DeleteByVM(gap, None)).MESSAGE_TYPECODE);
             Func<List<FCellDataDto>> cells = () => Call(() => Resolve<IFGiaiDoanService>().GetById(stage.Id, None)).Dto.FFormCTs.Single(f => f.Name == "Nghiệm thu thanh toán").FCellDatas;
             Func<string> stored = () => cells().Single(c => c.KeyId == 184).ValueText;
             var seen = new List<string>();

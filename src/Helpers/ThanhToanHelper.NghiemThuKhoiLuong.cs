@@ -359,7 +359,7 @@ namespace WF_SQLite.Helpers
                         columnNameRang.Alignment.WrapText = true;
                         // The visible area is limited to the last configured column and two rows
                         // below the block.
-                        spreadsheet.WorksheetDisplayArea.SetSize(sheetIndex.Index, maxCol, cellsBordes.BottomRowIndex + 2);
+                        spreadsheet.WorksheetDisplayArea.SetSize(sheetIndex.Index, maxCol + 1, cellsBordes.BottomRowIndex + 2);
                         #endregion
                     }
                     #endregion

@@ -685,7 +685,7 @@ namespace WF_SQLite.Helpers
                         usedRange = sheetIndex.GetUsedRange();
                         // Display area is limited to the stored column count and the last used
                         // row, so the sheet does not scroll into empty space.
-                        spreadsheet.WorksheetDisplayArea.SetSize(sheetIndex.Index, ctt, usedRange.BottomRowIndex + 1);
+                        spreadsheet.WorksheetDisplayArea.SetSize(sheetIndex.Index, ctt + 1, usedRange.BottomRowIndex + 1);
                         #endregion
                     }
                     //======

@@ -471,7 +471,7 @@ namespace WF_SQLite.Helpers
                         // across to the last laid-out column.
                         var usedRangeNew = sheetIndex.GetUsedRange();
                         spreadsheet.WorksheetDisplayArea.SetSize(
-                            sheetIndex.Index, allColumns.Max(m => m.ColumnIndex), usedRangeNew.BottomRowIndex + 1);
+                            sheetIndex.Index, allColumns.Max(m => m.ColumnIndex) + 1, usedRangeNew.BottomRowIndex + 1);
                     }
 
                     // set selection

@@ -56,7 +56,8 @@ namespace WF_SQLite.Tests
                                 Ui.Get<ComboBoxEdit>(form, "cbb_Form").EditValue = "Nghiệm thu thanh toán";
                                 UiThread.WaitUntil(() => sc.Document.Worksheets.Any(w => w.Name == "Nghiệm thu thanh toán"), 60000);
                                 var ws = sc.Document.Worksheets["Nghiệm thu thanh toán"];
-                                seen.Add(Text(ws, "A2") + "|" + Num(ws, "C5") + "|" + Text(ws, "A6"));
+                                UiThread.Pump(500); // the window shows every stored column
+                                seen.Add(Text(ws, "A2") + "|" + Num(ws, "C5") + "|" + Text(ws, "A6") + "|" + Find<DataGridView>(sc).ColumnCount);
                                 UiThread.WaitUntil(() => stored() != before, 60000);
                             }
                             catch (Exception ex) { fault = ex; }
@@ -75,7 +76,7 @@ namespace WF_SQLite.Tests
             finally { UiThread.Answer = form => DialogResult.OK; }
             Assert.Equal(new[]
             {
-                "Thanh toán lần thứ: 1|4500000|Số tiền bằng chữ: Bốn triệu năm trăm nghìn đồng",
+                "Thanh toán lần thứ: 1|4500000|Số tiền bằng chữ: Bốn triệu năm trăm nghìn đồng|14",
             }, seen.ToArray());
         }
 
@@ -432,6 +433,8 @@ namespace WF_SQLite.Tests
                 var ws = sc.ActiveWorksheet;
                 ws.Calculate();
                 for (int r = 3; r <= 8; r++) seen.Add(Text(ws, "B" + r) + "|" + Num(ws, "D" + r) + "|" + Num(ws, "E" + r));
+                UiThread.Pump(500);
+                seen.Add("columns " + Find<DataGridView>(sc).ColumnCount);
             });
             Assert.Equal(new[]
             {
@@ -441,6 +444,7 @@ namespace WF_SQLite.Tests
                 "|0|0",
                 "|0|0",
                 "Tổng cộng|0|150000000",
+                "columns 7",
             }, seen.ToArray());
 
             // Another stage, its settlement layout stored without the contract items' heading cell and its

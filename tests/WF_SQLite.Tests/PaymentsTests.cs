@@ -350,6 +350,8 @@ namespace WF_SQLite.Tests
                                 seen["NT2"] = Text(nt, "A2");
                                 for (int r = 4; r <= 8; r++) seen["NT" + r] = Text(nt, "C" + r) + "|" + Text(nt, "E" + r) + "|" + Text(nt, "H" + r) + "|" + Text(nt, "J" + r) + "|" + Num(nt, "K" + r) + "|" + Text(nt, "L" + r) + "|" + Text(nt, "N" + r);
                                 seen["active"] = sc.Document.Worksheets.ActiveWorksheet.Name;
+                                UiThread.Pump(500);
+                                seen["NTcolumns"] = Find<DataGridView>(sc).ColumnCount;
                                 if (Environment.GetEnvironmentVariable("I14_SHOTS") is string dir)
                                 {
                                     form.WindowState = FormWindowState.Normal; form.Size = new System.Drawing.Size(1300, 600);
@@ -412,6 +414,7 @@ namespace WF_SQLite.Tests
             Assert.StartsWith("|Làm tròn|", (string)seen["PL10"]);
             Assert.Equal(15040000d, seen["G10"]);
             Assert.Equal("Nghiệm thu khối lượng", seen["active"]);
+            Assert.Equal(15, seen["NTcolumns"]);
             Assert.Equal("Thanh toán lần thứ: 1", seen["NT2"]);
             // Item rows: contract quantity from the appendix, this period, cumulative, 25 % done, paid.
             Assert.Equal("Đào móng bằng máy|120|30|30|0.25|120|30", seen["NT6"]);

@@ -356,12 +356,12 @@ namespace WF_SQLite.Helpers
                         }
                         if (sheetPLSoure.DefinedNames.Contains("rangeBodyInPSHD") || sheetPLSoure.DefinedNames.Contains("rangeBodyOutPSHD"))
                         {
-                            // The in-contract block is read here even when only rangeBodyOutPSHD
-                            // is defined; the indexer then fails and the whole load is cancelled.
-                            var rangeBodyInPSHD = sheetPLSoure.Range["rangeBodyInPSHD"];
+                            // The in-contract block is read here only when it is defined; with
+                            // only rangeBodyOutPSHD the row indexes are left as they were.
+                            var rangeBodyInPSHD = sheetPLSoure.DefinedNames.Contains("rangeBodyInPSHD") ? sheetPLSoure.Range["rangeBodyInPSHD"] : null;
                             var rangeBodyInHD = sheetPLSoure.Range["rangeBodyInHD"];
-                            startRowIndex = rangeBodyInPSHD.TopRowIndex;
-                            endRowIndex = rangeBodyInPSHD.BottomRowIndex;
+                            startRowIndex = rangeBodyInPSHD?.TopRowIndex ?? startRowIndex;
+                            endRowIndex = rangeBodyInPSHD?.BottomRowIndex ?? endRowIndex;
 
                             // Extra items go under the layout's own "Phát sinh" row, just below the
                             // contract items' "Tổng cộng", beneath that bold blue heading (which sums

@@ -383,9 +383,9 @@ namespace WF_SQLite.Helpers
                     }
                 }
 
-                // The saved cells end one row above rowMax. The border block spans columns 0
+                // The saved cells end one row above rowMax (0 with no saved rows). The border block spans columns 0
                 // through ThanhTienHD and leaves two extra rows for the total and rounding rows.
-                var rowMax = allRows.Max(x => x.RowIndex) + 1;
+                var rowMax = allRows.Select(x => x.RowIndex).DefaultIfEmpty(-1).Max() + 1;
                 var colMax = allColumns.Max(x => x.ColumnIndex);
 
                 var rangeAll = sheetIndex.Range.FromLTRB(0, rowMax, dicTitles[nameof(ItemHopDong.ThanhTienHD)], rowMax + dataRows.Count() + 2);

@@ -376,7 +376,9 @@ namespace WF_SQLite.Helpers
             {
                 // Any exception leaves isSuccess false, so the finally block cancels the update
                 // instead of committing partial changes; the exception then reaches the caller.
+                // The half-built sheet is removed, so the next call builds it again.
                 isSuccess = false;
+                if (workbook.Worksheets.Any(x => x.Name == form.Name)) workbook.Worksheets.Remove(workbook.Worksheets[form.Name]);
                 throw;
             }
             finally

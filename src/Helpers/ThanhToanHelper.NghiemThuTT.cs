@@ -697,6 +697,8 @@ namespace WF_SQLite.Helpers
             catch (Exception)
             {
                 check = false;
+                // The half-built sheet is removed, so the next call builds it again.
+                if (wb.Worksheets.Any(w => w.Name == form.Name)) wb.Worksheets.Remove(wb.Worksheets[form.Name]);
                 throw;
             }
             finally

@@ -456,10 +456,21 @@ namespace WF_SQLite.Tests
             Assert.True(Call(() => Resolve<IFCellDataService>().DeleteByVM(forms.Single(f => f.Name == "Quyết toán 3c-254.2025").FCellDatas.Single(c => c.TitleName == "TKKT2_TENHANGMUC"), None)).MESSAGE_TYPECODE);
             Assert.True(Call(() => Resolve<IFColumnService>().DeleteByVM(forms.Single(f => f.Name == "Nghiệm thu khối lượng").FColumns.Single(c => c.TitleName == "LuyKeKLConLaiChuaTT"), None)).MESSAGE_TYPECODE);
             var shown = UiThread.Shown.Count;
-            // The footer group opens its first form, the acceptance form; the settlement is picked after it.
-            PickForms(p2, hd2, stage2, new string[0], sc => Ui.Get<ComboBoxEdit>(sc.FindForm(), "cbb_Form").EditValue = "Quyết toán 3c-254.2025");
-            lock (UiThread.Shown)
-                Assert.Equal(new[] { "Nghiệm thu khối lượng", "Quyết toán 3c-254.2025" }, UiThread.Shown.Skip(shown).Where(s => s.StartsWith("Cảnh báo lỗi: Lỗi tạo biểu mẫu ")).Select(s => s.Substring(0, s.IndexOf('!')).Replace("Cảnh báo lỗi: Lỗi tạo biểu mẫu ", "")).ToArray());
+            Func<string[]> errors = () => { lock (UiThread.Shown) return UiThread.Shown.Skip(shown).Where(s => s.StartsWith("Cảnh báo lỗi: Lỗi tạo biểu mẫu ")).Select(s => s.Substring(0, s.IndexOf('!')).Replace("Cảnh báo lỗi: Lỗi tạo biểu mẫu ", "")).ToArray(); };
+            Action<DevExpress.XtraSpreadsheet.SpreadsheetControl, string[]> pick = (sc, names) => Array.ForEach(names, n => Ui.Get<ComboBoxEdit>(sc.FindForm(), "cbb_Form").EditValue = n);
+            // The footer group opens its first form, the acceptance form; the settlement is picked after it, then the
+            // acceptance form again (built again, so reported again).
+            PickForms(p2, hd2, stage2, new string[0], sc => pick(sc, new[] { "Quyết toán 3c-254.2025", "Nghiệm thu khối lượng" }));
+            Assert.Equal(new[] { "Nghiệm thu khối lượng", "Quyết toán 3c-254.2025", "Nghiệm thu khối lượng" }, errors());
+
+            // A stage whose acceptance payment layout lacks its task-name column: picked again after another form, it is reported again.
+            var p3 = NewProject("PAY-QT3");
+            var hd3 = NewContract(p3, "HD13", "Hợp đồng cống hộp");
+            var stage3 = NewFirstStage(hd3);
+            Assert.True(Call(() => Resolve<IFColumnService>().DeleteByVM(Call(() => Resolve<IFGiaiDoanService>().GetById(stage3.Id, None)).Dto.FFormCTs.Single(f => f.Name == "Nghiệm thu thanh toán").FColumns.Single(c => c.TitleName == "TenCongTac"), None)).MESSAGE_TYPECODE);
+            shown = UiThread.Shown.Count;
+            PickForms(p3, hd3, stage3, new string[0], sc => pick(sc, new[] { "Nghiệm thu thanh toán", "Nghiệm thu khối lượng", "Nghiệm thu thanh toán" }));
+            Assert.Equal(new[] { "Nghiệm thu thanh toán", "Nghiệm thu thanh toán" }, errors());
         }
     }
 }

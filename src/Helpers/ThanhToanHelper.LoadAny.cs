@@ -75,7 +75,6 @@ namespace WF_SQLite.Helpers
                     // taken by index, so an index with no stored row (a gap) is no fault.
                     for (int i = 0; i <= allRows.Max(x => x.RowIndex); i++)
                     {
-                        var rowIndex = allRows.Find(x => x.RowIndex == i);
                         // Each row costs a full scan of allCellDatas, so the time grows with the
                         // number of rows times the number of cells.
                         var cells = allCellDatas.FindAll(x => x.RowIndex == i);

@@ -77,8 +77,7 @@ namespace WF_SQLite.Helpers
                     // index, so an index with no row (a gap) is no fault.
                     for (int i = 0; i <= allRows.Max(x => x.RowIndex); i++)
                     {
-                        int rowIndex = i;
-                        var cells = allCellDatas.FindAll(x => x.RowIndex == rowIndex);
+                        var cells = allCellDatas.FindAll(x => x.RowIndex == i);
                         foreach (var cell in cells)
                         {
                             // Cells are addressed by zero-based row and column from the stored

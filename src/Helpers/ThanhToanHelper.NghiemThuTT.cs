@@ -90,7 +90,6 @@ namespace WF_SQLite.Helpers
                         // cells are taken by index, so an index with no stored row is no fault.
                         for (var i = 0; i <= allRows.Max(r => r.RowIndex); i++)
                         {
-                            var rowIndex = allRows.Find(r => r.RowIndex == i);
                             var cellDatas = allCellDatas.FindAll(c => c.RowIndex == i);
                             foreach (var cellData in cellDatas)
                             {

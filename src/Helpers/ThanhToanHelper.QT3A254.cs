@@ -77,7 +77,6 @@ namespace WF_SQLite.Helpers
                         // taken by index, so a missing index (a gap) is no fault.
                         for (int i = 0; i <= allRows.Max(m => m.RowIndex); i++)
                         {
-                            var rowIndex = allRows.Find(f => f.RowIndex == i);
                             var cellDatas = allCellDatas.FindAll(f => f.RowIndex == i);
                             foreach (var cellData in cellDatas)
                             {

@@ -71,7 +71,6 @@ namespace WF_SQLite.Helpers
                     // taken by index, so an index with no stored row is no fault.
                     for (int i = 0; i <= allRows.Max((FRowDto p) => p.RowIndex); i++)
                     {
-                        FRowDto row = allRows.Find((FRowDto p) => p.RowIndex == i);
                         List<FCellDataDto> rowCellDatas = allCellDatas.FindAll((FCellDataDto p) => p.RowIndex == i);
                         foreach (FCellDataDto cellData in rowCellDatas)
                         {

@@ -114,7 +114,6 @@ namespace WF_SQLite.Helpers
                     // row.
                     for (int i = 0; i <= allRows.Max(x => x.RowIndex); i++)
                     {
-                        var rowIndex = allRows.Find(x => x.RowIndex == i);
                         var listCellData = allCellDatas.FindAll(x => x.RowIndex == i);
 
                         foreach (var cellData in listCellData)

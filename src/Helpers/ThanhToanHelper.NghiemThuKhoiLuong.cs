@@ -96,7 +96,6 @@ namespace WF_SQLite.Helpers
                         // gaps produce empty rows.
                         for (int i = 0; i <= allRows.Max(x => x.RowIndex); i++)
                         {
-                            var rowIndex = allRows.Find(x => x.RowIndex == i);
                             var cellDatas = allCellDatas.FindAll(x => x.RowIndex == i);
 
                             foreach (var cell in cellDatas)
